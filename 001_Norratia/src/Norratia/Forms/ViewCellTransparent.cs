@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace Norratia.Forms
+{
+	/// <summary>
+	/// An empty ViewCell subclass.
+	/// </summary>
+	public class ViewCellTransparent : ViewCell
+	{
+		public ViewCellTransparent()
+		{
+		}
+	}
+}

@@ -1,0 +1,30 @@
+namespace Norratia.Forms
+{
+    using Xamarin.Forms;
+
+    using CoreForms;
+    using CoreForms.Helpers;
+
+    using Strings = CoreForms.Localization.Strings;
+
+    /// <summary>
+    /// No state or commands of its own; everything comes from SLModelView.
+    /// </summary>
+    public class WintarifUsernameRecoveryViewModel : SLModelView
+    {
+        public WintarifUsernameRecoveryViewModel(ContentPage iContentPage, IMainFormsPageHelper iMainFormsPAgeHelper) : base(iContentPage, iMainFormsPAgeHelper)
+        {
+
+        }
+
+
+        /// <summary>
+        /// Deliberately empty, so appearing triggers no request.
+        /// </summary>
+        public override void OnAppearing()
+        {
+
+        }
+
+    }
+}
