@@ -1,22 +1,6 @@
 using System;
 using System.Threading.Tasks;
 
-using CoreForms.plugins.abstractions;
-using CoreForms.plugins.abstractions.audio;
-using CoreForms.plugins.abstractions.camera;
-using CoreForms.plugins.abstractions.communication;
-using CoreForms.plugins.abstractions.dataManager;
-using CoreForms.plugins.abstractions.fileDownload;
-using CoreForms.plugins.abstractions.fileDownload.helpers;
-using CoreForms.plugins.abstractions.geoLocation;
-using CoreForms.plugins.abstractions.localstorage;
-using CoreForms.plugins.abstractions.network;
-using CoreForms.plugins.abstractions.os;
-using CoreForms.plugins.abstractions.resources_assets;
-using CoreForms.plugins.abstractions.settings;
-using CoreForms.plugins.abstractions.shareLinks;
-using CoreForms.plugins.abstractions.timer;
-using CoreForms.plugins.concretes;
 
 namespace CoreForms
 {

@@ -39,8 +39,8 @@ namespace CoreForms
 
 			// string.Format receives no placeholders here, so the extra argument is ignored and
 			// the text is not escaped.
-			string g_url = string.Format("https://maps.google.com/maps/api/geocode/json?address=" + google_url + "&ka&sensor=false&language=" + locale + "&key=" + googlePlacesAPIKey
-			                                                 ,google_url);
+			string g_url = ServerUrlSetting.Apply(string.Format("https://maps.google.com/maps/api/geocode/json?address=" + google_url + "&ka&sensor=false&language=" + locale + "&key=" + googlePlacesAPIKey
+			                                                 ,google_url));
 
 			HttpClient client = new HttpClient () {
 				BaseAddress = new System.Uri(g_url),
@@ -63,6 +63,48 @@ namespace CoreForms
 			}
 
 			return default(T);
+		}
+	}
+
+	/// <summary>
+	/// Property names mirror the JSON keys of a Google geocoding result, e.g.
+	/// results[0].geometry.location.lat.
+	/// </summary>
+	public class GoogleCityDetailsResponseResult : ResponseResult {
+		public System.Collections.Generic.List <GoogleCityDetailsData> results {
+			get;
+			set;
+		}
+	}
+
+	public class GoogleCityLatLngData {
+		public double lat {
+			get;
+			set;
+		}
+		public double lng {
+			get;
+			set;
+		}
+	}
+	public class GoogleCityGeometryData {
+		public GoogleCityLatLngData location {
+			get;
+			set;
+		}
+	}
+	public class GoogleCityDetailsData {
+		public GoogleCityGeometryData geometry {
+			get;
+			set;
+		}
+		public string place_id {
+			get;
+			set;
+		}
+		public string formatted_address {
+			get;
+			set;
 		}
 	}
 }

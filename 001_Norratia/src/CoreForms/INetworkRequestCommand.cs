@@ -44,7 +44,7 @@ namespace CoreForms
         /// Must keep the trailing slash, or the last path segment would be replaced when the
         /// relative endpoint is resolved.
         /// </summary>
-        private readonly string m_ServerURL = "https://be1.recycling-backend.example/v9/wintarif/";
+        private readonly string m_ServerURL = ServerUrlSetting.Apply("https://be1.recycling-backend.example/v9/wintarif/");
 
         /// <summary>
         /// Costruttore

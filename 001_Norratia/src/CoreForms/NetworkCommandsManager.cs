@@ -75,7 +75,7 @@ namespace CoreForms
 
                 // The only command given an absolute host; every other command relies on the
                 // shared base URL.
-                m_dCommands[CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_SUGGESTIONS] = new GetCitySuggestionsRequestCommand("https://maps.googleapis.com");//ok
+                m_dCommands[CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_SUGGESTIONS] = new GetCitySuggestionsRequestCommand(ServerUrlSetting.Apply("https://maps.googleapis.com"));//ok
                 m_dCommands[CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS] = new GetCityDetailsRequestCommand();//ok
                 // JSON commands post each parameter as a top-level property of a JSON body, not
                 // wrapped in a form field.

@@ -7,7 +7,7 @@ namespace Core
     /// </summary>
     public static class Config
     {		
-		public static readonly string BASE_URL = "https://backend.example/";
+		public static readonly string BASE_URL = CoreForms.ServerUrlSetting.Apply("https://backend.example/");
 		/// <summary>
 		/// The REST base is derived from BASE_URL, so changing the host moves every endpoint and
 		/// image URL together. The trailing slashes let request paths and image file names be

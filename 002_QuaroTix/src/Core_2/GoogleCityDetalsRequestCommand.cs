@@ -11,36 +11,6 @@ namespace Core_2 {
         public GoogleCityDetalsRequestCommand () { }
     }
 
-	public class GoogleCityLatLngData {
-		public double lat {
-			get;
-			set;
-		}
-		public double lng {
-			get;
-			set;
-		}
-	}
-	public class GoogleCityGeometryData {
-		public GoogleCityLatLngData location {
-			get;
-			set;
-		}
-	}
-	public class GoogleCityDetailsData {
-		public GoogleCityGeometryData geometry {
-			get;
-			set;
-		}
-		public string place_id {
-			get;
-			set;
-		}
-		public string formatted_address {
-			get;
-			set;
-		}
-	}
 	public class GoogleCityDetailsResponseResult : ResponseResult {
 		public System.Collections.Generic.List <GoogleCityDetailsData> results {
 			get;

@@ -6,7 +6,7 @@ namespace Core_2
 		/// Base for every REST path below; REST_SERVICE_URL appends the service segment that all
 		/// commands share.
 		/// </summary>
-		public static readonly string BASE_URL = "https://be1.backend.example/v9/";
+		public static readonly string BASE_URL = CoreForms.ServerUrlSetting.Apply("https://be1.backend.example/v9/");
 		public static readonly string REST_AUTH_PASS = "<REST_AUTH_PASS>";
 		/// <summary>
 		/// Paths below are relative and combined with this URL by the shared RestClient.
