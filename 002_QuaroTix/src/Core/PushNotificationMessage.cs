@@ -1,6 +1,7 @@
 using System;
 
 using Core;
+using Core_2;
 
 namespace Core
 {

@@ -29,6 +29,7 @@ namespace Core
 		public RestClientManager()
         {
 			Client = new RestClient(Config.REST_SERVICE_URL);
+			Client.UseSerializer(() => new NewtonsoftRestSerializer());
 			ToServer = RestRequestFactory.CreateToServer();
         }
 

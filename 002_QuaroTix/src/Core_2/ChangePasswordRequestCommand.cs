@@ -111,7 +111,7 @@ namespace Core_2
 			var newpasswordCheck = InputChecker.CheckPassword (iNewPassword);
 			var confirmnewpasswordCheck = InputChecker.CheckPassword (iConfirmNewPassword);
  
-			if (oldpasswordCheck == eInputCheckResult.eInputCheckRes_OK) {
+			if (oldpasswordCheck == InputChecker.PASSWORD.OK) {
 				ret.oldpassword_ok = true;
 			}
 			else
@@ -120,7 +120,7 @@ namespace Core_2
 				ret.success = false;
 			}
 
-			if (newpasswordCheck == eInputCheckResult.eInputCheckRes_OK) {
+			if (newpasswordCheck == InputChecker.PASSWORD.OK) {
 				ret.newpassword_ok = true;
 			}
 			else
@@ -129,7 +129,7 @@ namespace Core_2
 				ret.success = false;
 			}
 
-			if (confirmnewpasswordCheck == eInputCheckResult.eInputCheckRes_OK) {
+			if (confirmnewpasswordCheck == InputChecker.PASSWORD.OK) {
 				ret.confirmnewpassword_ok = true;
 			}
 			else

@@ -24,7 +24,7 @@ namespace Core_2
 			iArgs.AddParam(ParamsInfo.PK_SERVERCODE, m_sServerCode);
 			SerializeArguments(iArgs);
 				
-			var l_rResponse = m_cRestClient.Execute<ServerStatusResponseResult>(m_rRequest);
+			RestSharp.RestResponse<ServerStatusResponseResult> l_rResponse = (RestSharp.RestResponse<ServerStatusResponseResult>)m_cRestClient.Execute<ServerStatusResponseResult>(m_rRequest);
 				
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

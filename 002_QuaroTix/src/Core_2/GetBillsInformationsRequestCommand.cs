@@ -21,7 +21,7 @@ namespace Core_2
 			SerializeArguments(iArgs);
 
 			//Execute
-			var l_rResponse = m_cRestClient.Execute<BillsInformationsResponseResult>(m_rRequest);
+			RestSharp.RestResponse<BillsInformationsResponseResult> l_rResponse = (RestSharp.RestResponse<BillsInformationsResponseResult>)m_cRestClient.Execute<BillsInformationsResponseResult>(m_rRequest);
 
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

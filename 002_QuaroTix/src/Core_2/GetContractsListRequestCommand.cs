@@ -20,7 +20,7 @@ namespace Core_2
 
 			//=========
 			//Execute
-			var l_rResponse = m_cRestClient.Execute<ActiveContractsListResponseResult>(m_rRequest);
+			RestSharp.RestResponse<ActiveContractsListResponseResult> l_rResponse = (RestSharp.RestResponse<ActiveContractsListResponseResult>)m_cRestClient.Execute<ActiveContractsListResponseResult>(m_rRequest);
 
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

@@ -19,7 +19,7 @@ namespace Core_2
 			SerializeArguments(iArgs);
 			
 			//Execute
-			var l_rResponse = m_cRestClient.Execute<EcoIslandListResponseResult>(m_rRequest);
+			RestSharp.RestResponse<EcoIslandListResponseResult> l_rResponse = (RestSharp.RestResponse<EcoIslandListResponseResult>)m_cRestClient.Execute<EcoIslandListResponseResult>(m_rRequest);
 				
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

@@ -20,7 +20,7 @@ namespace Core_2
 			
 			//=========
 			//Execute
-			var l_rResponse = m_cRestClient.Execute<GarbageListResponseResult>(m_rRequest);
+			RestSharp.RestResponse<GarbageListResponseResult> l_rResponse = (RestSharp.RestResponse<GarbageListResponseResult>)m_cRestClient.Execute<GarbageListResponseResult>(m_rRequest);
 				
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

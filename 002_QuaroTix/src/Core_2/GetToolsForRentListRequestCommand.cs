@@ -20,7 +20,7 @@ namespace Core_2
 			SerializeArguments(iArgs);
 
 			//Execute
-			var l_rResponse = m_cRestClient.Execute<ToolsForRentResponseResult>(m_rRequest);
+			RestSharp.RestResponse<ToolsForRentResponseResult> l_rResponse = (RestSharp.RestResponse<ToolsForRentResponseResult>)m_cRestClient.Execute<ToolsForRentResponseResult>(m_rRequest);
 			
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

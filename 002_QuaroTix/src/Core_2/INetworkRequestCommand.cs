@@ -31,7 +31,8 @@ namespace Core_2
             {
                 RequestFormat = DataFormat.Json,
                 Method = Method.POST,
-                OnBeforeDeserialization = resp => { resp.ContentType = "application/json"; }
+                OnBeforeDeserialization = resp => { resp.ContentType = "application/json"; },
+                JsonSerializer = new Core.NewtonsoftRestSerializer()
             };
         }
 
@@ -51,6 +52,21 @@ namespace Core_2
 			m_rRequest.Parameters.Clear();
 			m_rRequest.AddParameter(ToServerParamName, m_rRequest.JsonSerializer.Serialize(iArgs));
 			SLDebug.Log("\n -> " + m_rRequest.Parameters[0].Name);
+		}
+
+		/// <summary>
+		/// Sends the arguments and reads the reply as T. A reply without a body gives an empty T,
+		/// and the status is filled as for every command.
+		/// </summary>
+		protected ResponseResult ExecuteAndFill<T>(InformationData iArgs) where T : ResponseResult, new()
+		{
+			this.SerializeArguments(iArgs);
+			RestResponse<T> rep = (RestResponse<T>)this.m_cRestClient.Execute<T>(this.m_rRequest);
+			ResponseResult ret = rep.Data;
+			if (ret == null)
+				ret = new T();
+			this.FillResponseCodeStatus<T>(rep, ref ret);
+			return ret;
 		}
 
 		/// <summary>

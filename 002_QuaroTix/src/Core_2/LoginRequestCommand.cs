@@ -62,7 +62,7 @@ namespace Core_2
 			SerializeArguments (iArgs);
 				
 			//Execute
-			var l_rResponse = m_cRestClient.Execute<LoginResponseResult> (m_rRequest);
+			RestSharp.RestResponse<LoginResponseResult> l_rResponse = (RestSharp.RestResponse<LoginResponseResult>)m_cRestClient.Execute<LoginResponseResult>(m_rRequest);
 
 			//Parse the response
 			ResponseResult l_rrResponseResult = l_rResponse.Data;

@@ -30,7 +30,7 @@ namespace Core_2 {
             SerializeArguments (iArgs);
 
             RestSharp.RestResponse<PasswordRecoveryResponseResult> restResponse = (RestSharp.RestResponse<PasswordRecoveryResponseResult>) m_cRestClient.Execute <PasswordRecoveryResponseResult> (m_rRequest);
-            PasswordRecoveryResponseResult l_oResult = restResponse.Data;
+            ResponseResult l_oResult = restResponse.Data;
 
             // Data is null when the body is empty or does not deserialize. A fresh result gives
             // FillResponseCodeStatus a non-null object to fill.
@@ -65,7 +65,7 @@ namespace Core_2 {
             }
 
             // Check Email
-            if (InputChecker.CheckEmail (iEmail) == InputChecker.CHECK_RESULT.OK) {
+            if (InputChecker.CheckEmail (iEmail) == InputChecker.EMAIL.OK) {
                 l_PasswordRecoveryResponseResult.email_ok = true;
             } else {
                 l_PasswordRecoveryResponseResult.email_ok = false;
