@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Core
 {
 	/// <summary>
@@ -16,6 +18,12 @@ namespace Core
 
 		public WallManager m_WallManager = new WallManager();
 
+		public GarbageManager _GarbageManager { get; set; }
+
+		public EcoAdviceManager _EcoAdviceManager { get; set; }
+
+		public UserManager _UserManager { get; set; }
+
 		public static FrontController Instance
 		{
 			get
@@ -27,7 +35,8 @@ namespace Core
 		}
 
 		/// <summary>
-		/// Keeps the device id and language and sets up the client the calls go through.
+		/// Keeps the device id and language and sets up the client the calls go through and the
+		/// eco advices.
 		/// </summary>
 		public void Init(string iDeviceHardwareID, string iLanguage)
 		{
@@ -35,6 +44,17 @@ namespace Core
 			Language = iLanguage;
 			if (_RestClientManager == null)
 				_RestClientManager = new RestClientManager();
+			if (_EcoAdviceManager == null)
+				_EcoAdviceManager = new EcoAdviceManager();
+		}
+
+		/// <summary>
+		/// Keeps the user's options and the garbage types the server sent.
+		/// </summary>
+		public void Setup(Options iOptions, List<GarbageType> iGarbageTypeList)
+		{
+			_UserManager = new UserManager(iOptions);
+			_GarbageManager = new GarbageManager(iGarbageTypeList);
 		}
 	}
 }

@@ -33,6 +33,14 @@ namespace Core
 			ToServer = RestRequestFactory.CreateToServer();
         }
 
+        /// <summary>
+        /// True when the server can be reached: any answer counts, only a failed connection does not.
+        /// </summary>
+        public bool ConnectionTest()
+        {
+			return Client.Execute(RestRequestFactory.CreateRequest("")).ResponseStatus == ResponseStatus.Completed;
+        }
+
         public TownListParsed GetTowns()
         {
 			// This clears the payload left by the previous call, so stale data is not resent with

@@ -8,8 +8,9 @@ using Android.Views;
 using Android.Widget;
 using Android.App;
 using Android.Util;
-using SuaveControls.FloatingActionButton;
-using Com.Draretro.Sialtoolkit.Core;
+using Core;
+using Core_2;
+using FrontController = Core_2.FrontController;
 
 namespace QuaroTix
 {
@@ -70,7 +71,7 @@ namespace QuaroTix
 
 		public AbstractFormFragment()
 		{
-			m_FormValidator = new FormValidator(Com.Draretro.Sialtoolkit.Core.Config.MAX_TEXT_LENGTH, Com.Draretro.Sialtoolkit.Core.Config.MAX_DESCRIPTIONS_LENGTH);
+			m_FormValidator = new FormValidator(Core.Config.MAX_TEXT_LENGTH, Core.Config.MAX_DESCRIPTIONS_LENGTH);
 		}
 
 		protected void SetupAbstractForm(View i_RootView, int i_title, int i_Subtitle)

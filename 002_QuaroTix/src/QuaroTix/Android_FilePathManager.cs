@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using Core_2;
 
+[assembly: Xamarin.Forms.Dependency(typeof(QuaroTix.Android_FilePathManager))]
+
 namespace QuaroTix
 {
     /// <summary>

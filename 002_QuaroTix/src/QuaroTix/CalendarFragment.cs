@@ -11,8 +11,8 @@ using System.Threading.Tasks;
 using Android.Util;
 using Android.Webkit;
 using QuaroTix;
-using Base_Layer;
 using Core_2;
+using FrontController = Core.FrontController;
 using CoreForms;
 
 namespace QuaroTix

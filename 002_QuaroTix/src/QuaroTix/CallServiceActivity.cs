@@ -17,11 +17,8 @@ using Android.Views.InputMethods;
 using Android.Runtime;
 using RestSharp;
 using Android;
-using GoogleMaps.Utility;
-using GoogleMaps.Utility.Model;
 using Android.Webkit;
 using Plugin.CurrentActivity;
-using QuaroTix.Customslider;
 using Core;
 using ZXing.Net.Mobile.Android;
 using AndroidX.Fragment.App;
@@ -79,9 +76,9 @@ namespace QuaroTix
             // A missing extra reads as false, so an intent without extras produces no tabs. Tabs
             // are added in the order bulky, extraordinary, pruning, and that order fixes each
             // tab's position.
-            bool bTabBulky = Intent.GetBooleanExtra(Core.ParamsInfo.PK_ARGS_TAB_BULKY, false);
-            bool bTabExtrordinary = Intent.GetBooleanExtra(Core.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY, false);
-            bool bTabPruning = Intent.GetBooleanExtra(Core.ParamsInfo.PK_ARGS_TAB_PRUNING, false);
+            bool bTabBulky = Intent.GetBooleanExtra(Core_2.ParamsInfo.PK_ARGS_TAB_BULKY, false);
+            bool bTabExtrordinary = Intent.GetBooleanExtra(Core_2.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY, false);
+            bool bTabPruning = Intent.GetBooleanExtra(Core_2.ParamsInfo.PK_ARGS_TAB_PRUNING, false);
             if (bTabBulky)
             {
                 CallServiceTabType iTabBulkyType = new CallServiceTabType();
@@ -90,8 +87,8 @@ namespace QuaroTix
                 iTabBulkyType.CallServiceTab.SetText(Resource.String.str_garbage_Bulky);
                 // The tag and CallServiceName must be the same key, because GetTabIndexFromArray
                 // finds list entries by tag.
-                iTabBulkyType.CallServiceTab.SetTag(Core.ParamsInfo.PK_ARGS_TAB_BULKY);
-                iTabBulkyType.CallServiceName = Core.ParamsInfo.PK_ARGS_TAB_BULKY;
+                iTabBulkyType.CallServiceTab.SetTag(Core_2.ParamsInfo.PK_ARGS_TAB_BULKY);
+                iTabBulkyType.CallServiceName = Core_2.ParamsInfo.PK_ARGS_TAB_BULKY;
                 m_ListCallServiceTabs.Add(iTabBulkyType);
                 SupportActionBar.AddTab(iTabBulkyType.CallServiceTab);
             }
@@ -101,8 +98,8 @@ namespace QuaroTix
                 iTabExtraordinaryType.CallServiceTab = SupportActionBar.NewTab();
                 iTabExtraordinaryType.CallServiceTab.SetTabListener(this);
                 iTabExtraordinaryType.CallServiceTab.SetText(Resource.String.service_extraordinary_title);
-                iTabExtraordinaryType.CallServiceTab.SetTag(Core.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY);
-                iTabExtraordinaryType.CallServiceName = Core.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY;
+                iTabExtraordinaryType.CallServiceTab.SetTag(Core_2.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY);
+                iTabExtraordinaryType.CallServiceName = Core_2.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY;
                 m_ListCallServiceTabs.Add(iTabExtraordinaryType);
                 SupportActionBar.AddTab(iTabExtraordinaryType.CallServiceTab);
             }
@@ -113,8 +110,8 @@ namespace QuaroTix
                 iTabPruningType.CallServiceTab = SupportActionBar.NewTab();
                 iTabPruningType.CallServiceTab.SetTabListener(this);
                 iTabPruningType.CallServiceTab.SetText(Resource.String.str_garbage_pruning);
-                iTabPruningType.CallServiceTab.SetTag(Core.ParamsInfo.PK_ARGS_TAB_PRUNING);
-                iTabPruningType.CallServiceName = Core.ParamsInfo.PK_ARGS_TAB_PRUNING;
+                iTabPruningType.CallServiceTab.SetTag(Core_2.ParamsInfo.PK_ARGS_TAB_PRUNING);
+                iTabPruningType.CallServiceName = Core_2.ParamsInfo.PK_ARGS_TAB_PRUNING;
                 m_ListCallServiceTabs.Add(iTabPruningType);
                 SupportActionBar.AddTab(iTabPruningType.CallServiceTab);
             }
@@ -197,17 +194,17 @@ namespace QuaroTix
             // instance is built.
             if (m_ListCallServiceTabs[iTagIndex].CallServiceFragment == null)
             {
-                if (m_ListCallServiceTabs[iTagIndex].CallServiceName == Core.ParamsInfo.PK_ARGS_TAB_BULKY)
+                if (m_ListCallServiceTabs[iTagIndex].CallServiceName == Core_2.ParamsInfo.PK_ARGS_TAB_BULKY)
                 {
                     m_BulkyFragment = new QuaroTix.BulkyFragment();
                     m_ListCallServiceTabs[iTagIndex].CallServiceFragment = m_BulkyFragment;
                 }
-                else if (m_ListCallServiceTabs[iTagIndex].CallServiceName == Core.ParamsInfo.PK_ARGS_TAB_PRUNING)
+                else if (m_ListCallServiceTabs[iTagIndex].CallServiceName == Core_2.ParamsInfo.PK_ARGS_TAB_PRUNING)
                 {
                     m_PruningFragment = new QuaroTix.PruningFragment();
                     m_ListCallServiceTabs[iTagIndex].CallServiceFragment = m_PruningFragment;
                 }
-                else if (m_ListCallServiceTabs[iTagIndex].CallServiceName == Core.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY)
+                else if (m_ListCallServiceTabs[iTagIndex].CallServiceName == Core_2.ParamsInfo.PK_ARGS_TAB_EXTRORDINARY)
                 {
                     m_ExtraordinaryFragment = new QuaroTix.ExtraordinaryFragment();
                     m_ListCallServiceTabs[iTagIndex].CallServiceFragment = m_ExtraordinaryFragment;

@@ -12,7 +12,6 @@ using Android.Runtime;
 
 using Core;
 using Rivets;
-using LayoutTags;
 
 namespace QuaroTix
 {

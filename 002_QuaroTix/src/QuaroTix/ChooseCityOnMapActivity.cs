@@ -9,7 +9,7 @@ using Android.Widget;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.OS;
-using Core;
+using Core_2;
 using AndroidHUD;
 using Android.Graphics;
 
@@ -248,7 +248,7 @@ namespace QuaroTix
                                         {
                                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
                                             alert.SetMessage(Resources.GetString(Resource.String.zonaneteffettuataPrivatoCommerciale));
-                                            alert.SetPositiveButton(Resource.String.Ok, (EventHandler<DialogClickEventArgs>)delegate 
+                                            alert.SetPositiveButton(Resource.String.ok, (EventHandler<DialogClickEventArgs>)delegate 
                                                                                                 { 
                                                                                                 });
                                             alert.SetNegativeButton(Resource.String.userTypePrivatoUserType, (EventHandler<DialogClickEventArgs>)delegate 

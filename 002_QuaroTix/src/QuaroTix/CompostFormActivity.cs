@@ -15,7 +15,7 @@ using Android.Graphics;
 using Android.Util;
 using Android.Graphics.Drawables;
 
-using Com.Draretro.Sialtoolkit.Core;
+using Core;
 
 namespace QuaroTix
 {

@@ -15,6 +15,7 @@ using static Core.Parsed;
 using Com.Nostra13.Universalimageloader.Core;
 
 using Core_2;
+using FrontController = Core.FrontController;
 
 namespace QuaroTix
 {
@@ -145,14 +146,14 @@ namespace QuaroTix
         private void StartCompostRequestActivity()
 		{
 			Intent nCompostFormActivity = new Intent(this.Activity, typeof(CompostFormActivity));
-			nCompostFormActivity.PutExtra(CompostFormActivity.INTENT_EXTRA_NAME, (int)CompostFormType.Compost);
+			nCompostFormActivity.PutExtra(CompostFormActivity.INTENT_EXTRA_NAME, (int)CompostFormActivity.COMPOST_TYPE.REQUEST);
 			StartActivity(nCompostFormActivity);
 		}
 
 		private void StartCompostReportAcrivity()
 		{
 			Intent nCompostFormActivity = new Intent(this.Activity, typeof(CompostFormActivity));
-			nCompostFormActivity.PutExtra(CompostFormActivity.INTENT_EXTRA_NAME, (int)CompostFormType.CompostReport);
+			nCompostFormActivity.PutExtra(CompostFormActivity.INTENT_EXTRA_NAME, (int)CompostFormActivity.COMPOST_TYPE.REPORT);
 			StartActivity(nCompostFormActivity);
 		}
 

@@ -9,6 +9,8 @@ using Android.Graphics;
 
 using RestSharp;
 using Core;
+using Core_2;
+using FrontController = Core_2.FrontController;
 
 using Android.Views.InputMethods;
 using FFImageLoading.Views;
@@ -135,7 +137,7 @@ namespace QuaroTix
                     // pressed.
                     m_AnswerSelectedKey [ i_Question.Id ]   = e.Which;
             } );
-            m_AnswerDialogBuilder.SetPositiveButton(Resource.String.OK, delegate ( Object s, DialogClickEventArgs e ) {
+            m_AnswerDialogBuilder.SetPositiveButton(Resource.String.ok, delegate ( Object s, DialogClickEventArgs e ) {
 
                     OnAnswerSet ( i_Question.Id );
             });
@@ -217,7 +219,7 @@ namespace QuaroTix
 					// This is a blocking network call. It runs in the task continuation, off the
 					// UI thread, so only the result handling below is posted back to the UI
 					// thread.
-					Parsed i_SendResponse = FrontController.Instance._RestClientManager.SendCompostReport(i_ReportData);
+					Parsed i_SendResponse = Core.FrontController.Instance._RestClientManager.SendCompostReport(i_ReportData);
 
 
 					// Do UI Stuff on the Main Thread
@@ -316,7 +318,7 @@ namespace QuaroTix
             ProgressHUD.Show(Activity, true);
             m_DownloadTask = m_DownloadTask.ContinueWith(t =>
             {
-                    FormDataListParsed responseArray = FrontController.Instance._RestClientManager.getCompostReportData ( );
+                    FormDataListParsed responseArray = Core.FrontController.Instance._RestClientManager.getCompostReportData ( );
 
 
                     // Do UI Stuff on the Main Thread

@@ -4,7 +4,9 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Android.App;
-using Com.Draretro.Sialtoolkit.Core;
+using Core;
+using Core_2;
+using FrontController = Core_2.FrontController;
 
 namespace QuaroTix
 {
@@ -43,7 +45,7 @@ namespace QuaroTix
 			m_DownloadTask = m_DownloadTask.ContinueWith(t =>
 			{
 				
-				Parsed result = Com.Draretro.Sialtoolkit.Core.FrontController.Instance._RestClientManager.SendCompostRequest(data);
+				Parsed result = Core.FrontController.Instance._RestClientManager.SendCompostRequest(data);
 
 				this.Activity.RunOnUiThread(() =>
 				{

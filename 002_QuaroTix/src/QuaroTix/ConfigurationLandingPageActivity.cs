@@ -4,10 +4,10 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
 using Android.Views;
-using Core;
-using Norratia.CoreForms;
+using Core_2;
+using CoreForms;
 using FrontController = Core.FrontController;
-using ParamsInfo = Core.ParamsInfo;
+using ParamsInfo = Core_2.ParamsInfo;
 
 namespace QuaroTix
 {
@@ -34,7 +34,7 @@ namespace QuaroTix
 			// initialised with it before any forms page opens from this screen.
 			string authKey = NetworkingUtils.CreateAuthKey(FrontController.Instance.DeviceHardwareID, NetworkRequestStaticConfig.REST_AUTH_PASS);
 			string language = FrontController.Instance.Language;
-			Norratia.CoreForms.FrontController.Instance.Init(deviceID, authKey, language);
+			CoreForms.FrontController.Instance.Init(deviceID, authKey, language);
 
 			// Restore runs after the forms controller is initialised, so a recreated activity
 			// comes back with both controllers ready.
@@ -129,7 +129,7 @@ namespace QuaroTix
 		{
 			Intent intent = new Intent(this, typeof(XamarinFormsShowerActivity));
 			Bundle args = new Bundle();
-			args.PutString(Norratia.CoreForms.ParamsInfo.PK_PAGE_TO_OPEN, Norratia.CoreForms.ParamsInfo.PK_PAGEID_CONFIG_CITY_SELECTION);
+			args.PutString(CoreForms.ParamsInfo.PK_PAGE_TO_OPEN, CoreForms.ParamsInfo.PK_PAGEID_CONFIG_CITY_SELECTION);
 			intent.PutExtra(ParamsInfo.PK_FORMS_ARGS, args);
 			// The city list reports back through OnActivityResult, matched on
 			// ConfigCityListRequestCode.

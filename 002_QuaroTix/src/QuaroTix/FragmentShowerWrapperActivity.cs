@@ -12,7 +12,6 @@ using Android.Views.InputMethods;
 using Android.Net;
 using QuaroTix;
 using Core_2;
-using PCL;
 
 namespace QuaroTix
 {

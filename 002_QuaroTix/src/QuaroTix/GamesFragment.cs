@@ -13,6 +13,7 @@ using Android.Widget;
 using Core;
 
 using Core_2;
+using FrontController = Core.FrontController;
 
 namespace QuaroTix
 {

@@ -17,6 +17,7 @@ using static Core.Parsed;
 using PullToRefresharp.Android.Widget;
 
 using Core_2;
+using FrontController = Core.FrontController;
 
 namespace QuaroTix
 {

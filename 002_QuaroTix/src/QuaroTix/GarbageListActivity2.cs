@@ -9,13 +9,13 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
 
-using SuaveControls.FloatingActionButton;
 using Java.Lang;
 using PullToRefresharp.Android.Widget;
 
 
 using Core;
 using Core_2;
+using FrontController = Core.FrontController;
 using CoreForms;
 
 

@@ -7,7 +7,7 @@ using Android.Provider;
 using Android.Views;
 using Android.Widget;
 
-using Core;
+using Core_2;
 using Android.Content.PM;
 
 namespace QuaroTix
@@ -38,7 +38,7 @@ namespace QuaroTix
             }
             
             /***** Choose city UI *****/
-            if (!Core.Quanefen_ScreenUtility.IsTablet(this))
+            if (!Quanefen_ScreenUtility.IsTablet(this))
             {
                 SetContentView(Resource.Layout.get_covered_cities_list_main);
             }
@@ -179,7 +179,7 @@ namespace QuaroTix
 
             if (iConvertView == null)
             {
-                if (!Core.Quanefen_ScreenUtility.IsTablet(m_aContext))
+                if (!Quanefen_ScreenUtility.IsTablet(m_aContext))
                 {
                     iConvertView = m_aContext.LayoutInflater.Inflate(Resource.Layout.list_item_city_config, null);
                 }

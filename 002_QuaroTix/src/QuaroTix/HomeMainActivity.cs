@@ -653,7 +653,7 @@ namespace QuaroTix
                 {
                     // A garbage type that is not in the loaded list gives null, and a "reference
                     // not found" dialog is shown instead.
-                    Core.GarbageTypeObj tmp = Core.FrontController.Instance._GarbageManager.GetGarbageType(tmpContentID);
+                    Core.GarbageType tmp = Core.FrontController.Instance._GarbageManager.GetGarbageType(tmpContentID);
                     if (tmp != null)
                     {
                         Intent intent = new Intent(this, typeof(XamarinFormsShowerActivity));

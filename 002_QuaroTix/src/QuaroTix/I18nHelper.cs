@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Base_Layer;
 
 using Java.Lang;
 using Java.Util;

@@ -15,8 +15,6 @@ using Android.Views.InputMethods;
 using AndroidHUD;
 using Android.Content.PM;
 using Android.Content.Res;
-using FormsVideoLibrary.Droid;	
-using Util;
 
 namespace QuaroTix
 {

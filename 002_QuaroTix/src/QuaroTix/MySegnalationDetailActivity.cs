@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 
-using SuaveControls.FloatingActionButton;
 
 using Android.Content;
 
@@ -72,25 +71,25 @@ namespace QuaroTix
             // the user never sees the layout's placeholder contents.
             m_llMain.Visibility = Android.Views.ViewStates.Invisible;
 
-            Core.InformationData lInformationData;
-            lInformationData = new Core.InformationData ();
+            Core_2.InformationData lInformationData;
+            lInformationData = new Core_2.InformationData ();
 
             string lCommunicationID;
             // The report id is read from the launching intent. If the extra is missing it is null,
             // and it is forwarded to the request as is.
-            lCommunicationID = this.Intent.GetStringExtra (Core.ParamsInfo.PK_SEGNALATION_ID);
-            lInformationData.AddParam(Core.ParamsInfo.PK_SEGNALATION_ID, lCommunicationID);
+            lCommunicationID = this.Intent.GetStringExtra (Core_2.ParamsInfo.PK_SEGNALATION_ID);
+            lInformationData.AddParam(Core_2.ParamsInfo.PK_SEGNALATION_ID, lCommunicationID);
 
             // The request runs asynchronously. Its outcome comes back through PerformRequestResult
             // or PerformErrorRequestResult.
-            this.GetAndFillInformations (Core.CommandType.COMMANDREQUEST.CR_ASYNC_GETSENGLATIONDETAIL, lInformationData);
+            this.GetAndFillInformations (Core_2.CommandType.COMMANDREQUEST.CR_ASYNC_GETSENGLATIONDETAIL, lInformationData);
         }
 
-        protected override void PerformRequestResult(Core.ResponseResult iResponseResult)
+        protected override void PerformRequestResult(Core_2.ResponseResult iResponseResult)
         {
             // The cast assumes this response always comes from the CR_ASYNC_GETSENGLATIONDETAIL
             // command started in OnCreate.
-            Core.SegnalationDetailResponseResult lResultSegnalationDetail = ((Core.SegnalationDetailResponseResult)iResponseResult);
+            Core_2.SegnalationDetailResponseResult lResultSegnalationDetail = ((Core_2.SegnalationDetailResponseResult)iResponseResult);
 
             // The views are touched only inside RunOnUiThread, because the result may be delivered
             // from a background thread.
@@ -104,7 +103,7 @@ namespace QuaroTix
             );
         }
 
-        protected override void PerformErrorRequestResult(Core.ResponseResult iResponseResult)
+        protected override void PerformErrorRequestResult(Core_2.ResponseResult iResponseResult)
         {
             
         }

@@ -10,7 +10,6 @@ using Android.Webkit;
 using Android.Widget;
 
 using Core_2;
-using Com.Onesignal;
 
 using Org.Json;
 

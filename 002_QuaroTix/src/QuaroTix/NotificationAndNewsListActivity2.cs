@@ -11,7 +11,6 @@ using Android.Content;
 
 using Core;
 
-using SuaveControls.FloatingActionButton;
 
 using AndroidX.Fragment.App;
 using AndroidX.AppCompat.App;
@@ -54,11 +53,11 @@ namespace QuaroTix
 
             this.InitEcoHelper();
 
-            string lNewsReminderTabOpenSelected = this.Intent.GetStringExtra(Core.ParamsInfo.PK_NEWSREMINDER_OPENTAB);
+            string lNewsReminderTabOpenSelected = this.Intent.GetStringExtra(Core_2.ParamsInfo.PK_NEWSREMINDER_OPENTAB);
 
             // Opens on the news tab only when the intent explicitly asks for it. Otherwise the
             // reminders tab stays selected.
-            if (!string.IsNullOrEmpty(lNewsReminderTabOpenSelected) && (lNewsReminderTabOpenSelected == Core.ParamsInfo.PK_NEWSREMINDER_OPENTAB_NEWS))
+            if (!string.IsNullOrEmpty(lNewsReminderTabOpenSelected) && (lNewsReminderTabOpenSelected == Core_2.ParamsInfo.PK_NEWSREMINDER_OPENTAB_NEWS))
             {
                 SupportActionBar.SelectTab(tab2);
             }
@@ -71,7 +70,7 @@ namespace QuaroTix
 		/// </summary>
 		protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
 		{
-			if (requestCode == Core.ParamsInfo.PK_CONNECTION_LOST)
+			if (requestCode == Core_2.ParamsInfo.PK_CONNECTION_LOST)
 			{
                 if (m_TabSelected == 0)
                 {
@@ -90,12 +89,12 @@ namespace QuaroTix
             this.UpdateFragmentWithSearch(iTextSearch);
         }
 
-        protected override void PerformRequestResult(Core.ResponseResult iResponseResult)
+        protected override void PerformRequestResult(Core_2.ResponseResult iResponseResult)
         {
             
         }
 
-        protected override void PerformErrorRequestResult(Core.ResponseResult iResponseResult)
+        protected override void PerformErrorRequestResult(Core_2.ResponseResult iResponseResult)
         {
         }
 
@@ -133,7 +132,7 @@ namespace QuaroTix
                     m_fragReminder = new FragmentReminderList();
                 }
 
-                (m_fragReminder as FragmentReminderList).SetRequestType(Core.ParamsInfo.PK_NOTIFICATION_TYPE_REMINDER);
+                (m_fragReminder as FragmentReminderList).SetRequestType(Core_2.ParamsInfo.PK_NOTIFICATION_TYPE_REMINDER);
                 // Replace swaps the visible fragment in the shared container. The action bar
                 // commits the transaction.
                 ft.Replace(Resource.Id.container, m_fragReminder);
@@ -145,7 +144,7 @@ namespace QuaroTix
                     m_fragNews = new FragmentReminderList();
                 }
 
-                (m_fragNews as FragmentReminderList).SetRequestType(Core.ParamsInfo.PK_NOTIFICATION_TYPE_NEWS);
+                (m_fragNews as FragmentReminderList).SetRequestType(Core_2.ParamsInfo.PK_NOTIFICATION_TYPE_NEWS);
                 ft.Replace(Resource.Id.container, m_fragNews);
             }
         }

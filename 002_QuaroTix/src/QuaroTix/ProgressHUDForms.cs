@@ -1,6 +1,8 @@
 using Android.Content;
 using System;
 
+[assembly: Xamarin.Forms.Dependency(typeof(QuaroTix.ProgressHUDForms))]
+
 namespace QuaroTix
 {
 	/// <summary>

@@ -70,9 +70,9 @@ namespace QuaroTix
 
             SupportActionBar.Hide();
 
-            m_txtUsername = FindViewById<EditText>(Resource.Id.TxtUsername);
-            m_txtPassword = FindViewById<EditText>(Resource.Id.TxtPassword);
-            m_txtCity = FindViewById<TextView>(Resource.Id.TxtCity);
+            m_txtUsername = FindViewById<EditText>(Resource.Id.txtUsername);
+            m_txtPassword = FindViewById<EditText>(Resource.Id.txtPassword);
+            m_txtCity = FindViewById<TextView>(Resource.Id.txtCity);
             m_txtBtnRegister = FindViewById<TextView>(Resource.Id.TxtSectionRegister);
             m_txtPassForgot = FindViewById<TextView>(Resource.Id.TxtSectionErrorPassword);
             m_txtUserNameForgot = FindViewById<TextView>(Resource.Id.TxtSectionErrorUserName);
@@ -83,7 +83,7 @@ namespace QuaroTix
 
             m_btnAccess = FindViewById<Button>(Resource.Id.BtnAccess);
 
-            m_imgBtnBack = FindViewById<ImageView>(Resource.Id.ImgBtnBack);
+            m_imgBtnBack = FindViewById<ImageView>(Resource.Id.imgBtnBack);
 
             m_rlMain = FindViewById<RelativeLayout>(Resource.Id.RelativeMainContainer);
 

@@ -67,12 +67,12 @@ namespace QuaroTix
 				}
 
 				lHolder = new ItemAutoDistrHolder ();
-				lHolder.Address = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Autodistributor_list_Item.Address);
-				lHolder.DeliveryDate = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Autodistributor_list_Item.DeliveryDate);
-				lHolder.Title = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Autodistributor_list_Item.Title);
-				lHolder.CosumerID = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Autodistributor_list_Item.CosumerID);
-				lHolder.Quantity = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Autodistributor_list_Item.Quantity);
-				lHolder.Description = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Autodistributor_list_Item.Description);
+				lHolder.Address = iConvertView.FindViewById <TextView> (Resource.Id.Address);
+				lHolder.DeliveryDate = iConvertView.FindViewById <TextView> (Resource.Id.DeliveryDate);
+				lHolder.Title = iConvertView.FindViewById <TextView> (Resource.Id.title);
+				lHolder.CosumerID = iConvertView.FindViewById <TextView> (Resource.Id.CosumerID);
+				lHolder.Quantity = iConvertView.FindViewById <TextView> (Resource.Id.Quantity);
+				lHolder.Description = iConvertView.FindViewById <TextView> (Resource.Id.Description);
 
 				iConvertView.Tag = lHolder;
 			} else {

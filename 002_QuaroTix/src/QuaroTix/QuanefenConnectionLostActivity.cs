@@ -28,7 +28,7 @@ namespace QuaroTix
 			// The action bar is hidden so that the error layout covers the whole screen.
 			SupportActionBar.Hide();
 
-			RelativeLayout lConnectionError = FindViewById <RelativeLayout> (Resource.Frag_Quanefen_Connection_Error.RelativeLayout1);
+			RelativeLayout lConnectionError = FindViewById <RelativeLayout> (Resource.Id.relativeLayout1);
 			lConnectionError.Click += (b, e) => {
 				SetResult (Result.Ok);
 				Finish ();

@@ -14,7 +14,6 @@ using AndroidHUD;
 using Android.Content.PM;
 using Android.Content.Res;
 using System.Threading.Tasks;
-using Util;
 
 namespace QuaroTix
 {

@@ -75,7 +75,7 @@ namespace QuaroTix
 		{
 			SetContentView(Resource.Layout.Frag_Images_list);
 
-			m_lListView = FindViewById <PullToRefresharp.Android.Widget.ListView> (Resource.Frag_Images_list.FullList);
+			m_lListView = FindViewById <PullToRefresharp.Android.Widget.ListView> (Resource.Id.FullList);
 			m_lListView.RefreshActivated += RefreshMyContent;
 			m_lListView.ScrollStateChanged += (sender, e) => OnScrollStateChange(e.ScrollState);
 			m_lListView.DividerHeight = 20;

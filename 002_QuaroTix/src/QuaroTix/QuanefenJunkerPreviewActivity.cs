@@ -22,7 +22,7 @@ namespace QuaroTix
 			SupportActionBar.Title = Resources.GetString (Resource.String.title_junker);
 			SupportActionBar.SetDisplayHomeAsUpEnabled (true);
 		
-			WebView lWebPage = FindViewById <WebView> (Resource.Frag_WebView.WebPage);
+			WebView lWebPage = FindViewById <WebView> (Resource.Id.WebPage);
 
 			// The page is loaded over plain HTTP, which recent Android versions block unless
 			// cleartext traffic is allowed.

@@ -88,11 +88,11 @@ namespace QuaroTix
 				SetContentView (Resource.Layout.Frag_Quanefen_Payment_detail_Tablet);
 			}
 			
-			m_txtPaymentNumber = FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail.PaymentNumber);
-			m_txtClientCode = FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail.ClientCode);
-			m_txtDeliveryDate = FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail.DeliveryDate);
-			m_llPaymentList = FindViewById <LinearLayout> (Resource.Frag_Quanefen_Payment_detail.PaymentList);
-			m_llMain = FindViewById <LinearLayout> (Resource.Frag_Quanefen_Payment_detail.MainLayout);
+			m_txtPaymentNumber = FindViewById <TextView> (Resource.Id.PaymentNumber);
+			m_txtClientCode = FindViewById <TextView> (Resource.Id.ClientCode);
+			m_txtDeliveryDate = FindViewById <TextView> (Resource.Id.DeliveryDate);
+			m_llPaymentList = FindViewById <LinearLayout> (Resource.Id.PaymentList);
+			m_llMain = FindViewById <LinearLayout> (Resource.Id.MainLayout);
 
 			m_llPaymentList.Visibility = Android.Views.ViewStates.Invisible;
 			m_llMain.Visibility = Android.Views.ViewStates.Invisible;
@@ -149,12 +149,12 @@ namespace QuaroTix
 							
 								m_llPaymentList.AddView(viewPaymentItem);
 							
-								TextView txtNumber = viewPaymentItem.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail_list_Item.Number);
-								TextView txtDate = viewPaymentItem.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail_list_Item.Date);
-								TextView txtTotal = viewPaymentItem.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail_list_Item.Total);
-								TextView txtStatus = viewPaymentItem.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail_list_Item.Status);
-								TextView txtBuyNow = viewPaymentItem.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_detail_list_Item.BuyNow);
-								ImageView imgStatus = viewPaymentItem.FindViewById <ImageView> (Resource.Frag_Quanefen_Payment_detail_list_Item.Status_Resource);
+								TextView txtNumber = viewPaymentItem.FindViewById <TextView> (Resource.Id.Number);
+								TextView txtDate = viewPaymentItem.FindViewById <TextView> (Resource.Id.Date);
+								TextView txtTotal = viewPaymentItem.FindViewById <TextView> (Resource.Id.Total);
+								TextView txtStatus = viewPaymentItem.FindViewById <TextView> (Resource.Id.Status);
+								TextView txtBuyNow = viewPaymentItem.FindViewById <TextView> (Resource.Id.BuyNow);
+								ImageView imgStatus = viewPaymentItem.FindViewById <ImageView> (Resource.Id.Status_Resource);
 							
 								txtNumber.Text = Resources.GetString (Resource.String.terminal_numero) + rPaymentRate.payment_number;
 								txtDate.Text = rPaymentRate.expiry;

@@ -15,7 +15,6 @@ using Core_2;
 using Java.Util;
 using QuaroTix;
 using System.Threading.Tasks;
-using Util;
 
 namespace QuaroTix
 {

@@ -53,14 +53,14 @@ namespace QuaroTix
 				}
 
 				lHolder = new ItemPaymentHolder ();
-				lHolder.PaymentNumber = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_done_list_Item.PaymentNumber);
-				lHolder.Date = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_done_list_Item.Date);
-				lHolder.ClientCode = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_done_list_Item.ClientCode);
-				lHolder.Status = iConvertView.FindViewById <ImageView> (Resource.Frag_Quanefen_Payment_done_list_Item.Status);
-				lHolder.BuyNow = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_done_list_Item.BuyNow);
-				lHolder.DownloadBills = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_done_list_Item.DownloadBills);
-				lHolder.TextStatus = iConvertView.FindViewById <TextView> (Resource.Frag_Quanefen_Payment_done_list_Item.TextStatus);
-				lHolder.SpanVis = iConvertView.FindViewById <LinearLayout> (Resource.Frag_Quanefen_Payment_done_list_Item.SpanVis);
+				lHolder.PaymentNumber = iConvertView.FindViewById <TextView> (Resource.Id.PaymentNumber);
+				lHolder.Date = iConvertView.FindViewById <TextView> (Resource.Id.Date);
+				lHolder.ClientCode = iConvertView.FindViewById <TextView> (Resource.Id.ClientCode);
+				lHolder.Status = iConvertView.FindViewById <ImageView> (Resource.Id.Status);
+				lHolder.BuyNow = iConvertView.FindViewById <TextView> (Resource.Id.BuyNow);
+				lHolder.DownloadBills = iConvertView.FindViewById <TextView> (Resource.Id.DownloadBills);
+				lHolder.TextStatus = iConvertView.FindViewById <TextView> (Resource.Id.TextStatus);
+				lHolder.SpanVis = iConvertView.FindViewById <LinearLayout> (Resource.Id.SpanVis);
 
 				// Click handlers are attached only once per inflated view. They find their item
 				// through the button's Tag, which is rewritten below on every bind.

@@ -8,7 +8,7 @@ using Android.Views;
 using Android.Widget;
 using System.Threading.Tasks;
 using AndroidHUD;
-using Core;
+using Core_2;
 
 namespace QuaroTix
 {

@@ -7,7 +7,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using System.Threading.Tasks;
-using Core;
+using Core_2;
 using AndroidHUD;
 
 namespace QuaroTix

@@ -168,7 +168,7 @@ namespace QuaroTix
         /// </summary>
         void PerformLogout()
         {
-            AndHUD.Shared.Show(this, Resources.GetString(Resource.String.Loading), -1, MaskType.Black);
+            AndHUD.Shared.Show(this, Resources.GetString(Resource.String.loading), -1, MaskType.Black);
             m_tTask = m_tTask.ContinueWith((t) =>
             {
                 ResponseResult rr = FrontController.Instance.Execute(Core_2.CommandType.COMMANDREQUEST.CR_ASYNC_LOGOUT, null);
@@ -191,7 +191,7 @@ namespace QuaroTix
         /// </summary>
         protected override void GetAndFillInformations()
         {
-            AndHUD.Shared.Show(this, Resources.GetString(Resource.String.Loading), -1, MaskType.Black);
+            AndHUD.Shared.Show(this, Resources.GetString(Resource.String.loading), -1, MaskType.Black);
             m_tTask = m_tTask.ContinueWith((t) =>
             {
                 BillsInformationsResponseResult rr = (BillsInformationsResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_HOMEINFORMATION, null);
@@ -555,7 +555,7 @@ namespace QuaroTix
         /// </summary>
         protected override void GetAndFillInformations()
         {
-            AndHUD.Shared.ShowToast(this, Resources.GetString(Resource.String.Loading), MaskType.Black, null, false);
+            AndHUD.Shared.ShowToast(this, Resources.GetString(Resource.String.loading), MaskType.Black, null, false);
             m_tTask = m_tTask.ContinueWith((t) =>
             {
                 InformationData iid = new InformationData();
@@ -674,7 +674,7 @@ namespace QuaroTix
         /// </summary>
         protected override void GetAndFillInformations()
         {
-            AndHUD.Shared.Show(this, Resources.GetString(Resource.String.Loading), -1, MaskType.Black);
+            AndHUD.Shared.Show(this, Resources.GetString(Resource.String.loading), -1, MaskType.Black);
             m_tTask = m_tTask.ContinueWith((t) =>
             {
                 ActiveContractsListResponseResult rr = (ActiveContractsListResponseResult)FrontController.Instance.Execute(Core_2.CommandType.COMMANDREQUEST.CR_ASYNC_ACTIVECONTRACTS, null);

@@ -812,6 +812,312 @@ namespace QuaroTix {
 			// aapt resource value: 0x7f0300e0
 			public const int zxingscannerfragmentlayout = 2130903264;
 			
+			// aapt resource value: 0x7f0300e1
+			public const int ActiveContractListRow = 2130903265;
+			
+			// aapt resource value: 0x7f0300e2
+			public const int ActiveContractListRowTablet = 2130903266;
+			
+			// aapt resource value: 0x7f0300e3
+			public const int activity_call_service = 2130903267;
+			
+			// aapt resource value: 0x7f0300e4
+			public const int activity_home_main = 2130903268;
+			
+			// aapt resource value: 0x7f0300e5
+			public const int activity_home_main_tablet = 2130903269;
+			
+			// aapt resource value: 0x7f0300e6
+			public const int activity_suggestgarbage = 2130903270;
+			
+			// aapt resource value: 0x7f0300e7
+			public const int activity_wall_item_book = 2130903271;
+			
+			// aapt resource value: 0x7f0300e8
+			public const int calendar_layout = 2130903272;
+			
+			// aapt resource value: 0x7f0300e9
+			public const int CategoriesSelectListActivity = 2130903273;
+			
+			// aapt resource value: 0x7f0300ea
+			public const int CategoriesSelectListActivity_Tablet = 2130903274;
+			
+			// aapt resource value: 0x7f0300eb
+			public const int ChooseCityOnMapActivity = 2130903275;
+			
+			// aapt resource value: 0x7f0300ec
+			public const int CompostForm_CompostRequestFragment = 2130903276;
+			
+			// aapt resource value: 0x7f0300ed
+			public const int CompostMainLayout = 2130903277;
+			
+			// aapt resource value: 0x7f0300ee
+			public const int CompostReport_QuestionElement = 2130903278;
+			
+			// aapt resource value: 0x7f0300ef
+			public const int CompostReportFragment = 2130903279;
+			
+			// aapt resource value: 0x7f0300f0
+			public const int configuration_landing_page_layout = 2130903280;
+			
+			// aapt resource value: 0x7f0300f1
+			public const int configuration_landing_page_layout_tablet = 2130903281;
+			
+			// aapt resource value: 0x7f0300f2
+			public const int days_calendar_row = 2130903282;
+			
+			// aapt resource value: 0x7f0300f3
+			public const int dbdlayout = 2130903283;
+			
+			// aapt resource value: 0x7f0300f4
+			public const int dialog_inapp_message = 2130903284;
+			
+			// aapt resource value: 0x7f0300f5
+			public const int EcoAdvice_Bar_Layout = 2130903285;
+			
+			// aapt resource value: 0x7f0300f6
+			public const int EcoIslandListRow = 2130903286;
+			
+			// aapt resource value: 0x7f0300f7
+			public const int EcoIslandListRowTablet = 2130903287;
+			
+			// aapt resource value: 0x7f0300f8
+			public const int edit_profile_change_password_phone = 2130903288;
+			
+			// aapt resource value: 0x7f0300f9
+			public const int edit_profile_change_password_tablet = 2130903289;
+			
+			// aapt resource value: 0x7f0300fa
+			public const int empty = 2130903290;
+			
+			// aapt resource value: 0x7f0300fb
+			public const int Frag_Images_list = 2130903291;
+			
+			// aapt resource value: 0x7f0300fc
+			public const int Frag_Images_list_empty = 2130903292;
+			
+			// aapt resource value: 0x7f0300fd
+			public const int Frag_Quanefen_Autodistributor_list_Item = 2130903293;
+			
+			// aapt resource value: 0x7f0300fe
+			public const int Frag_Quanefen_Autodistributor_list_Item_Tablet = 2130903294;
+			
+			// aapt resource value: 0x7f0300ff
+			public const int Frag_Quanefen_Connection_Error = 2130903295;
+			
+			// aapt resource value: 0x7f030100
+			public const int Frag_Quanefen_Payment_detail = 2130903296;
+			
+			// aapt resource value: 0x7f030101
+			public const int Frag_Quanefen_Payment_detail_list_Item = 2130903297;
+			
+			// aapt resource value: 0x7f030102
+			public const int Frag_Quanefen_Payment_detail_list_Item_Tablet = 2130903298;
+			
+			// aapt resource value: 0x7f030103
+			public const int Frag_Quanefen_Payment_detail_Tablet = 2130903299;
+			
+			// aapt resource value: 0x7f030104
+			public const int Frag_Quanefen_Payment_done_list_Item = 2130903300;
+			
+			// aapt resource value: 0x7f030105
+			public const int Frag_Quanefen_Payment_done_list_Item_Tablet = 2130903301;
+			
+			// aapt resource value: 0x7f030106
+			public const int Frag_WebView = 2130903302;
+			
+			// aapt resource value: 0x7f030107
+			public const int FragmentShower = 2130903303;
+			
+			// aapt resource value: 0x7f030108
+			public const int galleryFullImageView = 2130903304;
+			
+			// aapt resource value: 0x7f030109
+			public const int GamesListRow = 2130903305;
+			
+			// aapt resource value: 0x7f03010a
+			public const int GarbageList2 = 2130903306;
+			
+			// aapt resource value: 0x7f03010b
+			public const int GarbageListActivity = 2130903307;
+			
+			// aapt resource value: 0x7f03010c
+			public const int GarbageListRowTablet = 2130903308;
+			
+			// aapt resource value: 0x7f03010d
+			public const int get_covered_cities_list_main = 2130903309;
+			
+			// aapt resource value: 0x7f03010e
+			public const int get_covered_cities_list_main_tablet = 2130903310;
+			
+			// aapt resource value: 0x7f03010f
+			public const int groupServiceRowlayout = 2130903311;
+			
+			// aapt resource value: 0x7f030110
+			public const int InfoUseModeLayout = 2130903312;
+			
+			// aapt resource value: 0x7f030111
+			public const int InfoWindow = 2130903313;
+			
+			// aapt resource value: 0x7f030112
+			public const int InfoWindow_Template = 2130903314;
+			
+			// aapt resource value: 0x7f030113
+			public const int item_category_list_layout = 2130903315;
+			
+			// aapt resource value: 0x7f030114
+			public const int LayoutMySegnalationsDetailSmartphone = 2130903316;
+			
+			// aapt resource value: 0x7f030115
+			public const int LayoutNotificationsAndNews = 2130903317;
+			
+			// aapt resource value: 0x7f030116
+			public const int legal_layout = 2130903318;
+			
+			// aapt resource value: 0x7f030117
+			public const int list_city_row = 2130903319;
+			
+			// aapt resource value: 0x7f030118
+			public const int list_item_city_config = 2130903320;
+			
+			// aapt resource value: 0x7f030119
+			public const int list_notification_news_item = 2130903321;
+			
+			// aapt resource value: 0x7f03011a
+			public const int list_notification_news_item_tablet = 2130903322;
+			
+			// aapt resource value: 0x7f03011b
+			public const int listrow_garbage_type_list = 2130903323;
+			
+			// aapt resource value: 0x7f03011c
+			public const int listrow_garbage_type_list_tablet = 2130903324;
+			
+			// aapt resource value: 0x7f03011d
+			public const int loading_dialog = 2130903325;
+			
+			// aapt resource value: 0x7f03011e
+			public const int lv_layout = 2130903326;
+			
+			// aapt resource value: 0x7f03011f
+			public const int main_wall = 2130903327;
+			
+			// aapt resource value: 0x7f030120
+			public const int no_list_item_wall_cell = 2130903328;
+			
+			// aapt resource value: 0x7f030121
+			public const int optionsAddPostDialog = 2130903329;
+			
+			// aapt resource value: 0x7f030122
+			public const int PushMessageLayout = 2130903330;
+			
+			// aapt resource value: 0x7f030123
+			public const int QuanefenHomeLayout = 2130903331;
+			
+			// aapt resource value: 0x7f030124
+			public const int QuanefenHomeLayout_T = 2130903332;
+			
+			// aapt resource value: 0x7f030125
+			public const int quanefenLayout = 2130903333;
+			
+			// aapt resource value: 0x7f030126
+			public const int quanefenLayoutTablet = 2130903334;
+			
+			// aapt resource value: 0x7f030127
+			public const int QuanefenStatsViewVsecond = 2130903335;
+			
+			// aapt resource value: 0x7f030128
+			public const int QuanefenStatsViewVsecond_T = 2130903336;
+			
+			// aapt resource value: 0x7f030129
+			public const int recover_password_screen = 2130903337;
+			
+			// aapt resource value: 0x7f03012a
+			public const int recover_username_screen = 2130903338;
+			
+			// aapt resource value: 0x7f03012b
+			public const int RecoverPasswordView = 2130903339;
+			
+			// aapt resource value: 0x7f03012c
+			public const int RegistrationView = 2130903340;
+			
+			// aapt resource value: 0x7f03012d
+			public const int ReminderListLayout = 2130903341;
+			
+			// aapt resource value: 0x7f03012e
+			public const int row_mysegnalation_detail = 2130903342;
+			
+			// aapt resource value: 0x7f03012f
+			public const int search_message_list_row = 2130903343;
+			
+			// aapt resource value: 0x7f030130
+			public const int settings_layout = 2130903344;
+			
+			// aapt resource value: 0x7f030131
+			public const int tablet_dbdlayout = 2130903345;
+			
+			// aapt resource value: 0x7f030132
+			public const int tablet_row_days_cal = 2130903346;
+			
+			// aapt resource value: 0x7f030133
+			public const int TabletRecoverPasswordView = 2130903347;
+			
+			// aapt resource value: 0x7f030134
+			public const int TabletRegistrationView = 2130903348;
+			
+			// aapt resource value: 0x7f030135
+			public const int terms_and_privacy_layout = 2130903349;
+			
+			// aapt resource value: 0x7f030136
+			public const int terms_and_privacy_layout_tablet = 2130903350;
+			
+			// aapt resource value: 0x7f030137
+			public const int ToolsForRentListRow = 2130903351;
+			
+			// aapt resource value: 0x7f030138
+			public const int ToolsForRentListRowTablet = 2130903352;
+			
+			// aapt resource value: 0x7f030139
+			public const int wall = 2130903353;
+			
+			// aapt resource value: 0x7f03013a
+			public const int wall_item = 2130903354;
+			
+			// aapt resource value: 0x7f03013b
+			public const int wall_item_cell = 2130903355;
+			
+			// aapt resource value: 0x7f03013c
+			public const int wall_reservation_list_row = 2130903356;
+			
+			// aapt resource value: 0x7f03013d
+			public const int wall_select_distance_screen = 2130903357;
+			
+			// aapt resource value: 0x7f03013e
+			public const int wallItemOptionsDialog = 2130903358;
+			
+			// aapt resource value: 0x7f03013f
+			public const int wallMyItemListItem = 2130903359;
+			
+			// aapt resource value: 0x7f030140
+			public const int wallMyListView = 2130903360;
+			
+			// aapt resource value: 0x7f030141
+			public const int WallReservationList = 2130903361;
+			
+			// aapt resource value: 0x7f030142
+			public const int WallReservationOptionDialogFragment = 2130903362;
+			
+			// aapt resource value: 0x7f030143
+			public const int WallSendEmailDialogFragment = 2130903363;
+			
+			// aapt resource value: 0x7f030144
+			public const int wallVoidListItem = 2130903364;
+			
+			// aapt resource value: 0x7f030145
+			public const int webview_generic = 2130903365;
+			
+			// aapt resource value: 0x7f030146
+			public const int webViewFragmentActivityLayout = 2130903366;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -854,6 +1160,27 @@ namespace QuaroTix {
 			
 			// aapt resource value: 0x7f10000a
 			public const int wall_my_items_menu = 2131755018;
+			
+			// aapt resource value: 0x7f10000b
+			public const int garbagelist = 2131755019;
+			
+			// aapt resource value: 0x7f10000c
+			public const int GarbageMenu = 2131755020;
+			
+			// aapt resource value: 0x7f10000d
+			public const int main = 2131755021;
+			
+			// aapt resource value: 0x7f10000e
+			public const int main_wall_menu = 2131755022;
+			
+			// aapt resource value: 0x7f10000f
+			public const int Menu_Quanefen_Contract = 2131755023;
+			
+			// aapt resource value: 0x7f100010
+			public const int SearchMenu = 2131755024;
+			
+			// aapt resource value: 0x7f100011
+			public const int wall = 2131755025;
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -933,6 +1260,219 @@ namespace QuaroTix {
 			}
 			
 			private Raw() {
+			}
+		}
+		
+		public class Color {
+			
+			// aapt resource value: 0x7f0a0000
+			public const int calendar_day_text_selected = 2131361792;
+			
+			// aapt resource value: 0x7f0a0001
+			public const int calendar_legend_diviser_line_color = 2131361793;
+			
+			// aapt resource value: 0x7f0a0002
+			public const int colorBlack = 2131361794;
+			
+			// aapt resource value: 0x7f0a0003
+			public const int colorWhite = 2131361795;
+			
+			// aapt resource value: 0x7f0a0004
+			public const int dropbox_color = 2131361796;
+			
+			// aapt resource value: 0x7f0a0005
+			public const int el_cunico_second_color = 2131361797;
+			
+			// aapt resource value: 0x7f0a0006
+			public const int filter_button_color = 2131361798;
+			
+			// aapt resource value: 0x7f0a0007
+			public const int quanefenblue = 2131361799;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+		
+		public class Dimension {
+			
+			// aapt resource value: 0x7f0b0000
+			public const int calendar_box_corner_width = 2131427328;
+			
+			// aapt resource value: 0x7f0b0001
+			public const int calendar_box_margin = 2131427329;
+			
+			// aapt resource value: 0x7f0b0002
+			public const int calendar_box_side_size = 2131427330;
+			
+			// aapt resource value: 0x7f0b0003
+			public const int calendar_legend_diviser_line_margin = 2131427331;
+			
+			// aapt resource value: 0x7f0b0004
+			public const int calendar_legend_diviser_line_width = 2131427332;
+			
+			static Dimension() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension() {
+			}
+		}
+		
+		public class Mipmap {
+			
+			// aapt resource value: 0x7f0c0000
+			public const int mp_icon_1 = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int mp_icon_10 = 2131492865;
+			
+			// aapt resource value: 0x7f0c0002
+			public const int mp_icon_11 = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public const int mp_icon_12 = 2131492867;
+			
+			// aapt resource value: 0x7f0c0004
+			public const int mp_icon_13 = 2131492868;
+			
+			// aapt resource value: 0x7f0c0005
+			public const int mp_icon_14 = 2131492869;
+			
+			// aapt resource value: 0x7f0c0006
+			public const int mp_icon_15 = 2131492870;
+			
+			// aapt resource value: 0x7f0c0007
+			public const int mp_icon_16 = 2131492871;
+			
+			// aapt resource value: 0x7f0c0008
+			public const int mp_icon_17 = 2131492872;
+			
+			// aapt resource value: 0x7f0c0009
+			public const int mp_icon_18 = 2131492873;
+			
+			// aapt resource value: 0x7f0c000a
+			public const int mp_icon_19 = 2131492874;
+			
+			// aapt resource value: 0x7f0c000b
+			public const int mp_icon_2 = 2131492875;
+			
+			// aapt resource value: 0x7f0c000c
+			public const int mp_icon_20 = 2131492876;
+			
+			// aapt resource value: 0x7f0c000d
+			public const int mp_icon_21 = 2131492877;
+			
+			// aapt resource value: 0x7f0c000e
+			public const int mp_icon_22 = 2131492878;
+			
+			// aapt resource value: 0x7f0c000f
+			public const int mp_icon_23 = 2131492879;
+			
+			// aapt resource value: 0x7f0c0010
+			public const int mp_icon_24 = 2131492880;
+			
+			// aapt resource value: 0x7f0c0011
+			public const int mp_icon_25 = 2131492881;
+			
+			// aapt resource value: 0x7f0c0012
+			public const int mp_icon_26 = 2131492882;
+			
+			// aapt resource value: 0x7f0c0013
+			public const int mp_icon_27 = 2131492883;
+			
+			// aapt resource value: 0x7f0c0014
+			public const int mp_icon_28 = 2131492884;
+			
+			// aapt resource value: 0x7f0c0015
+			public const int mp_icon_29 = 2131492885;
+			
+			// aapt resource value: 0x7f0c0016
+			public const int mp_icon_3 = 2131492886;
+			
+			// aapt resource value: 0x7f0c0017
+			public const int mp_icon_30 = 2131492887;
+			
+			// aapt resource value: 0x7f0c0018
+			public const int mp_icon_31 = 2131492888;
+			
+			// aapt resource value: 0x7f0c0019
+			public const int mp_icon_32 = 2131492889;
+			
+			// aapt resource value: 0x7f0c001a
+			public const int mp_icon_33 = 2131492890;
+			
+			// aapt resource value: 0x7f0c001b
+			public const int mp_icon_34 = 2131492891;
+			
+			// aapt resource value: 0x7f0c001c
+			public const int mp_icon_35 = 2131492892;
+			
+			// aapt resource value: 0x7f0c001d
+			public const int mp_icon_36 = 2131492893;
+			
+			// aapt resource value: 0x7f0c001e
+			public const int mp_icon_37 = 2131492894;
+			
+			// aapt resource value: 0x7f0c001f
+			public const int mp_icon_38 = 2131492895;
+			
+			// aapt resource value: 0x7f0c0020
+			public const int mp_icon_39 = 2131492896;
+			
+			// aapt resource value: 0x7f0c0021
+			public const int mp_icon_4 = 2131492897;
+			
+			// aapt resource value: 0x7f0c0022
+			public const int mp_icon_40 = 2131492898;
+			
+			// aapt resource value: 0x7f0c0023
+			public const int mp_icon_41 = 2131492899;
+			
+			// aapt resource value: 0x7f0c0024
+			public const int mp_icon_42 = 2131492900;
+			
+			// aapt resource value: 0x7f0c0025
+			public const int mp_icon_43 = 2131492901;
+			
+			// aapt resource value: 0x7f0c0026
+			public const int mp_icon_44 = 2131492902;
+			
+			// aapt resource value: 0x7f0c0027
+			public const int mp_icon_45 = 2131492903;
+			
+			// aapt resource value: 0x7f0c0028
+			public const int mp_icon_46 = 2131492904;
+			
+			// aapt resource value: 0x7f0c0029
+			public const int mp_icon_47 = 2131492905;
+			
+			// aapt resource value: 0x7f0c002a
+			public const int mp_icon_48 = 2131492906;
+			
+			// aapt resource value: 0x7f0c002b
+			public const int mp_icon_5 = 2131492907;
+			
+			// aapt resource value: 0x7f0c002c
+			public const int mp_icon_6 = 2131492908;
+			
+			// aapt resource value: 0x7f0c002d
+			public const int mp_icon_7 = 2131492909;
+			
+			// aapt resource value: 0x7f0c002e
+			public const int mp_icon_8 = 2131492910;
+			
+			// aapt resource value: 0x7f0c002f
+			public const int mp_icon_9 = 2131492911;
+			
+			static Mipmap() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap() {
 			}
 		}
 	}

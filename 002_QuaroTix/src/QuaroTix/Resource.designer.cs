@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Android.Runtime.ResourceDesigner("QuaroTix.Resource", IsApplication = true)]
 
 namespace QuaroTix
 {
@@ -2323,6 +2324,255 @@ namespace QuaroTix
 
             // aapt resource value: 0x7f0202fb
             public const int WeekDayShape = 2130838267;
+
+            // aapt resource value: 0x7f020304
+            public const int arrow_blue_back = 2130838276;
+
+            // aapt resource value: 0x7f020305
+            public const int arrow_giallo_back = 2130838277;
+
+            // aapt resource value: 0x7f020306
+            public const int arrow_rosa_back = 2130838278;
+
+            // aapt resource value: 0x7f020307
+            public const int arrow_rosso_back = 2130838279;
+
+            // aapt resource value: 0x7f020308
+            public const int arrow_verde_acqua_back = 2130838280;
+
+            // aapt resource value: 0x7f020309
+            public const int arrow_verde_azzurro_back = 2130838281;
+
+            // aapt resource value: 0x7f02030a
+            public const int arrow_verde_back = 2130838282;
+
+            // aapt resource value: 0x7f02030b
+            public const int arrow_viola_back = 2130838283;
+
+            // aapt resource value: 0x7f02030c
+            public const int bandiera_default = 2130838284;
+
+            // aapt resource value: 0x7f02030d
+            public const int barcode_scanner_icon = 2130838285;
+
+            // aapt resource value: 0x7f02030e
+            public const int base_notification_cellcontainermessage_component = 2130838286;
+
+            // aapt resource value: 0x7f02030f
+            public const int base_notification_cellcontainermessagebill_component = 2130838287;
+
+            // aapt resource value: 0x7f020310
+            public const int base_notification_cellcontainermessagecallme_component = 2130838288;
+
+            // aapt resource value: 0x7f020311
+            public const int base_notification_cellcontainermessagechat_component = 2130838289;
+
+            // aapt resource value: 0x7f020312
+            public const int base_notification_cellcontainermessagegarbage_component = 2130838290;
+
+            // aapt resource value: 0x7f020313
+            public const int base_notification_cellcontainermessageinfo_component = 2130838291;
+
+            // aapt resource value: 0x7f020314
+            public const int base_notification_cellcontainermessagenews_component = 2130838292;
+
+            // aapt resource value: 0x7f020315
+            public const int base_notification_cellcontainermessagesurvey_component = 2130838293;
+
+            // aapt resource value: 0x7f020316
+            public const int base_reminder_bill_icon = 2130838294;
+
+            // aapt resource value: 0x7f020317
+            public const int base_reminder_broom_background = 2130838295;
+
+            // aapt resource value: 0x7f020318
+            public const int base_reminder_broom_icon = 2130838296;
+
+            // aapt resource value: 0x7f020319
+            public const int base_reminder_callmethis_icon = 2130838297;
+
+            // aapt resource value: 0x7f02031a
+            public const int base_reminder_cart_icon = 2130838298;
+
+            // aapt resource value: 0x7f02031b
+            public const int base_reminder_chat_icon = 2130838299;
+
+            // aapt resource value: 0x7f02031c
+            public const int base_reminder_date_background = 2130838300;
+
+            // aapt resource value: 0x7f02031d
+            public const int base_reminder_date_icon = 2130838301;
+
+            // aapt resource value: 0x7f02031e
+            public const int base_reminder_disinfestation_background = 2130838302;
+
+            // aapt resource value: 0x7f02031f
+            public const int base_reminder_disinfestation_icon = 2130838303;
+
+            // aapt resource value: 0x7f020320
+            public const int base_reminder_document_icon = 2130838304;
+
+            // aapt resource value: 0x7f020321
+            public const int base_reminder_garbage_icon = 2130838305;
+
+            // aapt resource value: 0x7f020322
+            public const int base_reminder_info_icon = 2130838306;
+
+            // aapt resource value: 0x7f020323
+            public const int base_reminder_notificationcart_background = 2130838307;
+
+            // aapt resource value: 0x7f020324
+            public const int base_reminder_warning_icon = 2130838308;
+
+            // aapt resource value: 0x7f020325
+            public const int bullet_calendario = 2130838309;
+
+            // aapt resource value: 0x7f020326
+            public const int bullet_centro_di_raccolta = 2130838310;
+
+            // aapt resource value: 0x7f020327
+            public const int bullet_compostaggio = 2130838311;
+
+            // aapt resource value: 0x7f020328
+            public const int bullet_condizioni_utilizzo = 2130838312;
+
+            // aapt resource value: 0x7f020329
+            public const int bullet_documenti = 2130838313;
+
+            // aapt resource value: 0x7f02032a
+            public const int bullet_e_junker = 2130838314;
+
+            // aapt resource value: 0x7f02032b
+            public const int bullet_gioca = 2130838315;
+
+            // aapt resource value: 0x7f02032c
+            public const int bullet_help = 2130838316;
+
+            // aapt resource value: 0x7f02032d
+            public const int bullet_impatto_ambientale = 2130838317;
+
+            // aapt resource value: 0x7f02032e
+            public const int bullet_info = 2130838318;
+
+            // aapt resource value: 0x7f02032f
+            public const int bullet_info_wall = 2130838319;
+
+            // aapt resource value: 0x7f020330
+            public const int bullet_materiale = 2130838320;
+
+            // aapt resource value: 0x7f020331
+            public const int bullet_notifiche = 2130838321;
+
+            // aapt resource value: 0x7f020332
+            public const int bullet_pulizia_marciapiedi = 2130838322;
+
+            // aapt resource value: 0x7f020333
+            public const int bullet_risultati = 2130838323;
+
+            // aapt resource value: 0x7f020334
+            public const int bullet_ritiri = 2130838324;
+
+            // aapt resource value: 0x7f020335
+            public const int bullet_segnalazioni = 2130838325;
+
+            // aapt resource value: 0x7f020336
+            public const int bullet_tutorial = 2130838326;
+
+            // aapt resource value: 0x7f020337
+            public const int bullet_vocabulario = 2130838327;
+
+            // aapt resource value: 0x7f020338
+            public const int bullets_active_contract = 2130838328;
+
+            // aapt resource value: 0x7f020339
+            public const int button_soft_bg = 2130838329;
+
+            // aapt resource value: 0x7f02033a
+            public const int button_soft_bg_empty = 2130838330;
+
+            // aapt resource value: 0x7f02033b
+            public const int button_soft_bg_right = 2130838331;
+
+            // aapt resource value: 0x7f02033c
+            public const int button_soft_bg_third = 2130838332;
+
+            // aapt resource value: 0x7f02033d
+            public const int calendar_box_round = 2130838333;
+
+            // aapt resource value: 0x7f02033e
+            public const int call_icon = 2130838334;
+
+            // aapt resource value: 0x7f02033f
+            public const int cambia_pwd = 2130838335;
+
+            // aapt resource value: 0x7f020340
+            public const int circle_flag = 2130838336;
+
+            // aapt resource value: 0x7f020341
+            public const int home_button_distribut = 2130838337;
+
+            // aapt resource value: 0x7f020342
+            public const int home_button_door = 2130838338;
+
+            // aapt resource value: 0x7f020343
+            public const int home_button_payment_azzurro = 2130838339;
+
+            // aapt resource value: 0x7f020344
+            public const int home_button_platform = 2130838340;
+
+            // aapt resource value: 0x7f020345
+            public const int home_button_tool = 2130838341;
+
+            // aapt resource value: 0x7f020346
+            public const int home_stats_first1 = 2130838342;
+
+            // aapt resource value: 0x7f020347
+            public const int home_stats_second1 = 2130838343;
+
+            // aapt resource value: 0x7f020348
+            public const int home_stats_third1 = 2130838344;
+
+            // aapt resource value: 0x7f020349
+            public const int ic_notfound = 2130838345;
+
+            // aapt resource value: 0x7f02034a
+            public const int loading_picture = 2130838346;
+
+            // aapt resource value: 0x7f02034b
+            public const int mail2_icon = 2130838347;
+
+            // aapt resource value: 0x7f02034c
+            public const int map_marker_icon = 2130838348;
+
+            // aapt resource value: 0x7f02034d
+            public const int MarkerPin = 2130838349;
+
+            // aapt resource value: 0x7f02034e
+            public const int muretti = 2130838350;
+
+            // aapt resource value: 0x7f02034f
+            public const int notification_icon = 2130838351;
+
+            // aapt resource value: 0x7f020350
+            public const int notification_item_backgroundbordernoreaded = 2130838352;
+
+            // aapt resource value: 0x7f020351
+            public const int notification_item_backgroundborderreaded = 2130838353;
+
+            // aapt resource value: 0x7f020352
+            public const int round_warning_24 = 2130838354;
+
+            // aapt resource value: 0x7f020353
+            public const int rounded_circle_bar_ok = 2130838355;
+
+            // aapt resource value: 0x7f020354
+            public const int rounded_circle_bar_warning = 2130838356;
+
+            // aapt resource value: 0x7f020355
+            public const int rounded_circle_bar_warning_red = 2130838357;
+
+            // aapt resource value: 0x7f020356
+            public const int wall_wait_background = 2130838358;
         }
     }
 }

@@ -28,9 +28,9 @@ namespace QuaroTix
                ScreenOrientation = ScreenOrientation.Portrait)]
     public abstract class SLAppCompatActivity : AppCompatActivity
     {
-        protected Core.CommandType.COMMANDREQUEST m_CommandRequest;
+        protected Core_2.CommandType.COMMANDREQUEST m_CommandRequest;
 
-        protected Core.InformationData m_InfoData;
+        protected Core_2.InformationData m_InfoData;
 
         protected Task m_RequestTask;
 
@@ -69,14 +69,14 @@ namespace QuaroTix
             SupportActionBar.NavigationMode = ((int)iMode);
         }
 
-		protected abstract void PerformRequestResult(Core.ResponseResult iResponseResult);
+		protected abstract void PerformRequestResult(Core_2.ResponseResult iResponseResult);
 
-		protected abstract void PerformErrorRequestResult(Core.ResponseResult iResponseResult);
+		protected abstract void PerformErrorRequestResult(Core_2.ResponseResult iResponseResult);
 
         protected void InitEcoHelper()
         {
 			RelativeLayout lMainLayout;
-			lMainLayout = FindViewById<RelativeLayout> (Resource.Id.RelativeLayout2);
+			lMainLayout = FindViewById<RelativeLayout> (Resource.Id.relativeLayout2);
 
 			m_EcoHelper = new EcoAdviceHelper (this);
 			m_EcoHelper.OnCreate (lMainLayout);
@@ -138,7 +138,7 @@ namespace QuaroTix
         /// Queues a command after any earlier request. The command and its arguments are stored so
         /// OnActivityResult can replay them after a lost connection. A newer call overwrites them.
         /// </summary>
-        protected void GetAndFillInformations(Core.CommandType.COMMANDREQUEST iKeyRequest, Core.InformationData iArgs)
+        protected void GetAndFillInformations(Core_2.CommandType.COMMANDREQUEST iKeyRequest, Core_2.InformationData iArgs)
         {
             m_CommandRequest = iKeyRequest;
             m_InfoData = iArgs;
@@ -147,10 +147,10 @@ namespace QuaroTix
             // to finish before executing.
             m_RequestTask = m_RequestTask.ContinueWith((Task t) => 
             {
-                Core.ResponseResult lResult;
+                Core_2.ResponseResult lResult;
                 // Execute runs on a pool thread. All UI work below is posted back with
                 // RunOnUiThread.
-                lResult = Core.FrontController.Instance.Execute(m_CommandRequest, m_InfoData);
+                lResult = Core_2.FrontController.Instance.Execute(m_CommandRequest, m_InfoData);
 
                 this.RunOnUiThread(
                     () => 
@@ -158,19 +158,19 @@ namespace QuaroTix
                         switch (lResult.Status)
                         {
                             // Caso connessione persa
-                            case Core.ResponseResult.RESPONDSTATUS.RS_CONNECTION_ERROR:
+                            case Core_2.ResponseResult.RESPONDSTATUS.RS_CONNECTION_ERROR:
                                 this.PerformConnectionLost();
                                 break;
 
                             // Caso dato non trovato
-                            case Core.ResponseResult.RESPONDSTATUS.RS_NOTFOUND_ERROR:
+                            case Core_2.ResponseResult.RESPONDSTATUS.RS_NOTFOUND_ERROR:
                                 
                                 // The OK handler finishes the activity, so the user returns to the
                                 // previous screen.
                                 Quanefen_ConfirmDialogUtils.ShowConfirmOnlyDialog(this, 
                                                                                   "", 
                                                                                   this.Resources.GetString(Resource.String.errmsg_cancellabledata),
-                                                                                  theHandler: (object s, DialogClickEventArgs e) =>
+                                                                                  i_Button1Handler: (object s, DialogClickEventArgs e) =>
                                     {
                                         this.Finish();
                                     });
@@ -178,7 +178,7 @@ namespace QuaroTix
                                 break;
 
                             default:
-                                if (lResult.Status == Core.ResponseResult.RESPONDSTATUS.RS_SUCCESS)
+                                if (lResult.Status == Core_2.ResponseResult.RESPONDSTATUS.RS_SUCCESS)
                                 {
                                     this.PerformRequestResult(lResult);
                                 }
@@ -187,7 +187,7 @@ namespace QuaroTix
                                     Quanefen_ConfirmDialogUtils.ShowConfirmOnlyDialog(this, 
                                                                                       "", 
                                                                                       this.Resources.GetString(Resource.String.errmsg_cancellabledata),
-                                                                                      theHandler: (object s, DialogClickEventArgs e) =>
+                                                                                      i_Button1Handler: (object s, DialogClickEventArgs e) =>
                                         {
                                             this.Finish();
                                         });
@@ -197,7 +197,7 @@ namespace QuaroTix
 
                         // PerformErrorRequestResult runs for every non-success status, connection
                         // errors included, after the matching dialog or screen has been started.
-                        if (lResult.Status != Core.ResponseResult.RESPONDSTATUS.RS_SUCCESS)
+                        if (lResult.Status != Core_2.ResponseResult.RESPONDSTATUS.RS_SUCCESS)
                         {
                             this.PerformErrorRequestResult(lResult);
                         }
@@ -216,7 +216,7 @@ namespace QuaroTix
         protected void PerformConnectionLost()
         {
             // On return, OnActivityResult retries the last command.
-            this.StartActivityForResult (typeof(QuanefenConnectionLostActivity), Core.ParamsInfo.PK_CONNECTION_LOST);
+            this.StartActivityForResult (typeof(QuanefenConnectionLostActivity), Core_2.ParamsInfo.PK_CONNECTION_LOST);
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace QuaroTix
 
             // The request is replayed regardless of resultCode, as soon as the connection-lost
             // screen closes.
-            if (requestCode == Core.ParamsInfo.PK_CONNECTION_LOST)
+            if (requestCode == Core_2.ParamsInfo.PK_CONNECTION_LOST)
             {
                 this.GetAndFillInformations (m_CommandRequest, m_InfoData);
             }

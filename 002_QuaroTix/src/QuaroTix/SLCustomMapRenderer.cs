@@ -11,6 +11,8 @@ using Com.Google.Maps.Android.Clustering;
 using Com.Google.Maps.Android.UI;
 using Android.Content;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(SlCustomMap), typeof(QuaroTix.SLCustomMapRenderer))]
+
 namespace QuaroTix
 {
     /// <summary>

@@ -6,10 +6,10 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
 using Android.Content;
-using Norratia.CoreForms;
-using Core;
+using CoreForms;
+using Core_2;
 using FrontController = Core.FrontController;
-using ParamsInfo = Core.ParamsInfo;
+using ParamsInfo = Core_2.ParamsInfo;
 
 namespace QuaroTix
 {
@@ -276,7 +276,7 @@ namespace QuaroTix
 		{
 			Intent intent = new Intent(this, typeof(XamarinFormsShowerActivity));
 			Bundle args = new Bundle();
-			args.PutString(Norratia.CoreForms.ParamsInfo.PK_PAGE_TO_OPEN, Norratia.CoreForms.ParamsInfo.PK_PAGEID_PUSH_NOT_SETTINGS);
+			args.PutString(CoreForms.ParamsInfo.PK_PAGE_TO_OPEN, CoreForms.ParamsInfo.PK_PAGEID_PUSH_NOT_SETTINGS);
 			intent.PutExtra(ParamsInfo.PK_FORMS_ARGS, args);
 			StartActivity(intent);
 		}

@@ -12,6 +12,7 @@ using Core;
 using static Core.Parsed;
 
 using Core_2;
+using FrontController = Core.FrontController;
 
 namespace QuaroTix
 {

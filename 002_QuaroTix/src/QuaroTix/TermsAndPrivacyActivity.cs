@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using Google.Android.Material.Card;
-using Quanefen_Droid;
 using Core_2;
 using AndroidX.AppCompat.App;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using AndroidX.AppCompat.App;
 using Core;
 using Core_2;
+using FrontController = Core.FrontController;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;

@@ -6,7 +6,6 @@ using Android.Widget;
 using Core;
 using Java.Lang;
 using Com.Nostra13.Universalimageloader.Core;
-using QuaroTix.Resources.layout;
 using ListView = PullToRefresharp.Android.Widget.ListView;
 
 namespace QuaroTix

@@ -16,7 +16,6 @@ using Android.Widget;
 using PullToRefresharp.Android.Widget;
 
 using Core;
-using Core.Analytics;
 using AndroidX.Fragment.App;
 
 namespace QuaroTix

@@ -38,7 +38,7 @@ namespace QuaroTix
             Bundle lParams;
             // Callers must always supply this bundle. Every branch below reads the target page
             // from it.
-            lParams = Intent.GetBundleExtra(Core.ParamsInfo.PK_FORMS_ARGS);
+            lParams = Intent.GetBundleExtra(Core_2.ParamsInfo.PK_FORMS_ARGS);
 
             // The popup plugin and the progress HUD are initialised before the App is built, so
             // pages can use them right away.
@@ -189,8 +189,8 @@ namespace QuaroTix
 
             // The App gets this activity as its host, so it can call ClosePage through
             // IMainFormsPageHelper.
-            App lApp;
-            lApp = new App(this, lInfoData);
+            Norratia.Forms.App lApp;
+            lApp = new Norratia.Forms.App(this, lInfoData);
 
             LoadApplication(lApp);
         }
@@ -203,7 +203,7 @@ namespace QuaroTix
         public void ClosePage(CoreForms.InformationData iArgs)
         {
             Bundle lParams;
-            lParams = Intent.GetBundleExtra(Core.ParamsInfo.PK_FORMS_ARGS);
+            lParams = Intent.GetBundleExtra(Core_2.ParamsInfo.PK_FORMS_ARGS);
 
             if (lParams.GetString(CoreForms.ParamsInfo.PK_PAGE_TO_OPEN) == CoreForms.ParamsInfo.PK_PAGEID_CONFIG_CITY_SELECTION)
             {
@@ -211,10 +211,10 @@ namespace QuaroTix
                 {
                     Intent lIntent;
                     lIntent = new Intent (this, typeof(ConfigurationLandingPageActivity));
-                    lIntent.PutExtra (Core.ParamsInfo.PK_CONFIG_CITY_NAME, iArgs.GetParam (Core.ParamsInfo.PK_CONFIG_CITY_NAME).ToString ());
+                    lIntent.PutExtra (Core_2.ParamsInfo.PK_CONFIG_CITY_NAME, iArgs.GetParam (Core_2.ParamsInfo.PK_CONFIG_CITY_NAME).ToString ());
                     // The cast requires PK_CONFIG_GENERIC to hold a bool. PK_CONFIG_CITY_NAME must
                     // be non-null before ToString is called on it.
-                    lIntent.PutExtra (Core.ParamsInfo.PK_CONFIG_GENERIC, (bool)iArgs.GetParam (Core.ParamsInfo.PK_CONFIG_GENERIC));
+                    lIntent.PutExtra (Core_2.ParamsInfo.PK_CONFIG_GENERIC, (bool)iArgs.GetParam (Core_2.ParamsInfo.PK_CONFIG_GENERIC));
 
                     this.SetResult (Result.Ok, lIntent);
                 }

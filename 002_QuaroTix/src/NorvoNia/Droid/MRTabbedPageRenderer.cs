@@ -6,6 +6,7 @@ using Norratia.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(MRTabbedPage), typeof(NorvoNia.Droid.MRTabbedPageRenderer))]
 
 namespace NorvoNia.Droid
 {
