@@ -101,9 +101,7 @@ namespace CoreForms
 
                 //Risultati
                 m_dCommands[CommandType.COMMANDREQUEST.GET_ACHIVED_RESULTS] = new GenericNetworkRequestCommand("AchivedResults/summary", INetworkRequestCommand.ARGS_TYPE.JSON);
-                // The path string is sent exactly as written, including every character inside the
-                // quotes.
-                m_dCommands[CommandType.COMMANDREQUEST.GET_STORE_FACILITY] = new GenericNetworkRequestCommand("AchivedResults/storagefacility ", INetworkRequestCommand.ARGS_TYPE.JSON);
+                m_dCommands[CommandType.COMMANDREQUEST.GET_STORE_FACILITY] = new GenericNetworkRequestCommand("AchivedResults/storagefacility", INetworkRequestCommand.ARGS_TYPE.JSON);
 
                 //SET
 

@@ -1,7 +1,5 @@
-using Norratia.Core;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Norratia.ViewModel;
 using Plugin.ExternalMaps;
 
 namespace Norratia.Forms

@@ -29,7 +29,7 @@ namespace Norratia.Forms
         public string CommentText { get; set; }
         public string ReactionSelectedId { get; private set; }
 
-        public bool ShowSuccessOnDisapper { get; private set; }
+        public bool ShowSuccessOnDisappear { get; private set; }
 
         public bool ReactionErrorVisible { get; private set; }
         public bool ReactionCommentErrorVisibile { get; private set; }
@@ -96,7 +96,7 @@ namespace Norratia.Forms
             {
                 // Set before the popups are closed, so it is already true when this page
                 // disappears.
-                ShowSuccessOnDisapper = true;
+                ShowSuccessOnDisappear = true;
                 await m_CurrentPage.Navigation.PopAllPopupAsync(true);
             }
             else

@@ -7,7 +7,6 @@ using ZXing;
 
 namespace Norratia.Forms
 {
-	[XamlFilePathAttribute("View/BarcodeScanner/BarCodeSuggestionPage.xaml")]
 
     public partial class BarCodeSuggestionPage : ContentPage
     {

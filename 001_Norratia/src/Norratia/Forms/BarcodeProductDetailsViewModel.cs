@@ -60,14 +60,15 @@ namespace Norratia.Forms
 
         /// <summary>
         /// Loading path: an empty model keeps the bindings from hitting null until the response
-        /// arrives. The back command closes through the page helper, and the URL and image commands
-        /// stay unset here.
+        /// arrives. The back command closes through the page helper.
         /// </summary>
         public BarcodeProductDetailsViewModel(ContentPage iContentPage, IMainFormsPageHelper iMainFormsPageHelper, string iIdProduct)
             : base(iContentPage, iMainFormsPageHelper)
         {
             InitUI();
             BackButtonCommand = new Command(BackButtonModalHandleAction);
+            OpenURLCommand = new Command(OpenURLHandleAction);
+            OpenFullImageCommand = new Command(OpenFullImageHandleAction);
 
             GarbageProductDetailsModel = new GarbageProductDetailsModel();
             IsBusy = true;

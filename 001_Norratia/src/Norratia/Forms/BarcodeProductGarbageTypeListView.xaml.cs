@@ -53,9 +53,9 @@ namespace Norratia.Forms
                 }
             });
 
-        public ObservableCollection<SLScrollableItemModel> GarbageTypes
+        public ObservableCollection<GarbageProductDetailsPackageComponentData> GarbageTypes
         {
-            get { return (ObservableCollection<SLScrollableItemModel>)GetValue(GarbageTypesProperty); }
+            get { return (ObservableCollection<GarbageProductDetailsPackageComponentData>)GetValue(GarbageTypesProperty); }
             set { SetValue(GarbageTypesProperty, value); }
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
-using Norratia.Services.WebApiCalls;
-using Norratia.Pages.BarCodeScanning;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
 

@@ -135,7 +135,7 @@ namespace Norratia.Forms {
             // A barcode shorter than five characters is rejected before the photo is encoded and
             // anything is sent.
             if (m_BarCode.Length < 5) {
-                await ((Page)m_ContentPage).DisplayAlert(Strings.BarCodeNotValidTitle, Strings.BarCodeScanningButton, Strings.OkButton);
+                await ((Page)m_ContentPage).DisplayAlert(Strings.BarCodeNotValidTitle, Strings.BarCodeNotValidMessage, Strings.OkButton);
                 return;
             }
 

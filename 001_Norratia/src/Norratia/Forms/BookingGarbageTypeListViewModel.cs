@@ -75,11 +75,11 @@ namespace Norratia.Forms
 				// not bookable, and any further group gets no heading.
 				if(i == 0) 
 				{
-					bookingGarbageElement.Heading = "Raccolte prenotabili";
+					bookingGarbageElement.Heading = Strings.BookingAvailableGroupHeder;
 				}
 				else if(i == 1) 
 				{
-					bookingGarbageElement.Heading = "Raccolte non prenotabili";
+					bookingGarbageElement.Heading = Strings.BookingNotAvailableGroupHeder;
 				}
 				bookingGarbageElement.AddRange(booking.BookingGarbageTypeList);
 				BookingGarbageList.Add(bookingGarbageElement);

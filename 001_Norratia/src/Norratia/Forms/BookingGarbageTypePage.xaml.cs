@@ -1,27 +1,21 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Norratia.Forms
 {
-	public partial class BookingGarbageTypeListPage : ContentPage
-    {
-        BookingGarbageTypeListViewModel m_ViewModel;
+	public partial class BookingGarbageTypePage : ContentPage
+	{
+		private BookingGarbageTypeViewModel m_ViewModel;
 
-        public BookingGarbageTypeListPage(IMainFormsPageHelper iMainFormsPageHelper)
+		public BookingGarbageTypePage(IMainFormsPageHelper iMainFormsPageHelper, GarbageBookingItemModel iGarbageBookingItem)
 		{
 			InitializeComponent();
-
-            // Set View Model
-            m_ViewModel = new BookingGarbageTypeListViewModel(this, iMainFormsPageHelper, SLListView);
+			m_ViewModel = new BookingGarbageTypeViewModel(this, iMainFormsPageHelper, iGarbageBookingItem);
 			BindingContext = m_ViewModel;
 		}
 
 		protected override void OnAppearing()
 		{
 			base.OnAppearing();
-
-			// Forwarded on every appearance; the view model itself decides whether to load only
-			// once.
 			m_ViewModel.OnAppearing();
 		}
 	}

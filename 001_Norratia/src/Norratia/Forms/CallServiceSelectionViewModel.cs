@@ -7,10 +7,6 @@ namespace Norratia.Forms
     using Xamarin.Forms;
 
     using CoreForms;
-    using CoreForms.Helpers;
-    using CoreForms.Localization;
-    using CoreForms.Configuration;
-    using CoreForms.Renderers;
 
 
     using Plugin.Media.Abstractions;
@@ -45,7 +41,7 @@ namespace Norratia.Forms
 
             m_PageAlreadyAppeared = true;
 
-            PerformGetAndFillInformation<CallServicesActiveResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_GET_CALL_SERVICE_ACTIVED);
+            PerformGetAndFillInformation<CallServicesActiveResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_GET_CALL_SERVICE_ACTIVED, new InformationData());
         }
 
 

@@ -99,12 +99,12 @@ namespace Norratia.Forms
         }
 
         /// <summary>
-        /// Opens the linked news in a web view titled like this list; on error the web view follows
-        /// CLOSE_FORMS.
+        /// Opens the linked news in a web view titled like this list; on error the web view pops
+        /// back here.
         /// </summary>
         public async void OpenPoiNews (string iIDNews)
         {
-            await m_ContentPage.Navigation.PushAsync(new WebViewPage(m_MainFormsPageHelper, iIDNews, Strings.CarsParkingListPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION,false, ErrorBehaviourCode.CLOSE_FORMS));
+            await m_ContentPage.Navigation.PushAsync(new WebViewPage(m_MainFormsPageHelper, iIDNews, Strings.CarsParkingListPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION,false, ErrorBehaviourCode.POP_PAGE));
         }
         
         public async void OpenPoiDetailPage (PoiModel iPoiModel)

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norratia.Forms
 {
-	[XamlFilePath("View/GarbagesListNears/GarbageCenterDetailContentPage.xaml")]
 	public partial class GarbageCenterDetailContentPage : ContentPage
 	{
         GarbageCenterDetailViewModel m_ViewModel;

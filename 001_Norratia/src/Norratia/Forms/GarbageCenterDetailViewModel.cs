@@ -40,7 +40,7 @@ namespace Norratia.Forms
 
             // OnAppearing is async void, so the caller never waits for this request, and
             // exceptions from it cannot be caught by the caller.
-            await PerformGetAndFillInformation<GarbagesCenterDetailResponseResult>(
+            PerformGetAndFillInformation<GarbagesCenterDetailResponseResult>(
                 CommandType.COMMANDREQUEST.CR_GET_GARBAGECENTERS_DETAILS,
                 lInformationRequest,
                 true);

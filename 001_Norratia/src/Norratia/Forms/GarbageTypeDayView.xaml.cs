@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norratia.Forms
 {
-	[XamlFilePath("View/GarbageTypes/GarbageTypeDayView.xaml")]
 	public partial class GarbageTypeDayView : ContentView
 	{
         public GarbageTypeDayModelView ModelView;

@@ -103,12 +103,12 @@ namespace Norratia.Forms
             {
                 // For the information pages GarbageId is passed through as a string rather than
                 // parsed as a number.
-                WebViewPage webViewPage = new WebViewPage(m_MainFormsPageHelper, item.GarbageId, Strings.DisinfestationPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION, false, ErrorBehaviourCode.CLOSE_FORMS);
+                WebViewPage webViewPage = new WebViewPage(m_MainFormsPageHelper, item.GarbageId, Strings.DisinfestationPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION, false, ErrorBehaviourCode.POP_PAGE);
                 await m_ContentPage.Navigation.PushAsync(webViewPage);
             }
             else if (item.ContentType == "sweeping")
             {
-                WebViewPage webViewPage = new WebViewPage(m_MainFormsPageHelper, item.GarbageId, Strings.SweepingPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION, false, ErrorBehaviourCode.CLOSE_FORMS);
+                WebViewPage webViewPage = new WebViewPage(m_MainFormsPageHelper, item.GarbageId, Strings.SweepingPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION, false, ErrorBehaviourCode.POP_PAGE);
                 await m_ContentPage.Navigation.PushAsync(webViewPage);
             }
         }

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norratia.Forms
 {
-	[XamlFilePathAttribute("View/Generic/GarbagesOnMapFilterPage.xaml")]
 	public partial class GarbagesOnMapFilterPage : ContentPage
 	{
 		private GarbagesOnMapFilterViewModel m_ViewModel;

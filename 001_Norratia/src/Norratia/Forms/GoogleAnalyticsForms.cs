@@ -1,6 +1,5 @@
 namespace Norratia.Forms
 {
-    using CoreForms.Helpers;
     using Xamarin.Forms;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Norratia.Core;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

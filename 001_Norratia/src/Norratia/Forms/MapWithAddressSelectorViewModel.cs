@@ -1,4 +1,3 @@
-using CoreForms = SLCore.Forms;
 using SkiaSharp;
 using System;
 using System.Collections.ObjectModel;
@@ -8,6 +7,7 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Forms;
 using Plugin.ExternalMaps;
 using Newtonsoft.Json;
+using CoreForms;
 
 namespace Norratia.Forms
 {

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norratia.Forms
 {
-	[XamlFilePath("View/Segnalations/MySegnalationGarbageView.xaml")]
 	public partial class MySegnalationGarbageView : ContentView
 	{
 		public MySegnalationGarbageView(CommunicationGarbage iGarbage)

@@ -1,5 +1,4 @@
 using Microcharts.Forms;
-using CoreForms = SLCore.Forms;
 using Xamarin.Forms;
 using Plugin.Settings;
 using Plugin.Geolocator;

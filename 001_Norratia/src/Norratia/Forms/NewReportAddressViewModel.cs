@@ -1,7 +1,6 @@
 using Microcharts.Forms;
 using System;
 using System.Threading.Tasks;
-using CoreForms = SLCore.Forms;
 using Xamarin.Forms;
 using Plugin.Settings;
 using Plugin.Geolocator;
@@ -36,7 +35,7 @@ namespace Norratia.Forms
             BackButtonCommand = new Command(BackButtonHandleAction);
             SubmitButtonCommand = new Command(SubmitButtonHandleAction);
 
-            MessagingCenter.Subscribe<SelectReportPositionFromMapViewModel>(this, SLCore.Forms.ParamsInfo.MSG_RELOAD_AFTER_ADDRESS_SELECTION, ReloadAfterAddressSelectedFromMap);
+            MessagingCenter.Subscribe<SelectReportPositionFromMapViewModel>(this, CoreForms.ParamsInfo.MSG_RELOAD_AFTER_ADDRESS_SELECTION, ReloadAfterAddressSelectedFromMap);
 
             // Bulky reports use a three-step indicator with address as step 2; other types default
             // to four steps with address as step 3.

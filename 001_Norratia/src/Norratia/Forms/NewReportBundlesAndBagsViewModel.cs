@@ -7,8 +7,6 @@ namespace Norratia.Forms
     using Xamarin.Forms;
 
     using CoreForms;
-    using CoreForms.Helpers;
-    using CoreForms.Localization;
 
     /// <summary>
     /// Count page of the report flow. The shared ReportsModel is handed unchanged to the

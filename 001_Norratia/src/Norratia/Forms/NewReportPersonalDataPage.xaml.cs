@@ -7,6 +7,31 @@ using Xamarin.Forms;
 
 namespace Norratia.Forms
 {
+    public partial class NewReportPersonalDataPage : ContentPage
+    {
+        private NewReportPersonalDataViewModel m_ViewModel;
+
+        public NewReportPersonalDataPage(IMainFormsPageHelper iFormsHelper, ReportsModel iReportsModel, FormTypeModel iFormConfigData, NEW_REPORT_TYPE iReportType)
+        {
+            InitializeComponent();
+            m_ViewModel = new NewReportPersonalDataViewModel(this, iFormsHelper, iReportsModel, iFormConfigData, iReportType);
+            BindingContext = m_ViewModel;
+            NavigationPage.SetHasNavigationBar(this, false);
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            m_ViewModel.OnAppearing();
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            m_ViewModel.BackButtonCommand.Execute(null);
+            return true;
+        }
+    }
+
     /// <summary>
     /// Collects and validates the reporter's contact details, then opens the address step. For
     /// disservice and other reports, the required fields come from the chosen type; for the other
@@ -78,6 +103,7 @@ namespace Norratia.Forms
                     SetPage1Indicator(true);
                     break;
                 case NEW_REPORT_TYPE.PRUNING:
+                    HeaderTitle = FormConfigData.TitleText;
                     // A pruning form with no bag or bundle limits shows this as the first page.
                     // Otherwise a quantity page comes before it.
                     if(FormConfigData.MaxBags == 0 && FormConfigData.MaxBundles == 0)

@@ -1,13 +1,6 @@
 using System;
 namespace Norratia.Forms
 {
-    public enum PoiType
-    {
-        CAR_PARKING_POI = 0,
-        HOME_ADDRESS = 1,
-        SWEEPING = 2
-    }
-
     public class PoiModel
     {
         public string Id { get; set; }

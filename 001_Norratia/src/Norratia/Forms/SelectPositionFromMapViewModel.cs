@@ -1,5 +1,6 @@
 namespace Norratia.Forms
 {
+	using CoreForms;
 	using Plugin.Geolocator;
 	using Plugin.Permissions;
 	using Plugin.Permissions.Abstractions;

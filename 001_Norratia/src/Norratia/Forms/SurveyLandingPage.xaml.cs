@@ -35,7 +35,6 @@ namespace Norratia.Forms
         }
     }
 
-    [XamlFilePath("View/Survey/SurveyLandingPage.xaml")]
     public partial class SurveyLandingPage : ContentPage
     {
         private SurveyLandingViewModel m_ViewModel;

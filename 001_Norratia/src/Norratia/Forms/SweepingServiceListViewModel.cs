@@ -61,7 +61,7 @@ namespace Norratia.Forms
         async public void OpenPoiNews(string iIDNews)
         {
             // Navigate the the news page
-            await m_ContentPage.Navigation.PushAsync(new WebViewPage(m_MainFormsPageHelper, iIDNews, Strings.SweepingPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION, false, ErrorBehaviourCode.CLOSE_FORMS));
+            await m_ContentPage.Navigation.PushAsync(new WebViewPage(m_MainFormsPageHelper, iIDNews, Strings.SweepingPageTitle, CoreForms.ParamsInfo.PK_WEBVIEWTYPE_NOTIFICATION, false, ErrorBehaviourCode.POP_PAGE));
         }
 
         async public void OpenPoiDetailPage(PoiModel iPoiModel)

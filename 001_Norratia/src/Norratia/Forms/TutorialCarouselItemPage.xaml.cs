@@ -4,7 +4,6 @@ using SkiaSharp;
 
 namespace Norratia.Forms
 {
-	[XamlFilePathAttribute("View/Tutorial/TutorialCarouselItemPage.xaml")]
 	public partial class TutorialCarouselItemPage : ContentPage
 	{
 		private TutorialCarouselItemViewModel m_ViewModel;

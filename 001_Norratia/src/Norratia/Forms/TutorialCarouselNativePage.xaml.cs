@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Norratia.Forms
 {
-	[XamlFilePathAttribute("View/Tutorial/TutorialCarouselNativePage.xaml")]
 	public partial class TutorialCarouselNativePage : CarouselPage
 	{
 		/// <summary>

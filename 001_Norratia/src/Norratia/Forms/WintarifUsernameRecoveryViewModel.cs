@@ -3,9 +3,7 @@ namespace Norratia.Forms
     using Xamarin.Forms;
 
     using CoreForms;
-    using CoreForms.Helpers;
 
-    using Strings = CoreForms.Localization.Strings;
 
     /// <summary>
     /// No state or commands of its own; everything comes from SLModelView.

@@ -1,0 +1,7 @@
+// Stand-in for Plugin.Share: the namespace SLModelView imports (it calls no member).
+namespace Plugin.Share
+{
+	public static class CrossShare
+	{
+	}
+}
