@@ -60,10 +60,10 @@ namespace Norratia.Forms
             else
             if(openpagestring == ParamsInfo.PK_PAGEID_GARBAGETYPES_LIST)
             {
-                // A null array opens the full list. More than one id opens the list filtered to
-                // those ids. A single id skips the list and opens that type's detail page.
+                // A null or empty array opens the full list. More than one id opens the list filtered
+                // to those ids. A single id skips the list and opens that type's detail page.
                 int[] garbagetypeslist = (int[])iFormsArgs.GetParam(ParamsInfo.PK_GARBAGETYPES_ID_LIST);
-                if(garbagetypeslist == null)
+                if(garbagetypeslist == null || garbagetypeslist.Length == 0)
                 {
                     MainPage = new NavigationPage(new GarbageTypesListContentPage(iMainFormsPageHelper, null, true));
                 }

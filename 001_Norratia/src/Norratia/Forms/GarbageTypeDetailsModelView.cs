@@ -254,7 +254,7 @@ namespace Norratia.Forms
                 DatePlacePositions = new ObservableCollection<POIsItemListModel> { customPinInfo };
 				OnPropertyChanged("DatePlacePositions");
 				// This call is not awaited, so the spinner is hidden before the map moves. The map
-				// is centred on the user's location, not on the date place.
+				// is centred on the date place.
 				CenterMapWithDelay();
 			}
 
@@ -276,11 +276,10 @@ namespace Norratia.Forms
 			// metres, or zoom level 15.
 			await Task.Delay(500);
 
-			UserInfoModel userInfo = FrontController.Instance.GetUserInfoModel();
             CenterMapPosition = new CenterMapPositionModel()
 			{
-				Latitude = userInfo.Latitude,
-				Longitude = userInfo.Longitude,
+				Latitude = GarbageTypeDetails.DatePlace.Latitude,
+				Longitude = GarbageTypeDetails.DatePlace.Longitude,
 				DistanceInMeters = 500,
 				DistanceInZoomLevel = 15
 			};

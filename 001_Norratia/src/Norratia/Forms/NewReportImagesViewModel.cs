@@ -254,6 +254,7 @@ namespace Norratia.Forms
 					
 					// Empty descriptions are skipped, so the position of a description in the list
 					// need not match the image slot it was typed under.
+					ReportsModel.ImageDescriptionsList.Clear();
 					if (ReportType == NEW_REPORT_TYPE.DISSERVICE)
 					{
 						if (!string.IsNullOrEmpty(ImageDescription1))
@@ -380,7 +381,7 @@ namespace Norratia.Forms
 					lImageCounter++;
 			}			
 
-			if (lImageCounter == 4 ) 
+			if (lImageCounter == (Image2IsVisible ? MAX_NUMBER_OF_PHOTOS : 1)) 
 			{				
 				return;
 			}

@@ -105,7 +105,13 @@ namespace Norratia.Forms
             IsBusy = false;
             m_ProgressHUD.DismissHUD();
 
-            // The success alert is shown whatever the response holds, and the page closes only
+            if (!message.success)
+            {
+                PerformErrorRequestResult(message);
+                return;
+            }
+
+            // The success alert is shown once the answers are saved, and the page closes only
             // after the user dismisses it.
             await m_ContentPage.DisplayAlert(string.Empty, Strings.SurveySendSuccessMessage, Strings.CloseButton);
             m_MainFormsPageHelper.ClosePage();

@@ -29,6 +29,11 @@ namespace Norratia.Forms
 
         public override void OnAppearing()
         {
+            // Loaded once: the switch echoes counted below are those of the first load.
+            if (m_PageAlreadyAppeared)
+                return;
+            m_PageAlreadyAppeared = true;
+
             PerformGetAndFillInformation<PushNotificationsActiveListResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_GET_NOTIFICATION_SETTINGS, null, true);
             // Set after the request is started; the result handler relies on it to treat the
             // response as the settings list.
