@@ -188,12 +188,10 @@ namespace QuaroTix
                                 // non-empty but invalid email still shows its error.
                                 AndroidHUD.AndHUD.Shared.ShowToast(this, Resources.GetString(Resource.String.regMsgInsertCorrectData), MaskType.Clear, TimeSpan.FromSeconds(3));
 
-                                // An empty username sets the message on the email label, not the
-                                // username label. The username label keeps its current text.
                                 if (String.IsNullOrEmpty(m_txtUsername.Text))
                                 {
                                     m_txtUsername_Error.Visibility = ViewStates.Visible;
-                                    m_txtEmail_Error.Text = Resources.GetString(Resource.String.regMsgInsertEmailOrUsername);
+                                    m_txtUsername_Error.Text = Resources.GetString(Resource.String.regMsgInsertEmailOrUsername);
                                 }
                                 else
                                     m_txtUsername_Error.Visibility = ViewStates.Invisible;

@@ -54,7 +54,7 @@ namespace QuaroTix
             }
             else
             {
-                SetContentView(Resource.Layout.recover_password_screen);
+                SetContentView(Resource.Layout.recover_username_screen);
             }
 
 			SupportActionBar.Hide ();

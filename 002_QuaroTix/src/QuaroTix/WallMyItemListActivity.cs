@@ -241,7 +241,7 @@ namespace QuaroTix
 					switch( parser.Status)
 					{
 						case Parsed.RequestStatus.SUCCESS:
-							ProgressHUD.ShowSuccess( this, GetString( Resource.String.message_wall_item_removed));
+							ProgressHUD.ShowSuccess( this, GetString( Resource.String.wall_opt_success));
 							WallMyItemListAdapter listAdapter = (WallMyItemListAdapter) m_ListView.Adapter;
 							listAdapter.RemoveItemByPosition( i_Pos );
 							break;
