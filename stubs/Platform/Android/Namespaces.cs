@@ -1,6 +1,10 @@
-// Stand-in for Mono.Android: the namespaces Core_2 imports. Their types are added where the app calls them.
-namespace Android.App { internal static class NamespaceMarker { } }
-namespace Android.Content { internal static class NamespaceMarker { } }
-namespace Android.Content.PM { internal static class NamespaceMarker { } }
-namespace Android.OS { internal static class NamespaceMarker { } }
-namespace Android.Util { internal static class NamespaceMarker { } }
+// Stand-in for platform namespaces (and `using static` classes) the app imports but takes nothing from.
+namespace Android.Hardware { internal static class NamespaceMarker { } }
+namespace Android.OS.Storage { internal static class NamespaceMarker { } }
+namespace Android.Renderscripts { public static class Sampler { } }
+namespace Android.Net.Http { public static class SslCertificate { } }
+namespace Java.Interop { internal static class NamespaceMarker { } }
+namespace Java.Net { internal static class NamespaceMarker { } }
+namespace Java.Security { internal static class NamespaceMarker { } }
+namespace Javax.Crypto.Interfaces { internal static class NamespaceMarker { } }
+namespace Org.Json { internal static class NamespaceMarker { } }

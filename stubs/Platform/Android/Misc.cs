@@ -1,0 +1,320 @@
+// Stand-in for the smaller Mono.Android namespaces the app calls: Android.Net.Uri, Android.Text
+// (spans keep their clickable parts), Android.Util, Android.Locations (the position is what the phone
+// sets with LocationManager.SetPosition), Android.Provider, Android.Manifest, Android.Media,
+// Android.Preferences, Android.Telephony, Android.Accounts, Android.Webkit, Android.Resource.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+
+namespace Android.Net
+{
+	public class Uri : Java.Lang.Object
+	{
+		Uri(string v) { m_Value = v ?? ""; }
+		string Value => (string)m_Value;
+		public static Uri Parse(string s) => new Uri(s);
+		public static Uri FromFile(Java.IO.File f) => new Uri("file://" + f.AbsolutePath);
+		public string Scheme => Value.Contains(':') ? Value.Substring(0, Value.IndexOf(':')) : null;
+		public string Path => Scheme == "file" ? Value.Substring(7) : System.Uri.TryCreate(Value, UriKind.Absolute, out var u) ? u.AbsolutePath : Value;
+		public string Host => System.Uri.TryCreate(Value, UriKind.Absolute, out var u) ? u.Host : null;
+		public string GetQueryParameter(string key) =>
+			System.Uri.TryCreate(Value, UriKind.Absolute, out var u) ? System.Web.HttpUtility.ParseQueryString(u.Query)[key] : null;
+	}
+}
+
+namespace Android.Text
+{
+	public enum SpanTypes { ExclusiveExclusive = 33, InclusiveInclusive = 18, InclusiveExclusive = 17, ExclusiveInclusive = 34 }
+	[Flags] public enum InputTypes { Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextVariationPassword = 128, TextVariationEmailAddress = 32 }
+
+	public interface IEditable : Java.Lang.ICharSequence { }
+
+	class Editable : Java.Lang.String, IEditable { public Editable(string s) : base(s) { } }
+
+	public class SpannableStringBuilder : Java.Lang.Object, IEditable
+	{
+		public SpannableStringBuilder(string text) { m_Value = text ?? ""; }
+		public List<(Java.Lang.Object Span, int Start, int End)> Spans { get; } = new List<(Java.Lang.Object, int, int)>();
+		public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) => Spans.Add((what, start, end));
+		public SpannableStringBuilder Append(string text) { m_Value = m_Value + text; return this; }
+		public int Length() => ToString().Length;
+	}
+
+	public class SpannableString : SpannableStringBuilder { public SpannableString(string text) : base(text) { } }
+
+	public class TextChangedEventArgs : EventArgs
+	{
+		public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
+		public Java.Lang.ICharSequence Text { get; }
+		public int Start { get; }
+		public int BeforeCount { get; }
+		public int AfterCount { get; }
+	}
+
+	public class AfterTextChangedEventArgs : EventArgs
+	{
+		public AfterTextChangedEventArgs(IEditable e) { Editable = e; }
+		public IEditable Editable { get; }
+	}
+
+	public static class TextUtils
+	{
+		public static bool IsEmpty(string s) => string.IsNullOrEmpty(s);
+		public enum TruncateAt { None = -1, Start = 0, Middle = 1, End = 2, Marquee = 3 }
+	}
+
+	public static class Html
+	{
+		public static Java.Lang.ICharSequence FromHtml(string html) => new Java.Lang.String(System.Text.RegularExpressions.Regex.Replace(html ?? "", "<[^>]+>", ""));
+	}
+}
+
+namespace Android.Text.Method
+{
+	public interface IMovementMethod { }
+	public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
+	{
+		public static IMovementMethod Instance { get; } = new LinkMovementMethod();
+	}
+	public class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod { }
+}
+
+namespace Android.Text.Style
+{
+	public abstract class ClickableSpan : Java.Lang.Object
+	{
+		public abstract void OnClick(Android.Views.View widget);
+	}
+	public class StyleSpan : Java.Lang.Object { public StyleSpan(Android.Graphics.TypefaceStyle style) { } }
+	public class ForegroundColorSpan : Java.Lang.Object { public ForegroundColorSpan(Android.Graphics.Color color) { } }
+	public class UnderlineSpan : Java.Lang.Object { }
+}
+
+namespace Android.Util
+{
+	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
+	[Flags] public enum Base64Flags { Default = 0, NoWrap = 2 }
+
+	public static class Base64
+	{
+		public static string EncodeToString(byte[] input, Base64Flags flags) => Convert.ToBase64String(input);
+		public static byte[] Decode(string s, Base64Flags flags) => Convert.FromBase64String(s);
+	}
+
+	public static class Log
+	{
+		public static int Debug(string tag, string msg) { Console.Error.WriteLine("D/" + tag + ": " + msg); return 0; }
+		public static int Info(string tag, string msg) { Console.Error.WriteLine("I/" + tag + ": " + msg); return 0; }
+		public static int Warn(string tag, string msg) { Console.Error.WriteLine("W/" + tag + ": " + msg); return 0; }
+		public static int Error(string tag, string msg) { Console.Error.WriteLine("E/" + tag + ": " + msg); return 0; }
+	}
+
+	public static class TypedValue
+	{
+		public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics m) => unit == ComplexUnitType.Px ? value : value * m.Density;
+	}
+
+	public class Size : Java.Lang.Object
+	{
+		public Size(int w, int h) { Width = w; Height = h; }
+		public int Width { get; }
+		public int Height { get; }
+	}
+}
+
+namespace Android.Locations
+{
+	public enum Accuracy { NoRequirement = 0, Fine = 1, Coarse = 2 }
+	public enum Power { NoRequirement = 0, Low = 1, Medium = 2, High = 3 }
+	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
+
+	public class Criteria : Java.Lang.Object
+	{
+		public Accuracy Accuracy { get; set; }
+		public Power PowerRequirement { get; set; }
+	}
+
+	public class Location : Java.Lang.Object
+	{
+		public Location(string provider) { Provider = provider; }
+		public string Provider { get; }
+		public double Latitude { get; set; }
+		public double Longitude { get; set; }
+		public float Accuracy { get; set; } = 10;
+		public long Time { get; set; }
+	}
+
+	public interface ILocationListener
+	{
+		void OnLocationChanged(Location location);
+		void OnProviderDisabled(string provider);
+		void OnProviderEnabled(string provider);
+		void OnStatusChanged(string provider, [Android.Runtime.GeneratedEnum] Availability status, Bundle extras);
+	}
+
+	public class LocationManager : Java.Lang.Object
+	{
+		public const string GpsProvider = "gps", NetworkProvider = "network", PassiveProvider = "passive";
+		static readonly List<ILocationListener> s_Listeners = new List<ILocationListener>();
+		// The phone's position (null until the phone sets one) and whether location is switched on.
+		public static Location Position { get; private set; }
+		public static bool Enabled { get; set; } = true;
+		public static event Action<Location> PositionChanged;
+
+		// The phone is at (lat, lon): listeners hear it on the main queue.
+		public static void SetPosition(double latitude, double longitude)
+		{
+			var l = new Location(NetworkProvider) { Latitude = latitude, Longitude = longitude, Time = Java.Lang.JavaSystem.CurrentTimeMillis() };
+			Position = l;
+			List<ILocationListener> listeners;
+			lock (s_Listeners) listeners = s_Listeners.ToList();
+			MainQueue.Post(() => { foreach (var li in listeners) li.OnLocationChanged(l); PositionChanged?.Invoke(l); });
+		}
+
+		public bool IsProviderEnabled(string provider) => Enabled;
+		public string GetBestProvider(Criteria c, bool enabledOnly) => NetworkProvider;
+		public Location GetLastKnownLocation(string provider) => Position;
+		public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
+		{
+			lock (s_Listeners) if (!s_Listeners.Contains(listener)) s_Listeners.Add(listener);
+			var p = Position;
+			if (p != null) MainQueue.Post(() => listener.OnLocationChanged(p));
+		}
+		public void RemoveUpdates(ILocationListener listener) { lock (s_Listeners) s_Listeners.Remove(listener); }
+	}
+}
+
+namespace Android.Provider
+{
+	public static class MediaStore
+	{
+		public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE", ExtraOutput = "output";
+		public static class Images
+		{
+			public static class Media
+			{
+				public static Android.Net.Uri ExternalContentUri { get; } = Android.Net.Uri.Parse("content://media/external/images/media");
+				public static class InterfaceConsts { public const string Data = "_data"; }
+			}
+		}
+	}
+
+	public static class Settings
+	{
+		public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
+		public static class Secure
+		{
+			public const string AndroidId = "android_id";
+			public static string GetString(ContentResolver resolver, string name) => name == AndroidId ? "5f2b7e0c9a1d4e36" : null;
+		}
+	}
+}
+
+namespace Android
+{
+	public static class Manifest
+	{
+		public static class Permission
+		{
+			public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION", AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION",
+				Camera = "android.permission.CAMERA", ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE",
+				WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE", CallPhone = "android.permission.CALL_PHONE";
+		}
+	}
+
+	// The platform's own resource numbers.
+	public static class Resource
+	{
+		public static class Id
+		{
+			public const int Home = 16908332, Text1 = 16908308, Text2 = 16908309, List = 16908298, Empty = 16908292, Content = 16908290;
+			internal static int ByName(string name) =>
+				typeof(Id).GetFields().FirstOrDefault(f => f.Name.Equals(name.Replace("_", ""), StringComparison.OrdinalIgnoreCase)) is System.Reflection.FieldInfo f ? (int)f.GetValue(null) : 0;
+		}
+		public static class Layout
+		{
+			public const int SimpleListItem1 = 17367043, SimpleListItemSingleChoice = 17367055, SelectDialogSingleChoice = 17367058;
+		}
+		public static class Animation
+		{
+			public const int SlideInLeft = 17432578, SlideOutRight = 17432579, FadeIn = 17432576, FadeOut = 17432577;
+		}
+	}
+}
+
+namespace Android.Media
+{
+	public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4 }
+	public static class RingtoneManager
+	{
+		public static Android.Net.Uri GetDefaultUri(RingtoneType type) => Android.Net.Uri.Parse("content://settings/system/notification_sound");
+	}
+}
+
+namespace Android.Preferences
+{
+	public static class PreferenceManager
+	{
+		public static ISharedPreferences GetDefaultSharedPreferences(Context c) => c.GetSharedPreferences(Android.App.Application.PackageNameValue + "_preferences", FileCreationMode.Private);
+	}
+}
+
+namespace Android.Telephony
+{
+	public class TelephonyManager : Java.Lang.Object
+	{
+		public string Line1Number => "";
+		public string DeviceId => "000000000000000";
+	}
+}
+
+namespace Android.Accounts
+{
+	public class Account : Java.Lang.Object
+	{
+		public Account(string name, string type) { Name = name; Type = type; }
+		public string Name { get; }
+		public string Type { get; }
+	}
+
+	public class AccountManager : Java.Lang.Object
+	{
+		public static AccountManager Get(Context c) => new AccountManager();
+		public Account[] GetAccountsByType(string type) => new Account[0];
+	}
+}
+
+namespace Android.Webkit
+{
+	// Keeps what it was told to show: a URL or an HTML text (HtmlText has the tags taken out).
+	public class WebView : Android.Views.ViewGroup
+	{
+		public WebView(Context context) : base(context) { }
+		public WebView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
+		public string Url { get; private set; }
+		public string Html { get; private set; }
+		public string HtmlText => Html == null ? null : System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(Html, "<[^>]+>", " ")).Trim();
+		public WebSettings Settings { get; } = new WebSettings();
+		public void LoadUrl(string url) { Url = url; Html = null; }
+		public void LoadData(string data, string mimeType, string encoding) { Html = data; Url = null; }
+		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => LoadData(data, mimeType, encoding);
+		public void SetWebViewClient(WebViewClient c) { }
+		public void SetWebChromeClient(WebChromeClient c) { }
+		public bool CanGoBack() => false;
+		public void GoBack() { }
+	}
+
+	public class WebSettings : Java.Lang.Object
+	{
+		public bool JavaScriptEnabled { get; set; }
+		public bool BuiltInZoomControls { get; set; }
+		public bool LoadWithOverviewMode { get; set; }
+		public bool UseWideViewPort { get; set; }
+		public bool DomStorageEnabled { get; set; }
+	}
+
+	public class WebViewClient : Java.Lang.Object { }
+	public class WebChromeClient : Java.Lang.Object { }
+}
