@@ -195,7 +195,7 @@ namespace Android.App
 		}
 		internal void DeliverResult(int requestCode, Result result, Intent data, FragmentCore fragment)
 		{
-			if (fragment != null) fragment.OnActivityResult(requestCode, result, data);
+			if (fragment != null) fragment.DeliverResult(requestCode, result, data);
 			else OnActivityResult(requestCode, result, data);
 		}
 		internal void NewIntent(Intent i) { Intent = i; OnNewIntent(i); }
@@ -537,7 +537,7 @@ namespace Android.App
 		public void Show() => IsShowing = true;
 	}
 
-	public enum ActionBarNavigationMode { Standard = 0, List = 1, Tabs = 2 }
+	public enum ActionBarNavigationMode { Standard = 0, Normal = 0, List = 1, Tabs = 2 }
 	public enum PendingIntentFlags { UpdateCurrent = 0x8000000, OneShot = 0x40000000, Immutable = 0x4000000 }
 	public enum AlarmType { Rtc = 1, RtcWakeup = 0 }
 

@@ -27,7 +27,7 @@ namespace Android.Content
 		public virtual Android.Views.LayoutInflater LayoutInflater => Android.Views.LayoutInflater.From(this);
 		public string GetString(int resId) => Resources.GetString(resId);
 		public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
-		public Java.Lang.ICharSequence GetText(int resId) => new Java.Lang.String(GetString(resId));
+		public string GetText(int resId) => GetString(resId);
 		public virtual Permission CheckSelfPermission(string permission) => Permission.Granted;
 		public virtual Java.IO.File GetExternalFilesDir(string type)
 		{

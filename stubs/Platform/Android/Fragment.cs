@@ -33,7 +33,7 @@ namespace Android.App
 		public LayoutInflater LayoutInflater => LayoutInflater.From(m_Host);
 		public string GetString(int id) => Resources.GetString(id);
 		public string GetString(int id, params Java.Lang.Object[] args) => Resources.GetString(id, args);
-		public Java.Lang.ICharSequence GetText(int id) => Resources.GetText(id);
+		public string GetText(int id) => Resources.GetString(id);
 		public void StartActivity(Intent i) => m_Host.StartActivity(i);
 		public void StartActivity(Type t) => m_Host.StartActivity(new Intent(m_Host, t));
 		public void StartActivityForResult(Intent i, int requestCode) => ActivityStack.Launch(i, m_Host, requestCode, this);
@@ -52,10 +52,10 @@ namespace Android.App
 		public virtual void OnDestroyView() { }
 		public virtual void OnDestroy() { }
 		public virtual void OnDetach() { }
-		public virtual void OnActivityResult(int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Intent data) { }
 		public virtual void OnSaveInstanceState(Bundle outState) { }
 
 		internal virtual Dialog CreateDialog(Bundle b) => null;
+		internal abstract void DeliverResult(int requestCode, Result resultCode, Intent data);
 
 		// Added to the activity (with its view in container, or in a dialog when asDialog).
 		internal void Add(Activity host, ViewGroup container, int id, string tag, bool asDialog)
@@ -147,6 +147,8 @@ namespace Android.App
 	{
 		public Activity Activity => m_Host;
 		public FragmentManager FragmentManager => m_Host?.FragmentManager;
+		public virtual void OnActivityResult(int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Intent data) { }
+		internal override void DeliverResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 	}
 
 	public class ListFragment : Fragment

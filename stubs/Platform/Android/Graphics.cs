@@ -159,6 +159,7 @@ namespace Android.Graphics.Drawables
 	{
 		public int IntrinsicWidth { get; protected set; }
 		public int IntrinsicHeight { get; protected set; }
+		public Drawable Mutate() => this;
 		public void SetBounds(int l, int t, int r, int b) { }
 		public void InvalidateSelf() { }
 		public void SetColorFilter(Color c, PorterDuff.Mode mode) { }

@@ -235,7 +235,8 @@ namespace Android
 		}
 		public static class Layout
 		{
-			public const int SimpleListItem1 = 17367043, SimpleListItemSingleChoice = 17367055, SelectDialogSingleChoice = 17367058;
+			public const int SimpleListItem1 = 17367043, SimpleListItemSingleChoice = 17367055, SelectDialogSingleChoice = 17367058,
+				SimpleSpinnerItem = 17367048, SimpleSpinnerDropDownItem = 17367049;
 		}
 		public static class Animation
 		{

@@ -159,7 +159,6 @@ namespace Android.Content.Res
 			return AppResources.Value("string", name) ?? name;
 		}
 		public string GetString(int id, params Java.Lang.Object[] args) => Format(GetString(id), args);
-		public Java.Lang.ICharSequence GetText(int id) => new Java.Lang.String(GetString(id));
 
 		// Java format strings: %s, %d, %1$s, %.2f...
 		internal static string Format(string format, Java.Lang.Object[] args)

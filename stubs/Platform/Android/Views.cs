@@ -227,7 +227,7 @@ namespace Android.Views
 			var name = AppResources.NameOf("Layout", resource);
 			var file = AppResources.FileOf("layout", name);
 			View view;
-			if (resource == Android.Resource.Layout.SimpleListItem1 || resource == Android.Resource.Layout.SimpleListItemSingleChoice || resource == Android.Resource.Layout.SelectDialogSingleChoice)
+			if (resource >> 24 == 1) // a platform layout (android.R.layout): one text row
 				view = new CheckedTextView(m_Context) { Id = Android.Resource.Id.Text1 };
 			else if (file == null)
 				throw new InflateException("Binary XML file: layout resource #0x" + resource.ToString("x") + (name != null ? " (" + name + ")" : "") + " not found in " + AppResources.Folder);
@@ -297,6 +297,10 @@ namespace Android.Views
 			switch (Attr(e, "visibility")) { case "gone": view.Visibility = ViewStates.Gone; break; case "invisible": view.Visibility = ViewStates.Invisible; break; }
 			if (Attr(e, "enabled") == "false") view.Enabled = false;
 			if (Attr(e, "tag") is string t) view.Tag = AppResources.Text(t);
+			if (AppResources.ParseReference(Attr(e, "background")) is var bg && bg != null)
+				view.Background = bg.Value.Kind == "Color" ? new ColorDrawable(m_Context.Resources.GetColor(AppResources.NumberOf("Color", bg.Value.Name)))
+					: m_Context.Resources.GetDrawable(AppResources.NumberOf(bg.Value.Kind, bg.Value.Name));
+			else if (Attr(e, "background") is string bc && bc.StartsWith("#")) view.SetBackgroundColor(Color.ParseColor(bc));
 			if (Attr(e, "contentDescription") is string cd) view.ContentDescription = AppResources.Text(cd);
 			view.LayoutParameters = new ViewGroup.MarginLayoutParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height")));
 			if (view is TextView tv)

@@ -564,7 +564,7 @@ namespace Android.Widget
 			if (submit) QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(m_Query));
 		}
 		public class QueryTextChangeEventArgs : EventArgs { public QueryTextChangeEventArgs(string t) { NewText = t; } public string NewText { get; } public bool Handled { get; set; } }
-		public class QueryTextSubmitEventArgs : EventArgs { public QueryTextSubmitEventArgs(string t) { NewText = t; } public string NewText { get; } public bool Handled { get; set; } }
+		public class QueryTextSubmitEventArgs : EventArgs { public QueryTextSubmitEventArgs(string t) { Query = t; } public string Query { get; } public string NewText => Query; public bool Handled { get; set; } }
 	}
 }
 

@@ -28,6 +28,8 @@ namespace AndroidX.Fragment.App
 		public FragmentManager ParentFragmentManager => FragmentManager;
 		public FragmentManager ChildFragmentManager => FragmentManager;
 		public Intent Intent => m_Host?.Intent;
+		public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
+		internal override void DeliverResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, (int)resultCode, data);
 	}
 
 	public class DialogFragment : Fragment
