@@ -290,7 +290,7 @@ namespace Android.App
 				s_Stack.Add(a);
 				a.Create(null);
 				if (!a.m_Finishing) { a.Start(false); if (!a.m_Finishing) a.Resume(); }
-				if (prev != null && prev.m_State != Activity.State.Destroyed)
+				if (prev != null && prev.m_State != Activity.State.Destroyed && !a.m_Finishing)
 				{
 					prev.Stop();
 					if (prev.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true && !prev.m_Finishing) { prev.m_Finishing = true; prev.Destroy(); s_Stack.Remove(prev); }

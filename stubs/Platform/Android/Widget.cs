@@ -41,14 +41,24 @@ namespace Android.Widget
 			get => m_Text;
 			set
 			{
-				var old = m_Text; m_Text = value ?? "";
+				var old = m_Text; m_Text = value ?? ""; m_Formatted = null;
 				if (old == m_Text) return;
 				BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(old), 0, old.Length, m_Text.Length));
 				TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(m_Text), 0, old.Length, m_Text.Length));
 				AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(m_Text)));
 			}
 		}
-		public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(Text); set => Text = value?.ToString(); }
+		Java.Lang.ICharSequence m_Formatted;
+		public Java.Lang.ICharSequence TextFormatted { get => m_Formatted ?? new Java.Lang.String(Text); set { Text = value?.ToString(); m_Formatted = value; } }
+		// A tap on text with a clickable span (a link in a sentence) reaches the span when the view
+		// itself has no click handler.
+		public override bool PerformClick()
+		{
+			if (HasClickHandler || !(m_Formatted is SpannableStringBuilder s) || !(s.Spans.Select(x => x.Span).OfType<Android.Text.Style.ClickableSpan>().FirstOrDefault() is var span) || span == null)
+				return base.PerformClick();
+			span.OnClick(this);
+			return true;
+		}
 		public string Hint { get; set; }
 		public float TextSize { get; set; } = 14;
 		public Color CurrentTextColor { get; private set; } = Color.Black;

@@ -33,6 +33,7 @@ namespace Xamarin.Forms
 			Device.Info = new Xamarin.Forms.Platform.Android.AndroidDeviceInfo();
 			Device.SetIdiom(TargetIdiom.Phone);
 			Ticker.SetDefault(new Xamarin.Forms.Platform.Android.AndroidTicker());
+			DependencyService.Register<ISystemResourcesProvider, Xamarin.Forms.Platform.Android.SystemResourcesProvider>();
 			IsInitialized = true;
 		}
 	}
@@ -92,6 +93,19 @@ namespace Xamarin.Forms.Platform.Android
 		}
 		public void QuitApplication() => ActivityStack.FinishAll();
 		public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest(new Size(Math.Min(widthConstraint, 100), Math.Min(heightConstraint, 40)));
+	}
+
+	// The platform's styles (Device.Styles keys) for the Forms pages: text sizes only.
+	class SystemResourcesProvider : ISystemResourcesProvider
+	{
+		public IResourceDictionary GetSystemResources()
+		{
+			var d = new ResourceDictionary();
+			void Add(string key, double size) => d[key] = new Style(typeof(Label)) { Setters = { new Setter { Property = Label.FontSizeProperty, Value = size } } };
+			Add(Device.Styles.TitleStyleKey, 22); Add(Device.Styles.SubtitleStyleKey, 16); Add(Device.Styles.BodyStyleKey, 14);
+			Add(Device.Styles.CaptionStyleKey, 12); Add(Device.Styles.ListItemTextStyleKey, 16); Add(Device.Styles.ListItemDetailTextStyleKey, 14);
+			return d;
+		}
 	}
 
 	class AndroidDeviceInfo : DeviceInfo
