@@ -27,7 +27,6 @@ namespace Android.App
 		public LaunchMode LaunchMode { get; set; }
 		public ConfigChanges ConfigurationChanges { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -38,10 +37,9 @@ namespace Android.App
 		public string[] Categories { get; set; }
 		public string DataScheme { get; set; }
 		public string DataHost { get; set; }
-		public string DataPathPrefix { get; set; }
 	}
 
-	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+	public enum Result { Canceled = 0, Ok = -1 }
 
 	public class Application : ContextWrapper
 	{
@@ -67,7 +65,6 @@ namespace Android.App
 						AlarmService => new AlarmManager(),
 						SearchService => new SearchManager(),
 						TelephonyService => new Android.Telephony.TelephonyManager(),
-						InputMethodService => new Android.Views.InputMethods.InputMethodManager(),
 						WindowService => new WindowManagerImpl(),
 						_ => null,
 					};
@@ -111,13 +108,10 @@ namespace Android.App
 		public virtual FragmentManager FragmentManager => m_FragmentManager ??= new FragmentManager(this);
 		public virtual ActionBar ActionBar { get; } = new ActionBar();
 		public ComponentName ComponentName => new ComponentName(PackageName, GetType().FullName);
-		public bool IsFinishing => m_Finishing;
-		public bool IsDestroyed => m_State == State.Destroyed;
 		public virtual string Title { get => TitleFormatted?.ToString(); set => TitleFormatted = value == null ? null : new Java.Lang.String(value); }
 		public Java.Lang.ICharSequence TitleFormatted { get; set; }
 		public void SetTitle(int resId) => Title = GetString(resId);
 		public override Android.Views.LayoutInflater LayoutInflater => Android.Views.LayoutInflater.From(this);
-		public Activity Parent => null;
 		// The phone reads: the activity's view tree and its options menu.
 		public ViewGroup ContentView => m_Decor;
 		public IMenu OptionsMenu
@@ -131,14 +125,10 @@ namespace Android.App
 
 		public void SetContentView(int layoutResId) { m_Decor.RemoveAllViews(); LayoutInflater.Inflate(layoutResId, m_Decor, true); }
 		public void SetContentView(View view) { m_Decor.RemoveAllViews(); m_Decor.AddView(view); }
-		public void SetContentView(View view, ViewGroup.LayoutParams lp) => SetContentView(view);
 		public View FindViewById(int id) => m_Decor.FindViewById(id);
 		public T FindViewById<T>(int id) where T : View => m_Decor.FindViewById<T>(id);
 		public bool RequestWindowFeature(WindowFeatures f) => true;
 		public void RunOnUiThread(Action a) { if (MainQueue.IsMainThread) a(); else MainQueue.Post(a); }
-		public void InvalidateOptionsMenu() => m_Menu = null;
-		public virtual void SupportInvalidateOptionsMenu() => m_Menu = null;
-		public void Recreate() { }
 
 		public override void StartActivity(Intent intent) => ActivityStack.Launch(intent, this, -1);
 		public virtual void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Launch(intent, this, requestCode);
@@ -147,7 +137,6 @@ namespace Android.App
 		public void SetResult(Result resultCode, Intent data) { m_ResultCode = resultCode; m_ResultData = data; }
 		public virtual void Finish() => ActivityStack.Finish(this);
 		public void FinishAffinity() { foreach (var a in ActivityStack.Activities) a.Finish(); }
-		public void MoveTaskToBack(bool nonRoot) => FinishAffinity();
 		public void RequestPermissions(string[] permissions, int requestCode) => ActivityStack.GrantPermissions(this, permissions, requestCode);
 		public Android.Database.ICursor ManagedQuery(Android.Net.Uri uri, string[] projection, string selection, string[] args, string sort) => new Android.Database.UriCursor(uri);
 
@@ -168,9 +157,6 @@ namespace Android.App
 		public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
 		public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
 		public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-		public virtual void OnAttachedToWindow() { }
-		public virtual void OnWindowFocusChanged(bool hasFocus) { }
-		public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
 
 		internal void Create(Bundle b) { m_State = State.Created; OnCreate(b); }
 		internal void Start(bool restart)
@@ -389,14 +375,12 @@ namespace Android.App
 		public void SetTitle(string title) => Title = title;
 		public void SetTitle(int resId) => Title = Context.GetString(resId);
 		public void SetCancelable(bool c) => Cancelable = c;
-		public void SetCanceledOnTouchOutside(bool c) { }
 		public void SetContentView(int layoutResId) { m_Content.RemoveAllViews(); Android.Views.LayoutInflater.From(Context).Inflate(layoutResId, m_Content, true); }
 		public void SetContentView(View v) { m_Content.RemoveAllViews(); m_Content.AddView(v); }
 		public T FindViewById<T>(int id) where T : View => m_Content.FindViewById<T>(id);
 		public virtual void Show() { IsShowing = true; Screen.Add(this); }
 		public virtual void Dismiss() { if (!IsShowing) return; IsShowing = false; Screen.Remove(this); DismissEvent?.Invoke(this, EventArgs.Empty); }
 		public virtual void Cancel() { CancelEvent?.Invoke(this, EventArgs.Empty); Dismiss(); }
-		public void Hide() => Dismiss();
 		// The phone: the answers this dialog offers (button texts, list items), and choosing one by
 		// its text or its number in that list.
 		public virtual IReadOnlyList<string> Choices => Array.Empty<string>();
@@ -416,9 +400,6 @@ namespace Android.App
 		internal View m_View;
 		public override string Message => m_Message;
 		public void SetMessage(string m) => m_Message = m;
-		public void SetButton(int which, string text, EventHandler<DialogClickEventArgs> handler) => m_Buttons[which] = (text, handler);
-		public Button GetButton(int which) => new Button(Context) { Text = m_Buttons.TryGetValue(which, out var b) ? b.Text : "" };
-		public int CheckedItem => m_Checked;
 		public override IReadOnlyList<string> Choices => (m_Items ?? Array.Empty<string>()).Concat(m_Buttons.Values.Select(b => b.Text)).ToList();
 		public override bool Choose(string choice)
 		{
@@ -488,17 +469,10 @@ namespace Android.App
 			Step(d => { d.m_Items = items; d.m_Checked = checkedItem; d.m_ItemHandler = h; d.m_SingleChoice = true; });
 		public TBuilder SetSingleChoiceItems(IListAdapter adapter, int checkedItem, EventHandler<DialogClickEventArgs> h) =>
 			SetSingleChoiceItems(Enumerable.Range(0, adapter.Count).Select(i => adapter.GetItem(i)?.ToString()).ToArray(), checkedItem, h);
-		public TBuilder SetOnDismissListener(IDialogInterfaceOnDismissListener l) => Step(d => d.DismissEvent += (s, e) => l.OnDismiss(d));
 		public TDialog Create() { var d = m_Create(m_Context); foreach (var s in m_Steps) s(d); return d; }
 		public TDialog Show() { var d = Create(); d.Show(); return d; }
 	}
 
-	public interface IDialogInterfaceOnDismissListener { void OnDismiss(IDialogInterface dialog); }
-
-	public class ProgressDialog : AlertDialog
-	{
-		public ProgressDialog(Context c) : base(c) { }
-	}
 
 	public class TimePickerDialog : AlertDialog
 	{
@@ -517,7 +491,6 @@ namespace Android.App
 			if (TimeSpan.TryParse(choice, out var t) && choice.Contains(':')) { Hour = t.Hours; Minute = t.Minutes; choice = "OK"; }
 			return base.Choose(choice);
 		}
-		public void UpdateTime(int hour, int minute) { Hour = hour; Minute = minute; }
 		public class TimeSetEventArgs : EventArgs
 		{
 			public TimeSetEventArgs(int h, int m) { HourOfDay = h; Minute = m; }
@@ -538,14 +511,13 @@ namespace Android.App
 	}
 
 	public enum ActionBarNavigationMode { Standard = 0, Normal = 0, List = 1, Tabs = 2 }
-	public enum PendingIntentFlags { UpdateCurrent = 0x8000000, OneShot = 0x40000000, Immutable = 0x4000000 }
-	public enum AlarmType { Rtc = 1, RtcWakeup = 0 }
+	public enum PendingIntentFlags { UpdateCurrent = 0x8000000 }
+	public enum AlarmType { Rtc = 1 }
 
 	public class PendingIntent : Java.Lang.Object
 	{
 		public Intent Intent { get; private set; }
 		public static PendingIntent GetActivity(Context c, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent { Intent = intent };
-		public static PendingIntent GetBroadcast(Context c, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent { Intent = intent };
 	}
 
 	public class Notification : Java.Lang.Object
@@ -559,7 +531,6 @@ namespace Android.App
 	{
 		public static readonly List<Notification> Posted = new List<Notification>();
 		public void Notify(int id, Notification n) { lock (Posted) Posted.Add(n); }
-		public void Cancel(int id) { }
 	}
 
 	public class AlarmManager : Java.Lang.Object

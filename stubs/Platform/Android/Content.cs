@@ -14,8 +14,7 @@ namespace Android.Content
 	public abstract class Context : Java.Lang.Object
 	{
 		public const string AlarmService = "alarm", LocationService = "location", NotificationService = "notification",
-			SearchService = "search", TelephonyService = "phone", InputMethodService = "input_method",
-			WindowService = "window", LayoutInflaterService = "layout_inflater", ConnectivityService = "connectivity";
+			SearchService = "search", TelephonyService = "phone", WindowService = "window";
 
 		public virtual Resources Resources => Resources.System;
 		public virtual Context ApplicationContext => Application.Context;
@@ -35,8 +34,6 @@ namespace Android.Content
 			Directory.CreateDirectory(dir);
 			return new Java.IO.File(dir);
 		}
-		public virtual Java.IO.File FilesDir => new Java.IO.File(Application.DataDirectory);
-		public virtual Java.IO.File CacheDir => GetExternalFilesDir("cache");
 		public virtual object GetSystemService(string name) => Application.GetService(name);
 		public virtual void SendBroadcast(Intent intent) => ActivityStack.RecordExternal(intent);
 		public virtual void StartActivity(Intent intent) => ActivityStack.Launch(intent, null, -1);
@@ -56,17 +53,15 @@ namespace Android.Content
 	}
 
 	[Flags]
-	public enum ActivityFlags { ClearTop = 0x4000000, NewTask = 0x10000000, SingleTop = 0x20000000, ClearTask = 0x8000, NoHistory = 0x40000000, GrantReadUriPermission = 1 }
+	public enum ActivityFlags { ClearTop = 0x4000000, NewTask = 0x10000000, SingleTop = 0x20000000, GrantReadUriPermission = 1 }
 
 	public class Intent : Java.Lang.Object
 	{
 		public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW",
 			ActionPick = "android.intent.action.PICK", ActionGetContent = "android.intent.action.GET_CONTENT",
-			ActionSend = "android.intent.action.SEND", ActionDial = "android.intent.action.DIAL", ActionCall = "android.intent.action.CALL",
 			ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE",
 			CategoryDefault = "android.intent.category.DEFAULT", CategoryHome = "android.intent.category.HOME",
-			CategoryBrowsable = "android.intent.category.BROWSABLE", CategoryLauncher = "android.intent.category.LAUNCHER",
-			ExtraText = "android.intent.extra.TEXT", ExtraSubject = "android.intent.extra.SUBJECT", ExtraEmail = "android.intent.extra.EMAIL";
+			CategoryBrowsable = "android.intent.category.BROWSABLE", CategoryLauncher = "android.intent.category.LAUNCHER";
 
 		readonly Bundle m_Extras = new Bundle();
 		public Intent() { }
@@ -87,7 +82,6 @@ namespace Android.Content
 		public Intent SetAction(string action) { Action = action; return this; }
 		public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
 		public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
-		public Intent SetType(string type) { Type = type; return this; }
 		public Intent SetClassName(string packageName, string className) { ComponentClassName = className; return this; }
 		public Intent SetClassName(Context c, string className) => SetClassName("", className);
 		public Intent AddCategory(string c) { Categories.Add(c); return this; }
@@ -96,29 +90,20 @@ namespace Android.Content
 
 		public Intent PutExtra(string k, string v) { m_Extras.PutString(k, v); return this; }
 		public Intent PutExtra(string k, int v) { m_Extras.PutInt(k, v); return this; }
-		public Intent PutExtra(string k, long v) { m_Extras.PutLong(k, v); return this; }
 		public Intent PutExtra(string k, bool v) { m_Extras.PutBoolean(k, v); return this; }
 		public Intent PutExtra(string k, double v) { m_Extras.PutDouble(k, v); return this; }
 		public Intent PutExtra(string k, int[] v) { m_Extras.PutIntArray(k, v); return this; }
-		public Intent PutExtra(string k, string[] v) { m_Extras.PutStringArray(k, v); return this; }
 		public Intent PutExtra(string k, Bundle v) { m_Extras.PutBundle(k, v); return this; }
 		public Intent PutExtra(string k, Java.Lang.Object v) { m_Extras.Put(k, v); return this; }
 		public Intent PutExtras(Bundle b) { if (b != null) m_Extras.PutAll(b); return this; }
 		public bool HasExtra(string k) => m_Extras.ContainsKey(k);
 		public string GetStringExtra(string k) => m_Extras.GetString(k);
 		public int GetIntExtra(string k, int def) => m_Extras.GetInt(k, def);
-		public long GetLongExtra(string k, long def) => m_Extras.GetLong(k, def);
 		public bool GetBooleanExtra(string k, bool def) => m_Extras.GetBoolean(k, def);
 		public double GetDoubleExtra(string k, double def) => m_Extras.GetDouble(k, def);
-		public int[] GetIntArrayExtra(string k) => m_Extras.GetIntArray(k);
 		public Bundle GetBundleExtra(string k) => m_Extras.GetBundle(k);
 		public Java.Lang.Object GetParcelableExtra(string k) => Java.Lang.Object.Wrap(m_Extras.Get(k));
 		public override string ToString() => "Intent(" + (Component?.Name ?? ComponentClassName ?? Action) + (Data != null ? " " + Data : "") + " " + m_Extras + ")";
-	}
-
-	public class IntentFilter : Java.Lang.Object
-	{
-		public IntentFilter(string action) { }
 	}
 
 	public interface IDialogInterface { void Dismiss(); void Cancel(); }
@@ -192,10 +177,10 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-	public enum Permission { Granted = 0, Denied = -1 }
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4 }
-	[Flags] public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400, Keyboard = 0x10, KeyboardHidden = 0x20, Locale = 4 }
-	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+	public enum Permission { Granted = 0 }
+	public enum ScreenOrientation { Portrait = 1 }
+	[Flags] public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400 }
+	public enum LaunchMode { Multiple = 0, SingleTop = 1 }
 	[Flags] public enum PackageInfoFlags { MatchDefaultOnly = 0x10000 }
 
 	public class PackageInfo : Java.Lang.Object

@@ -20,14 +20,10 @@ namespace Android.App
 		internal View m_View;
 		internal Dialog m_Dialog;
 		internal int m_State; // 0 none, 1 created, 2 started, 3 resumed
-		public Bundle Arguments { get; set; }
 		public View View => m_View;
 		public string Tag { get; internal set; }
 		public int Id { get; internal set; }
 		public bool IsAdded => m_Host != null && m_State > 0;
-		public bool IsVisible => IsAdded && m_View != null;
-		public bool IsDetached { get; internal set; }
-		public bool RetainInstance { get; set; }
 		public Context Context => m_Host;
 		public Resources Resources => m_Host?.Resources ?? Resources.System;
 		public LayoutInflater LayoutInflater => LayoutInflater.From(m_Host);
@@ -37,21 +33,17 @@ namespace Android.App
 		public void StartActivity(Intent i) => m_Host.StartActivity(i);
 		public void StartActivity(Type t) => m_Host.StartActivity(new Intent(m_Host, t));
 		public void StartActivityForResult(Intent i, int requestCode) => ActivityStack.Launch(i, m_Host, requestCode, this);
-		public void SetHasOptionsMenu(bool b) { }
 		public void RequestPermissions(string[] permissions, int requestCode) => m_Host.RequestPermissions(permissions, requestCode);
 
-		public virtual void OnAttach(Context context) { }
 		public virtual void OnCreate(Bundle savedInstanceState) { }
 		public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
 		public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
-		public virtual void OnActivityCreated(Bundle savedInstanceState) { }
 		public virtual void OnStart() { }
 		public virtual void OnResume() { }
 		public virtual void OnPause() { }
 		public virtual void OnStop() { }
 		public virtual void OnDestroyView() { }
 		public virtual void OnDestroy() { }
-		public virtual void OnDetach() { }
 		public virtual void OnSaveInstanceState(Bundle outState) { }
 
 		internal virtual Dialog CreateDialog(Bundle b) => null;
@@ -60,9 +52,8 @@ namespace Android.App
 		// Added to the activity (with its view in container, or in a dialog when asDialog).
 		internal void Add(Activity host, ViewGroup container, int id, string tag, bool asDialog)
 		{
-			m_Host = host; m_Container = container; Id = id; Tag = tag; IsDetached = false;
+			m_Host = host; m_Container = container; Id = id; Tag = tag;
 			host.m_Fragments.Add(this);
-			OnAttach(host);
 			OnCreate(null);
 			m_State = 1;
 			if (asDialog) m_Dialog = CreateDialog(null) ?? new Dialog(host);
@@ -73,7 +64,6 @@ namespace Android.App
 				else if (container != null && m_View.Parent == null) container.AddView(m_View);
 				OnViewCreated(m_View, null);
 			}
-			OnActivityCreated(null);
 			if (host.m_State >= Activity.State.Started && host.m_State <= Activity.State.Resumed) Start();
 			if (asDialog) { m_Dialog.DismissEvent += (s, e) => Remove(); m_Dialog.Show(); }
 			if (host.m_State == Activity.State.Resumed) Resume();
@@ -95,7 +85,7 @@ namespace Android.App
 			Pause(); Stop();
 			RemoveView();
 			m_State = 0;
-			OnDestroy(); OnDetach();
+			OnDestroy();
 			m_Host?.m_Fragments.Remove(this);
 			var d = m_Dialog; m_Dialog = null; d?.Dismiss();
 		}
@@ -126,21 +116,10 @@ namespace Android.App
 			f.Add(m_Host, c, containerId, tag, false);
 		});
 		protected void RemoveCore(FragmentCore f) => m_Ops.Add(() => f.Remove());
-		protected void DetachCore(FragmentCore f) => m_Ops.Add(() => { f.Pause(); f.Stop(); f.RemoveView(); f.IsDetached = true; });
-		protected void AttachCore(FragmentCore f) => m_Ops.Add(() =>
-		{
-			if (!f.IsDetached) return;
-			f.IsDetached = false;
-			f.m_View = f.OnCreateView(f.LayoutInflater, f.m_Container, null);
-			if (f.m_View != null) { f.m_Container?.AddView(f.m_View); f.OnViewCreated(f.m_View, null); }
-			f.m_State = 1; f.Start(); if (m_Host.m_State == Activity.State.Resumed) f.Resume();
-		});
+		protected void DetachCore(FragmentCore f) => m_Ops.Add(() => { f.Pause(); f.Stop(); f.RemoveView(); });
 		internal void ShowDialog(FragmentCore f, string tag) => m_Ops.Add(() => f.Add(m_Host, null, 0, tag, true));
 		public int Commit() { var ops = m_Ops.ToList(); MainQueue.Post(() => ops.ForEach(o => o())); return 0; }
-		public int CommitAllowingStateLoss() => Commit();
-		public void CommitNow() => m_Ops.ForEach(o => o());
 		internal static FragmentCore Find(Activity host, int id) => host.m_Fragments.LastOrDefault(f => f.Id == id);
-		internal static FragmentCore Find(Activity host, string tag) => host.m_Fragments.LastOrDefault(f => f.Tag == tag);
 	}
 
 	public class Fragment : FragmentCore
@@ -170,15 +149,11 @@ namespace Android.App
 	public class DialogFragment : Fragment
 	{
 		public Dialog Dialog => m_Dialog;
-		public bool Cancelable { get; set; } = true;
-		public bool ShowsDialog { get; set; } = true;
 		public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
-		internal override Dialog CreateDialog(Bundle b) { var d = OnCreateDialog(b); d.SetCancelable(Cancelable); return d; }
-		public void SetStyle(int style, int theme) { }
+		internal override Dialog CreateDialog(Bundle b) => OnCreateDialog(b);
 		public virtual void Show(FragmentManager manager, string tag) { var t = manager.BeginTransaction(); t.ShowDialog(this, tag); t.Commit(); }
 		public virtual int Show(FragmentTransaction transaction, string tag) { transaction.ShowDialog(this, tag); return transaction.Commit(); }
 		public virtual void Dismiss() => MainQueue.Post(Remove);
-		public void DismissAllowingStateLoss() => Dismiss();
 	}
 
 	public class FragmentManager : Java.Lang.Object
@@ -187,8 +162,6 @@ namespace Android.App
 		internal FragmentManager(Activity host) { m_Host = host; }
 		public FragmentTransaction BeginTransaction() => new FragmentTransaction(m_Host);
 		public Fragment FindFragmentById(int id) => FragmentTransactionCore.Find(m_Host, id) as Fragment;
-		public Fragment FindFragmentByTag(string tag) => FragmentTransactionCore.Find(m_Host, tag) as Fragment;
-		public bool ExecutePendingTransactions() => true;
 	}
 
 	public class FragmentTransaction : FragmentTransactionCore
@@ -201,8 +174,5 @@ namespace Android.App
 		public FragmentTransaction Replace(int containerId, Fragment f, string tag) { ReplaceCore(containerId, f, tag); return this; }
 		public FragmentTransaction Remove(Fragment f) { RemoveCore(f); return this; }
 		public FragmentTransaction Detach(Fragment f) { DetachCore(f); return this; }
-		public FragmentTransaction Attach(Fragment f) { AttachCore(f); return this; }
-		public FragmentTransaction AddToBackStack(string name) => this;
-		public FragmentTransaction SetTransition(int t) => this;
 	}
 }

@@ -16,10 +16,7 @@ namespace Android.Graphics
 		public static Color Black => new Color(0, 0, 0);
 		public static Color White => new Color(255, 255, 255);
 		public static Color Green => new Color(0, 255, 0);
-		public static Color Red => new Color(255, 0, 0);
-		public static Color Blue => new Color(0, 0, 255);
 		public static Color Gray => new Color(136, 136, 136);
-		public static Color Transparent => new Color(0, 0, 0, 0);
 		// "#RRGGBB", "#AARRGGBB", "#RGB"
 		public static Color ParseColor(string s)
 		{
@@ -32,14 +29,12 @@ namespace Android.Graphics
 		public override string ToString() => "#" + ((uint)ToArgb()).ToString("X8");
 	}
 
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2 }
+	public enum TypefaceStyle { Normal = 0, Bold = 1 }
 
 	public class Typeface : Java.Lang.Object
 	{
 		public static Typeface Default { get; } = new Typeface();
-		public static Typeface DefaultBold { get; } = new Typeface();
 		public static Typeface CreateFromAsset(Android.Content.Res.AssetManager assets, string path) => new Typeface();
-		public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface();
 	}
 
 	public class Bitmap : Java.Lang.Object
@@ -48,14 +43,11 @@ namespace Android.Graphics
 		public Bitmap(int width, int height) { Width = width; Height = height; }
 		public int Width { get; }
 		public int Height { get; }
-		public bool IsRecycled { get; private set; }
-		public void Recycle() => IsRecycled = true;
 		public bool Compress(CompressFormat format, int quality, Stream stream) { stream.Write(s_BlankJpeg, 0, s_BlankJpeg.Length); return true; }
 		public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
 		public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height);
 		public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter) =>
 			m != null && m.Rotated ? new Bitmap(height, width) : new Bitmap(width, height);
-		public static Bitmap CreateScaledBitmap(Bitmap source, int width, int height, bool filter) => new Bitmap(width, height);
 		internal static void WriteBlank(string path)
 		{
 			Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path)));
@@ -64,7 +56,7 @@ namespace Android.Graphics
 
 		public sealed class CompressFormat : Java.Lang.Object
 		{
-			public static readonly CompressFormat Jpeg = new CompressFormat(), Png = new CompressFormat();
+			public static readonly CompressFormat Jpeg = new CompressFormat();
 		}
 		public sealed class Config : Java.Lang.Object
 		{
@@ -87,15 +79,12 @@ namespace Android.Graphics
 		public static Bitmap DecodeFile(string path, Options o) => Decode(File.Exists(path), o);
 		public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => Decode(data != null && length > 0, null);
 		public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options o) => Decode(data != null && length > 0, o);
-		public static Bitmap DecodeStream(Stream s) => Decode(s != null, null);
-		public static Bitmap DecodeResource(Android.Content.Res.Resources r, int id) => new Bitmap(W, H);
 		public class Options : Java.Lang.Object
 		{
 			public bool InJustDecodeBounds { get; set; }
 			public int InSampleSize { get; set; }
 			public int OutWidth { get; set; }
 			public int OutHeight { get; set; }
-			public bool InPurgeable { get; set; }
 		}
 	}
 
@@ -105,21 +94,16 @@ namespace Android.Graphics
 		public Canvas(Bitmap b) { }
 		public bool ClipPath(Path p) => true;
 		public void DrawBitmap(Bitmap b, Rect src, Rect dst, Paint p) { }
-		public void DrawBitmap(Bitmap b, float left, float top, Paint p) { }
-		public void DrawColor(Color c) { }
-		public void DrawColor(Color c, PorterDuff.Mode mode) { }
 	}
 
 	public class Paint : Java.Lang.Object
 	{
-		public Color Color { get; set; }
-		public bool AntiAlias { get; set; }
 	}
 
 	public class Path : Java.Lang.Object
 	{
 		public void AddCircle(float x, float y, float radius, Direction dir) { }
-		public sealed class Direction : Java.Lang.Object { public static readonly Direction Ccw = new Direction(), Cw = new Direction(); }
+		public sealed class Direction : Java.Lang.Object { public static readonly Direction Ccw = new Direction(); }
 	}
 
 	public class Matrix : Java.Lang.Object
@@ -127,7 +111,6 @@ namespace Android.Graphics
 		float m_Degrees;
 		internal bool Rotated => ((int)Math.Round(m_Degrees) % 180 + 180) % 180 == 90;
 		public bool PostRotate(float degrees) { m_Degrees += degrees; return true; }
-		public bool PostScale(float sx, float sy) => true;
 	}
 
 	public class Point : Java.Lang.Object
@@ -149,7 +132,7 @@ namespace Android.Graphics
 
 	public class PorterDuff : Java.Lang.Object
 	{
-		public sealed class Mode : Java.Lang.Object { public static readonly Mode Clear = new Mode(), SrcAtop = new Mode(), SrcIn = new Mode(), Multiply = new Mode(); }
+		public sealed class Mode : Java.Lang.Object { public static readonly Mode Clear = new Mode(), SrcAtop = new Mode(); }
 	}
 }
 
@@ -160,23 +143,19 @@ namespace Android.Graphics.Drawables
 		public int IntrinsicWidth { get; protected set; }
 		public int IntrinsicHeight { get; protected set; }
 		public Drawable Mutate() => this;
-		public void SetBounds(int l, int t, int r, int b) { }
 		public void InvalidateSelf() { }
 		public void SetColorFilter(Color c, PorterDuff.Mode mode) { }
-		public void SetTint(int color) { }
-		public int Alpha { get; set; } = 255;
 	}
 
 	public class ColorDrawable : Drawable
 	{
 		public ColorDrawable(Color c) { Color = c; }
-		public Color Color { get; set; }
+		public Color Color { get; }
 	}
 
 	public class BitmapDrawable : Drawable
 	{
 		public BitmapDrawable(Bitmap b) { Bitmap = b; }
-		public BitmapDrawable(Android.Content.Res.Resources r, Bitmap b) : this(b) { }
 		public Bitmap Bitmap { get; }
 	}
 
@@ -189,9 +168,6 @@ namespace Android.Graphics.Drawables
 		public void SetColor(int argb) => Color = Color.FromArgb(argb);
 		public void SetStroke(int width, Color c) { }
 		public void SetSize(int width, int height) { IntrinsicWidth = width; IntrinsicHeight = height; }
-		public void SetCornerRadius(float r) { }
-		public void SetShape(ShapeType s) { }
 	}
 
-	public enum ShapeType { Rectangle = 0, Oval = 1 }
 }

@@ -18,16 +18,12 @@ namespace Android.Net
 		public static Uri FromFile(Java.IO.File f) => new Uri("file://" + f.AbsolutePath);
 		public string Scheme => Value.Contains(':') ? Value.Substring(0, Value.IndexOf(':')) : null;
 		public string Path => Scheme == "file" ? Value.Substring(7) : System.Uri.TryCreate(Value, UriKind.Absolute, out var u) ? u.AbsolutePath : Value;
-		public string Host => System.Uri.TryCreate(Value, UriKind.Absolute, out var u) ? u.Host : null;
-		public string GetQueryParameter(string key) =>
-			System.Uri.TryCreate(Value, UriKind.Absolute, out var u) ? System.Web.HttpUtility.ParseQueryString(u.Query)[key] : null;
 	}
 }
 
 namespace Android.Text
 {
-	public enum SpanTypes { ExclusiveExclusive = 33, InclusiveInclusive = 18, InclusiveExclusive = 17, ExclusiveInclusive = 34 }
-	[Flags] public enum InputTypes { Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextVariationPassword = 128, TextVariationEmailAddress = 32 }
+	public enum SpanTypes { ExclusiveExclusive = 33, InclusiveInclusive = 18 }
 
 	public interface IEditable : Java.Lang.ICharSequence { }
 
@@ -42,7 +38,6 @@ namespace Android.Text
 		public int Length() => ToString().Length;
 	}
 
-	public class SpannableString : SpannableStringBuilder { public SpannableString(string text) : base(text) { } }
 
 	public class TextChangedEventArgs : EventArgs
 	{
@@ -61,14 +56,9 @@ namespace Android.Text
 
 	public static class TextUtils
 	{
-		public static bool IsEmpty(string s) => string.IsNullOrEmpty(s);
 		public enum TruncateAt { None = -1, Start = 0, Middle = 1, End = 2, Marquee = 3 }
 	}
 
-	public static class Html
-	{
-		public static Java.Lang.ICharSequence FromHtml(string html) => new Java.Lang.String(System.Text.RegularExpressions.Regex.Replace(html ?? "", "<[^>]+>", ""));
-	}
 }
 
 namespace Android.Text.Method
@@ -78,7 +68,6 @@ namespace Android.Text.Method
 	{
 		public static IMovementMethod Instance { get; } = new LinkMovementMethod();
 	}
-	public class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod { }
 }
 
 namespace Android.Text.Style
@@ -89,31 +78,17 @@ namespace Android.Text.Style
 	}
 	public class StyleSpan : Java.Lang.Object { public StyleSpan(Android.Graphics.TypefaceStyle style) { } }
 	public class ForegroundColorSpan : Java.Lang.Object { public ForegroundColorSpan(Android.Graphics.Color color) { } }
-	public class UnderlineSpan : Java.Lang.Object { }
 }
 
 namespace Android.Util
 {
-	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
-	[Flags] public enum Base64Flags { Default = 0, NoWrap = 2 }
+	public enum ComplexUnitType { Sp = 2 }
+	[Flags] public enum Base64Flags { Default = 0 }
 
 	public static class Base64
 	{
 		public static string EncodeToString(byte[] input, Base64Flags flags) => Convert.ToBase64String(input);
 		public static byte[] Decode(string s, Base64Flags flags) => Convert.FromBase64String(s);
-	}
-
-	public static class Log
-	{
-		public static int Debug(string tag, string msg) { Console.Error.WriteLine("D/" + tag + ": " + msg); return 0; }
-		public static int Info(string tag, string msg) { Console.Error.WriteLine("I/" + tag + ": " + msg); return 0; }
-		public static int Warn(string tag, string msg) { Console.Error.WriteLine("W/" + tag + ": " + msg); return 0; }
-		public static int Error(string tag, string msg) { Console.Error.WriteLine("E/" + tag + ": " + msg); return 0; }
-	}
-
-	public static class TypedValue
-	{
-		public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics m) => unit == ComplexUnitType.Px ? value : value * m.Density;
 	}
 
 	public class Size : Java.Lang.Object
@@ -126,8 +101,8 @@ namespace Android.Util
 
 namespace Android.Locations
 {
-	public enum Accuracy { NoRequirement = 0, Fine = 1, Coarse = 2 }
-	public enum Power { NoRequirement = 0, Low = 1, Medium = 2, High = 3 }
+	public enum Accuracy { NoRequirement = 0 }
+	public enum Power { NoRequirement = 0 }
 	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
 
 	public class Criteria : Java.Lang.Object
@@ -142,8 +117,6 @@ namespace Android.Locations
 		public string Provider { get; }
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }
-		public float Accuracy { get; set; } = 10;
-		public long Time { get; set; }
 	}
 
 	public interface ILocationListener
@@ -156,7 +129,7 @@ namespace Android.Locations
 
 	public class LocationManager : Java.Lang.Object
 	{
-		public const string GpsProvider = "gps", NetworkProvider = "network", PassiveProvider = "passive";
+		public const string NetworkProvider = "network";
 		static readonly List<ILocationListener> s_Listeners = new List<ILocationListener>();
 		// The phone's position (null until the phone sets one) and whether location is switched on.
 		public static Location Position { get; private set; }
@@ -166,7 +139,7 @@ namespace Android.Locations
 		// The phone is at (lat, lon): listeners hear it on the main queue.
 		public static void SetPosition(double latitude, double longitude)
 		{
-			var l = new Location(NetworkProvider) { Latitude = latitude, Longitude = longitude, Time = Java.Lang.JavaSystem.CurrentTimeMillis() };
+			var l = new Location(NetworkProvider) { Latitude = latitude, Longitude = longitude };
 			Position = l;
 			List<ILocationListener> listeners;
 			lock (s_Listeners) listeners = s_Listeners.ToList();
@@ -174,8 +147,6 @@ namespace Android.Locations
 		}
 
 		public bool IsProviderEnabled(string provider) => Enabled;
-		public string GetBestProvider(Criteria c, bool enabledOnly) => NetworkProvider;
-		public Location GetLastKnownLocation(string provider) => Position;
 		public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
 		{
 			lock (s_Listeners) if (!s_Listeners.Contains(listener)) s_Listeners.Add(listener);
@@ -219,8 +190,7 @@ namespace Android
 		public static class Permission
 		{
 			public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION", AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION",
-				Camera = "android.permission.CAMERA", ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE",
-				WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE", CallPhone = "android.permission.CALL_PHONE";
+				Camera = "android.permission.CAMERA", ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
 		}
 	}
 
@@ -229,25 +199,24 @@ namespace Android
 	{
 		public static class Id
 		{
-			public const int Home = 16908332, Text1 = 16908308, Text2 = 16908309, List = 16908298, Empty = 16908292, Content = 16908290;
+			public const int Home = 16908332, Text1 = 16908308, List = 16908298;
 			internal static int ByName(string name) =>
 				typeof(Id).GetFields().FirstOrDefault(f => f.Name.Equals(name.Replace("_", ""), StringComparison.OrdinalIgnoreCase)) is System.Reflection.FieldInfo f ? (int)f.GetValue(null) : 0;
 		}
 		public static class Layout
 		{
-			public const int SimpleListItem1 = 17367043, SimpleListItemSingleChoice = 17367055, SelectDialogSingleChoice = 17367058,
-				SimpleSpinnerItem = 17367048, SimpleSpinnerDropDownItem = 17367049;
+			public const int SimpleListItemSingleChoice = 17367055, SelectDialogSingleChoice = 17367058, SimpleSpinnerItem = 17367048;
 		}
 		public static class Animation
 		{
-			public const int SlideInLeft = 17432578, SlideOutRight = 17432579, FadeIn = 17432576, FadeOut = 17432577;
+			public const int SlideInLeft = 17432578;
 		}
 	}
 }
 
 namespace Android.Media
 {
-	public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4 }
+	public enum RingtoneType { Notification = 2 }
 	public static class RingtoneManager
 	{
 		public static Android.Net.Uri GetDefaultUri(RingtoneType type) => Android.Net.Uri.Parse("content://settings/system/notification_sound");
@@ -267,7 +236,6 @@ namespace Android.Telephony
 	public class TelephonyManager : Java.Lang.Object
 	{
 		public string Line1Number => "";
-		public string DeviceId => "000000000000000";
 	}
 }
 
@@ -297,25 +265,9 @@ namespace Android.Webkit
 		public string Url { get; private set; }
 		public string Html { get; private set; }
 		public string HtmlText => Html == null ? null : System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(Html, "<[^>]+>", " ")).Trim();
-		public WebSettings Settings { get; } = new WebSettings();
 		public void LoadUrl(string url) { Url = url; Html = null; }
 		public void LoadData(string data, string mimeType, string encoding) { Html = data; Url = null; }
 		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => LoadData(data, mimeType, encoding);
-		public void SetWebViewClient(WebViewClient c) { }
-		public void SetWebChromeClient(WebChromeClient c) { }
-		public bool CanGoBack() => false;
-		public void GoBack() { }
 	}
 
-	public class WebSettings : Java.Lang.Object
-	{
-		public bool JavaScriptEnabled { get; set; }
-		public bool BuiltInZoomControls { get; set; }
-		public bool LoadWithOverviewMode { get; set; }
-		public bool UseWideViewPort { get; set; }
-		public bool DomStorageEnabled { get; set; }
-	}
-
-	public class WebViewClient : Java.Lang.Object { }
-	public class WebChromeClient : Java.Lang.Object { }
 }

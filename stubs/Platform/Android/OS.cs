@@ -13,18 +13,14 @@ namespace Android.OS
 		public Bundle() { }
 		public Bundle(Bundle b) { if (b != null) PutAll(b); }
 		public IReadOnlyDictionary<string, object> Values => m_Map;
-		public ICollection<string> KeySet() => m_Map.Keys;
 		public bool ContainsKey(string k) => k != null && m_Map.ContainsKey(k);
 		public void PutAll(Bundle b) { foreach (var kv in b.m_Map) m_Map[kv.Key] = kv.Value; }
-		public void Remove(string k) => m_Map.Remove(k);
 		public void Put(string k, object v) => m_Map[k] = v;
 		public void PutString(string k, string v) => m_Map[k] = v;
 		public void PutInt(string k, int v) => m_Map[k] = v;
-		public void PutLong(string k, long v) => m_Map[k] = v;
 		public void PutBoolean(string k, bool v) => m_Map[k] = v;
 		public void PutDouble(string k, double v) => m_Map[k] = v;
 		public void PutIntArray(string k, int[] v) => m_Map[k] = v;
-		public void PutStringArray(string k, string[] v) => m_Map[k] = v;
 		public void PutBundle(string k, Bundle v) => m_Map[k] = v;
 		T Get<T>(string k, T def)
 		{
@@ -36,11 +32,9 @@ namespace Android.OS
 		public string GetString(string k) => Get<string>(k, null);
 		public string GetString(string k, string def) => Get(k, def);
 		public int GetInt(string k, int def = 0) => Get(k, def);
-		public long GetLong(string k, long def = 0) => Get(k, def);
 		public bool GetBoolean(string k, bool def = false) => Get(k, def);
 		public double GetDouble(string k, double def = 0) => Get(k, def);
 		public int[] GetIntArray(string k) => Get<int[]>(k, null);
-		public string[] GetStringArray(string k) => Get<string[]>(k, null);
 		public Bundle GetBundle(string k) => Get<Bundle>(k, null);
 		public override string ToString() => "Bundle[" + string.Join(", ", System.Linq.Enumerable.Select(m_Map, kv => kv.Key + "=" + kv.Value)) + "]";
 	}
@@ -54,7 +48,6 @@ namespace Android.OS
 		static Thread s_MainThread;
 		static readonly SyncContext s_Context = new SyncContext();
 
-		public static Thread MainThread => s_MainThread;
 		public static bool IsMainThread => s_MainThread == null || Thread.CurrentThread == s_MainThread;
 		public static event Action<Exception> UnhandledException;
 
@@ -63,7 +56,6 @@ namespace Android.OS
 		{
 			lock (s_Lock) { s_Items.Add(new Item { Work = a, Due = DateTime.UtcNow.AddMilliseconds(delayMillis), Seq = s_Seq++ }); Monitor.PulseAll(s_Lock); }
 		}
-		public static int Pending { get { lock (s_Lock) return s_Items.Count; } }
 
 		// Makes the calling thread the main thread (the one RunOnUiThread work runs on).
 		public static void BecomeMainThread()
@@ -113,41 +105,28 @@ namespace Android.OS
 				if (IsMainThread) { d(state); return; }
 				using (var done = new ManualResetEventSlim()) { MainQueue.Post(() => { try { d(state); } finally { done.Set(); } }); done.Wait(); }
 			}
-			public override SynchronizationContext CreateCopy() => this;
 		}
-	}
-
-	public class Looper : Java.Lang.Object
-	{
-		public static Looper MainLooper { get; } = new Looper();
-		public static Looper MyLooper() => MainLooper;
 	}
 
 	public class Handler : Java.Lang.Object
 	{
 		public Handler() { }
-		public Handler(Looper looper) { }
 		public bool Post(Action a) { MainQueue.Post(a); return true; }
-		public bool PostDelayed(Action a, long delayMillis) { MainQueue.PostDelayed(a, delayMillis); return true; }
 	}
 
-	public enum BuildVersionCodes { Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29, R = 30 }
+	public enum BuildVersionCodes { M = 23, Q = 29 }
 
 	public static class Build
 	{
-		public static string Model => "Stand-in";
-		public static string Manufacturer => "Stand-in";
 		public static class VERSION
 		{
 			public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
-			public static string Release => "10";
 		}
 	}
 
 	public static class Environment
 	{
 		public static string DirectoryPictures => "Pictures";
-		public static string DirectoryDownloads => "Download";
 	}
 
 	public static class Process

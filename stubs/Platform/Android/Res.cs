@@ -175,8 +175,7 @@ namespace Android.Content.Res
 			});
 		}
 
-		public Color GetColor(int id) => GetColor(id, null);
-		public Color GetColor(int id, Theme theme)
+		public Color GetColor(int id)
 		{
 			var v = AppResources.Value("color", AppResources.NameOf("Color", id) ?? "");
 			while (v != null && AppResources.ParseReference(v) is var r && r != null) v = AppResources.Value("color", r.Value.Name);
@@ -190,13 +189,11 @@ namespace Android.Content.Res
 		}
 		public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
 		public Drawable GetDrawable(int id) => new GradientDrawable { ResourceName = AppResources.NameOf("Drawable", id) ?? AppResources.NameOf("Mipmap", id) };
-		public Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
 
-		public class Theme : Java.Lang.Object { }
 		public class NotFoundException : Exception { public NotFoundException(string m) : base(m) { } }
 	}
 
-	public enum ScreenLayout { SizeMask = 0x0f, SizeSmall = 1, SizeNormal = 2, SizeLarge = 3, SizeXlarge = 4 }
+	public enum ScreenLayout { SizeMask = 0x0f, SizeNormal = 2, SizeLarge = 3 }
 
 	public class Configuration : Java.Lang.Object
 	{
@@ -206,8 +203,7 @@ namespace Android.Content.Res
 
 	public class ColorStateList : Java.Lang.Object
 	{
-		public Color DefaultColor { get; private set; }
-		public static ColorStateList ValueOf(Color c) => new ColorStateList { DefaultColor = c };
+		public static ColorStateList ValueOf(Color c) => new ColorStateList();
 	}
 
 	public class AssetManager : Java.Lang.Object { }
@@ -220,7 +216,5 @@ namespace Android.Util
 		public int WidthPixels { get; set; } = 1080;
 		public int HeightPixels { get; set; } = 1920;
 		public float Density { get; set; } = 3;
-		public float ScaledDensity { get; set; } = 3;
-		public int DensityDpi { get; set; } = 480;
 	}
 }

@@ -18,12 +18,10 @@ using Android.Widget;
 namespace Android.Views
 {
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
-	[Flags] public enum GravityFlags { NoGravity = 0, Top = 48, Bottom = 80, Left = 3, Right = 5, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Start = 8388611, End = 8388613, FillHorizontal = 7 }
-	[Flags] public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, AdjustResize = 16, AdjustPan = 32 }
-	public enum WindowFeatures { NoTitle = 1, ActionBar = 8 }
-	public enum FocusSearchDirection { Up = 33, Down = 130, Left = 17, Right = 66 }
-	[Flags] public enum WindowManagerFlags { Fullscreen = 0x400, KeepScreenOn = 0x80, Secure = 0x2000 }
-	[Flags] public enum ShowAsAction { Never = 0, IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
+	[Flags] public enum GravityFlags { Top = 48, Bottom = 80, Left = 3, Right = 5, CenterVertical = 16, CenterHorizontal = 1, Center = 17 }
+	[Flags] public enum SoftInput { StateAlwaysHidden = 3, AdjustResize = 16 }
+	public enum WindowFeatures { NoTitle = 1 }
+	public enum FocusSearchDirection { Up = 33 }
 
 	public class View : Java.Lang.Object
 	{
@@ -39,49 +37,25 @@ namespace Android.Views
 		public string IdName { get => m_IdName ?? (Id == -1 ? null : AppResources.NameOf("Id", Id)); set => m_IdName = value; }
 		string m_IdName;
 		public ViewGroup Parent { get; internal set; }
-		public ViewGroup RootView { get { View v = this; while (v.Parent != null) v = v.Parent; return v as ViewGroup; } }
 		public Java.Lang.Object Tag { get; set; }
-		readonly Dictionary<int, Java.Lang.Object> m_Tags = new Dictionary<int, Java.Lang.Object>();
-		public void SetTag(int key, Java.Lang.Object o) => m_Tags[key] = o;
-		public Java.Lang.Object GetTag(int key) => m_Tags.TryGetValue(key, out var o) ? o : null;
 		public virtual ViewStates Visibility { get => m_Visibility; set => m_Visibility = value; }
 		public virtual bool Enabled { get; set; } = true;
-		public bool Clickable { get; set; } = true;
-		public bool LongClickable { get; set; }
-		public bool Focusable { get; set; } = true;
-		public bool FocusableInTouchMode { get; set; }
-		public bool Selected { get; set; }
-		public bool Activated { get; set; }
-		public bool IsFocused { get; private set; }
 		public bool IsShown { get { for (View v = this; v != null; v = v.Parent) if (v.Visibility != ViewStates.Visible) return false; return true; } }
-		public float Alpha { get; set; } = 1;
-		public float Rotation { get; set; }
-		public float TranslationX { get; set; }
-		public float TranslationY { get; set; }
-		public float ScaleX { get; set; } = 1;
-		public float ScaleY { get; set; } = 1;
+		public void SetPadding(int l, int t, int r, int b) { }
 		public int Width => LayoutParameters?.Width > 0 ? LayoutParameters.Width : 0;
 		public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
-		public int MeasuredWidth => Width;
-		public int MeasuredHeight => Height;
-		public int Left => 0;
-		public int Top => 0;
-		public int ScrollY { get; set; }
-		public int PaddingLeft { get; private set; }
-		public int PaddingTop { get; private set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public Drawable Background { get; set; }
 		public Android.Content.Res.ColorStateList BackgroundTintList { get; set; }
-		public Color BackgroundColor { get; private set; }
-		public string ContentDescription { get; set; }
 
 		public event EventHandler Click;
-		public event EventHandler<LongClickEventArgs> LongClick;
-		public event EventHandler<FocusChangeEventArgs> FocusChange;
-		public event EventHandler<LayoutChangeEventArgs> LayoutChange;
-		IOnClickListener m_ClickListener;
-		public void SetOnClickListener(IOnClickListener l) => m_ClickListener = l;
-		internal bool HasClickHandler => Click != null || m_ClickListener != null;
+		// Nothing lays views out here: a new listener hears one layout pass, on the main queue.
+		public event EventHandler<LayoutChangeEventArgs> LayoutChange
+		{
+			add => MainQueue.Post(() => value(this, new LayoutChangeEventArgs()));
+			remove { }
+		}
+		internal bool HasClickHandler => Click != null;
 
 		// A tap: raises Click (nothing when disabled).
 		public virtual bool PerformClick()
@@ -89,52 +63,25 @@ namespace Android.Views
 			if (!Enabled) return false;
 			var handled = HasClickHandler;
 			Click?.Invoke(this, EventArgs.Empty);
-			m_ClickListener?.OnClick(this);
 			return handled;
 		}
-		public bool PerformLongClick() { var e = new LongClickEventArgs(true); LongClick?.Invoke(this, e); return e.Handled; }
-		public bool CallOnClick() => PerformClick();
 
 		public View FindViewById(int id) => FindView(v => v.Id == id);
 		public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
-		public View FindViewWithTag(Java.Lang.Object tag) => FindView(v => v.Tag != null && Equals(Java.Lang.Object.Unwrap(v.Tag), Java.Lang.Object.Unwrap(tag)));
 		internal virtual View FindView(Func<View, bool> match) => match(this) ? this : null;
 
-		public void SetBackgroundColor(Color c) { BackgroundColor = c; Background = new ColorDrawable(c); }
+		public void SetBackgroundColor(Color c) => Background = new ColorDrawable(c);
 		public void SetBackgroundResource(int resId) => Background = Resources.GetDrawable(resId);
 		public void SetBackgroundDrawable(Drawable d) => Background = d;
-		public void SetPadding(int l, int t, int r, int b) { PaddingLeft = l; PaddingTop = t; }
-		public void SetMinimumHeight(int h) { }
-		public void SetMinimumWidth(int w) { }
-		public bool RequestFocus() { IsFocused = true; FocusChange?.Invoke(this, new FocusChangeEventArgs(true)); return true; }
-		public bool RequestFocus(FocusSearchDirection d) => RequestFocus();
-		public virtual void ClearFocus() { if (!IsFocused) return; IsFocused = false; FocusChange?.Invoke(this, new FocusChangeEventArgs(false)); }
+		public virtual void ClearFocus() { }
 		public void Invalidate() { }
-		public void PostInvalidate() { }
-		public void RequestLayout() { }
 		public bool Post(Action a) { MainQueue.Post(a); return true; }
-		public bool PostDelayed(Action a, long ms) { MainQueue.PostDelayed(a, ms); return true; }
-		public void StartAnimation(Android.Views.Animations.Animation a) { }
-		public void ClearAnimation() { }
-		public void Measure(int w, int h) { }
-		public void GetLocationOnScreen(int[] loc) { loc[0] = 0; loc[1] = 0; }
-		public IWindowToken WindowToken => null;
-		protected virtual void OnDraw(Canvas canvas) { }
-		protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
 		protected virtual void OnLayout(bool changed, int l, int t, int r, int b) { }
-		protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
-		protected void SetMeasuredDimension(int w, int h) { }
-		// Raised for the phone after a layout: nothing lays out here, so only RaiseLayoutChange does.
-		internal void RaiseLayoutChange() => LayoutChange?.Invoke(this, new LayoutChangeEventArgs());
 		public override string ToString() => GetType().Name + (IdName != null ? "#" + IdName : "");
 
-		public interface IOnClickListener { void OnClick(View v); }
-		public class LongClickEventArgs : EventArgs { public LongClickEventArgs(bool handled) { Handled = handled; } public bool Handled { get; set; } }
-		public class FocusChangeEventArgs : EventArgs { public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; } public bool HasFocus { get; } }
 		public class LayoutChangeEventArgs : EventArgs { }
 	}
 
-	public interface IWindowToken { }
 
 	public class ViewGroup : View
 	{
@@ -153,12 +100,8 @@ namespace Android.Views
 			if (index < 0 || index > m_Children.Count) m_Children.Add(child); else m_Children.Insert(index, child);
 		}
 		public void AddView(View child, LayoutParams lp) { child.LayoutParameters = lp; AddView(child); }
-		public void AddView(View child, int index, LayoutParams lp) { child.LayoutParameters = lp; AddView(child, index); }
-		public void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
 		public virtual void RemoveView(View child) { if (m_Children.Remove(child)) child.Parent = null; }
-		public void RemoveViewAt(int i) => RemoveView(m_Children[i]);
 		public virtual void RemoveAllViews() { foreach (var c in m_Children) c.Parent = null; m_Children.Clear(); }
-		public int IndexOfChild(View v) => m_Children.IndexOf(v);
 		internal override View FindView(Func<View, bool> match)
 		{
 			if (match(this)) return this;
@@ -193,13 +136,6 @@ namespace Android.Views
 		internal Window(Context c) { m_Context = c; }
 		public bool RequestFeature(WindowFeatures f) => true;
 		public void SetSoftInputMode(SoftInput mode) { }
-		public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
-		public void AddFlags(WindowManagerFlags flags) { }
-		public void ClearFlags(WindowManagerFlags flags) { }
-		public void SetBackgroundDrawable(Drawable d) { }
-		public void SetLayout(int w, int h) { }
-		public View DecorView => (m_Context as Activity)?.ContentView;
-		public Context Context => m_Context;
 	}
 
 	public interface IWindowManager { Display DefaultDisplay { get; } }
@@ -209,7 +145,6 @@ namespace Android.Views
 		public int Width => Resources.System.DisplayMetrics.WidthPixels;
 		public int Height => Resources.System.DisplayMetrics.HeightPixels;
 		public void GetSize(Point p) { p.X = Width; p.Y = Height; }
-		public void GetMetrics(DisplayMetrics m) { }
 	}
 
 	public class LayoutInflater : Java.Lang.Object
@@ -217,7 +152,6 @@ namespace Android.Views
 		const string AndroidNs = "http://schemas.android.com/apk/res/android";
 		readonly Context m_Context;
 		LayoutInflater(Context c) { m_Context = c; }
-		public Context Context => m_Context;
 		public static LayoutInflater From(Context c) => new LayoutInflater(c ?? Application.Context);
 
 		public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
@@ -301,7 +235,6 @@ namespace Android.Views
 				view.Background = bg.Value.Kind == "Color" ? new ColorDrawable(m_Context.Resources.GetColor(AppResources.NumberOf("Color", bg.Value.Name)))
 					: m_Context.Resources.GetDrawable(AppResources.NumberOf(bg.Value.Kind, bg.Value.Name));
 			else if (Attr(e, "background") is string bc && bc.StartsWith("#")) view.SetBackgroundColor(Color.ParseColor(bc));
-			if (Attr(e, "contentDescription") is string cd) view.ContentDescription = AppResources.Text(cd);
 			view.LayoutParameters = new ViewGroup.MarginLayoutParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height")));
 			if (view is TextView tv)
 			{
@@ -355,30 +288,13 @@ namespace Android.Views
 	public interface IMenu
 	{
 		IMenuItem FindItem(int id);
-		IMenuItem Add(string title);
-		IMenuItem Add(int groupId, int itemId, int order, string title);
-		int Size();
-		IMenuItem GetItem(int index);
-		void Clear();
-		void RemoveItem(int id);
 	}
 
 	public interface IMenuItem
 	{
 		int ItemId { get; }
 		string Title { get; }
-		Java.Lang.ICharSequence TitleFormatted { get; }
-		bool IsVisible { get; }
-		bool IsEnabled { get; }
 		View ActionView { get; }
-		IMenuItem SetTitle(string title);
-		IMenuItem SetTitle(int resId);
-		IMenuItem SetVisible(bool visible);
-		IMenuItem SetEnabled(bool enabled);
-		IMenuItem SetIcon(int resId);
-		IMenuItem SetIcon(Drawable icon);
-		IMenuItem SetActionView(View view);
-		void SetShowAsAction(ShowAsAction action);
 	}
 
 	// An options menu; the phone reads its items and chooses one with Activity.OnOptionsItemSelected.
@@ -389,33 +305,18 @@ namespace Android.Views
 		public Menu(Context c) { m_Context = c; }
 		public IReadOnlyList<IMenuItem> Items => m_Items.ToList();
 		public IMenuItem FindItem(int id) => m_Items.FirstOrDefault(i => i.ItemId == id);
-		public IMenuItem Add(string title) => Add(0, 0, 0, title);
-		public IMenuItem Add(int groupId, int itemId, int order, string title) { var i = new MenuItem(m_Context, itemId, title); m_Items.Add(i); return i; }
-		public int Size() => m_Items.Count;
-		public IMenuItem GetItem(int index) => m_Items[index];
-		public void Clear() => m_Items.Clear();
-		public void RemoveItem(int id) => m_Items.RemoveAll(i => i.ItemId == id);
+		internal void Add(MenuItem i) => m_Items.Add(i);
 	}
 
+	// A menu item; the phone may also make one (Android.Resource.Id.Home for the up button).
 	public class MenuItem : Java.Lang.Object, IMenuItem
 	{
-		readonly Context m_Context;
-		public MenuItem(Context c, int id, string title) { m_Context = c; ItemId = id; Title = title; }
+		public MenuItem(int id, string title) { ItemId = id; Title = title; }
 		public int ItemId { get; }
 		public string IdName => AppResources.NameOf("Id", ItemId);
-		public string Title { get; private set; }
-		public Java.Lang.ICharSequence TitleFormatted => Title == null ? null : new Java.Lang.String(Title);
-		public bool IsVisible { get; private set; } = true;
-		public bool IsEnabled { get; private set; } = true;
-		public View ActionView { get; private set; }
-		public IMenuItem SetTitle(string title) { Title = title; return this; }
-		public IMenuItem SetTitle(int resId) => SetTitle(m_Context.GetString(resId));
-		public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-		public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
-		public IMenuItem SetIcon(int resId) => this;
-		public IMenuItem SetIcon(Drawable icon) => this;
-		public IMenuItem SetActionView(View view) { ActionView = view; return this; }
-		public void SetShowAsAction(ShowAsAction action) { }
+		public string Title { get; }
+		public bool IsVisible { get; internal set; } = true;
+		public View ActionView { get; internal set; }
 		public override string ToString() => Title ?? IdName;
 	}
 
@@ -433,10 +334,10 @@ namespace Android.Views
 			{
 				string A(string n) => (string)e.Attributes().FirstOrDefault(a => a.Name.LocalName == n);
 				var id = AppResources.ParseReference(A("id"));
-				var item = menu.Add(0, id == null ? 0 : AppResources.NumberOf("Id", id.Value.Name), 0, AppResources.Text(A("title")));
-				if (A("visible") == "false") item.SetVisible(false);
+				var item = new MenuItem(id == null ? 0 : AppResources.NumberOf("Id", id.Value.Name), AppResources.Text(A("title"))) { IsVisible = A("visible") != "false" };
 				var cls = LayoutInflater.FindType(A("actionViewClass"), typeof(View));
-				if (cls != null) item.SetActionView((View)Activator.CreateInstance(cls, m_Context));
+				if (cls != null) item.ActionView = (View)Activator.CreateInstance(cls, m_Context);
+				((Menu)menu).Add(item);
 			}
 		}
 	}
@@ -457,23 +358,4 @@ namespace Android.Util
 	}
 }
 
-namespace Android.Views.Animations
-{
-	public class Animation : Java.Lang.Object { }
-	public static class AnimationUtils
-	{
-		public static Animation LoadAnimation(Context c, int id) => new Animation();
-	}
-}
 
-namespace Android.Views.InputMethods
-{
-	public enum HideSoftInputFlags { None = 0, NotAlways = 2 }
-	public enum ShowFlags { Implicit = 1, Forced = 2 }
-	public class InputMethodManager : Java.Lang.Object
-	{
-		public bool HideSoftInputFromWindow(IWindowToken token, HideSoftInputFlags flags) => true;
-		public void ShowSoftInput(View v, ShowFlags flags) { }
-		public void ToggleSoftInput(ShowFlags show, HideSoftInputFlags hide) { }
-	}
-}

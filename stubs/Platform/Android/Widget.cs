@@ -15,10 +15,9 @@ using Android.Views;
 
 namespace Android.Widget
 {
-	public enum ToastLength { Short = 0, Long = 1 }
-	public enum ScrollState { Idle = 0, TouchScroll = 1, Fling = 2 }
-	public enum LayoutRules { AlignParentBottom = 12, AlignParentTop = 10, AlignParentLeft = 9, AlignParentRight = 11, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15, Below = 3, Above = 2, RightOf = 1, LeftOf = 0 }
-	public enum Orientation { Horizontal = 0, Vertical = 1 }
+	public enum ToastLength { Short = 0 }
+	public enum ScrollState { Idle = 0, TouchScroll = 1 }
+	public enum LayoutRules { AlignParentBottom = 12 }
 
 	public class Toast : Java.Lang.Object
 	{
@@ -43,9 +42,7 @@ namespace Android.Widget
 			{
 				var old = m_Text; m_Text = value ?? ""; m_Formatted = null;
 				if (old == m_Text) return;
-				BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(old), 0, old.Length, m_Text.Length));
 				TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(m_Text), 0, old.Length, m_Text.Length));
-				AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new Editable(m_Text)));
 			}
 		}
 		Java.Lang.ICharSequence m_Formatted;
@@ -61,46 +58,21 @@ namespace Android.Widget
 		}
 		public string Hint { get; set; }
 		public float TextSize { get; set; } = 14;
-		public Color CurrentTextColor { get; private set; } = Color.Black;
 		public GravityFlags Gravity { get; set; }
 		public Typeface Typeface { get; set; }
 		public TextUtils.TruncateAt Ellipsize { get; set; }
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 		public int CompoundDrawablePadding { get; set; }
-		public InputTypes InputType { get; set; }
 		public int MaxLines { get; set; }
-		public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
 		public event EventHandler<TextChangedEventArgs> TextChanged;
-		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
-		public event EventHandler<EditorActionEventArgs> EditorAction;
 		public void SetText(string text) => Text = text;
 		public void SetText(int resId) => Text = Context.GetString(resId);
-		public void SetText(Java.Lang.ICharSequence text, BufferType type) => Text = text?.ToString();
-		public void Append(string text) => Text += text;
-		public void SetTextColor(Color c) => CurrentTextColor = c;
-		public void SetTextColor(Android.Content.Res.ColorStateList c) => CurrentTextColor = c.DefaultColor;
-		public void SetHintTextColor(Color c) { }
+		public void SetTextColor(Color c) { }
+				public void SetHintTextColor(Color c) { }
 		public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
-		public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
 		public void SetMaxLines(int n) => MaxLines = n;
-		public void SetSingleLine(bool b) { }
-		public void SetLines(int n) { }
 		public void SetCompoundDrawablesWithIntrinsicBounds(Drawable l, Drawable t, Drawable r, Drawable b) { }
 		public void SetCompoundDrawablesWithIntrinsicBounds(int l, int t, int r, int b) { }
-		// The phone's "done" on the keyboard.
-		public bool PerformEditorAction(Android.Views.InputMethods.ImeAction action)
-		{
-			var e = new EditorActionEventArgs(action);
-			EditorAction?.Invoke(this, e);
-			return e.Handled;
-		}
-		public class EditorActionEventArgs : EventArgs
-		{
-			public EditorActionEventArgs(Android.Views.InputMethods.ImeAction a) { ActionId = a; }
-			public Android.Views.InputMethods.ImeAction ActionId { get; }
-			public bool Handled { get; set; } = true;
-		}
-		public enum BufferType { Normal, Spannable, Editable }
 	}
 
 	public class EditText : TextView
@@ -108,13 +80,6 @@ namespace Android.Widget
 		public EditText(Context context) : base(context) { }
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public void SetSelection(int index) { }
-		public void SelectAll() { }
-	}
-
-	public class AutoCompleteTextView : EditText
-	{
-		public AutoCompleteTextView(Context context) : base(context) { }
-		public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
 	public class Button : TextView
@@ -156,18 +121,6 @@ namespace Android.Widget
 		public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
-	public class RadioButton : CompoundButton
-	{
-		public RadioButton(Context context) : base(context) { }
-		public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
-	public class ToggleButton : CompoundButton
-	{
-		public ToggleButton(Context context) : base(context) { }
-		public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
 	public class CheckedTextView : TextView
 	{
 		public CheckedTextView(Context context) : base(context) { }
@@ -182,16 +135,13 @@ namespace Android.Widget
 		public Drawable Drawable { get; private set; }
 		// What the image shows: a drawable's name, "bitmap", or the URL an image loader put in.
 		public string ImageSource { get; set; }
-		public ScaleType ScaleType { get; set; }
 		public void SetImageResource(int resId) { Drawable = Resources.GetDrawable(resId); ImageSource = (Drawable as GradientDrawable)?.ResourceName; }
 		public void SetImageBitmap(Bitmap b) { Drawable = new BitmapDrawable(b); ImageSource = "bitmap"; }
 		public void SetImageDrawable(Drawable d) { Drawable = d; ImageSource = (d as GradientDrawable)?.ResourceName ?? "drawable"; }
-		public void SetImageURI(Android.Net.Uri uri) { Drawable = new BitmapDrawable(null); ImageSource = uri?.ToString(); }
 		public void SetColorFilter(Color c) { }
 		public void SetColorFilter(Color c, PorterDuff.Mode mode) { }
 	}
 
-	public enum ScaleType { Center, CenterCrop, CenterInside, FitCenter, FitXy, Matrix }
 
 	public class ImageButton : ImageView
 	{
@@ -203,7 +153,6 @@ namespace Android.Widget
 	{
 		public ProgressBar(Context context) : base(context) { }
 		public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public int Max { get; set; } = 100;
 		public virtual int Progress { get; set; }
 	}
 
@@ -217,9 +166,6 @@ namespace Android.Widget
 			set { base.Progress = value; ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, value, true)); }
 		}
 		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
-		public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
-		// The phone moves the bar as a user would: progress, then the touch ends.
-		public void Drag(int progress) { Progress = progress; StopTrackingTouch?.Invoke(this, new StopTrackingTouchEventArgs(this)); }
 		public class ProgressChangedEventArgs : EventArgs
 		{
 			public ProgressChangedEventArgs(SeekBar s, int p, bool fromUser) { SeekBar = s; Progress = p; FromUser = fromUser; }
@@ -227,15 +173,12 @@ namespace Android.Widget
 			public int Progress { get; }
 			public bool FromUser { get; }
 		}
-		public class StopTrackingTouchEventArgs : EventArgs { public StopTrackingTouchEventArgs(SeekBar s) { SeekBar = s; } public SeekBar SeekBar { get; } }
 	}
 
 	public class LinearLayout : ViewGroup
 	{
 		public LinearLayout(Context context) : base(context) { }
 		public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public Orientation Orientation { get; set; }
-		public void SetGravity(GravityFlags g) { }
 		public new class LayoutParams : MarginLayoutParams
 		{
 			public LayoutParams(int width, int height) : base(width, height) { }
@@ -263,28 +206,6 @@ namespace Android.Widget
 	{
 		public FrameLayout(Context context) : base(context) { }
 		public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public new class LayoutParams : MarginLayoutParams
-		{
-			public LayoutParams(int width, int height) : base(width, height) { }
-		}
-	}
-
-	public class TableLayout : LinearLayout
-	{
-		public TableLayout(Context context) : base(context) { }
-		public TableLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
-	public class TableRow : LinearLayout
-	{
-		public TableRow(Context context) : base(context) { }
-		public TableRow(Context context, IAttributeSet attrs) : base(context, attrs) { }
-	}
-
-	public class RadioGroup : LinearLayout
-	{
-		public RadioGroup(Context context) : base(context) { }
-		public RadioGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
 	public class ScrollView : FrameLayout
@@ -292,14 +213,6 @@ namespace Android.Widget
 		public ScrollView(Context context) : base(context) { }
 		public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public bool FullScroll(FocusSearchDirection direction) => true;
-		public void ScrollTo(int x, int y) => ScrollY = y;
-		public void SmoothScrollTo(int x, int y) => ScrollY = y;
-	}
-
-	public class HorizontalScrollView : FrameLayout
-	{
-		public HorizontalScrollView(Context context) : base(context) { }
-		public HorizontalScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
 	// Shows one child at a time (the phone sees only DisplayedChild).
@@ -310,15 +223,7 @@ namespace Android.Widget
 		public int DisplayedChild { get; set; }
 		public override IReadOnlyList<View> Children => base.Children.Skip(DisplayedChild).Take(1).ToList();
 		public void ShowNext() => DisplayedChild = ChildCount == 0 ? 0 : (DisplayedChild + 1) % ChildCount;
-		public void ShowPrevious() => DisplayedChild = ChildCount == 0 ? 0 : (DisplayedChild + ChildCount - 1) % ChildCount;
 		public void SetInAnimation(Context c, int resId) { }
-		public void SetOutAnimation(Context c, int resId) { }
-	}
-
-	public class ViewFlipper : ViewAnimator
-	{
-		public ViewFlipper(Context context) : base(context) { }
-		public ViewFlipper(Context context, IAttributeSet attrs) : base(context, attrs) { }
 	}
 
 	public interface IAdapter
@@ -345,13 +250,7 @@ namespace Android.Widget
 		public abstract Java.Lang.Object GetItem(int position);
 		public abstract long GetItemId(int position);
 		public abstract View GetView(int position, View convertView, ViewGroup parent);
-		public virtual bool IsEmpty => Count == 0;
-		public virtual bool HasStableIds => false;
-		public virtual int ViewTypeCount => 1;
-		public virtual int GetItemViewType(int position) => 0;
-		public virtual bool IsEnabled(int position) => true;
 		public void NotifyDataSetChanged() => Changed?.Invoke();
-		public void NotifyDataSetInvalidated() => Changed?.Invoke();
 		internal static void Watch(IAdapter a, Action onChange) { if (a is BaseAdapter b) b.Changed += onChange; }
 		internal static void Unwatch(IAdapter a, Action onChange) { if (a is BaseAdapter b) b.Changed -= onChange; }
 	}
@@ -372,7 +271,6 @@ namespace Android.Widget
 		public override T this[int position] => m_Items[position];
 		public override int Count => m_Items.Count;
 		public override long GetItemId(int position) => position;
-		public void SetDropDownViewResource(int resource) { }
 		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
 			var v = convertView ?? LayoutInflater.From(m_Context).Inflate(m_Resource, parent, false);
@@ -410,14 +308,9 @@ namespace Android.Widget
 		}
 		void MarkDirty() => m_Dirty = true;
 		public View EmptyView { get; set; }
-		public int FirstVisiblePosition => 0;
 		public int LastVisiblePosition => (m_Adapter?.Count ?? 0) - 1;
 		public int Count => m_Adapter?.Count ?? 0;
-		public int SelectedItemPosition { get; private set; } = -1;
 		public event EventHandler<ItemClickEventArgs> ItemClick;
-		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
-		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-		public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
 		// The rows, asked from the adapter (Count, GetView) whenever it has changed.
 		public IReadOnlyList<View> Rows
@@ -453,21 +346,6 @@ namespace Android.Widget
 			ItemClick?.Invoke(this, new ItemClickEventArgs(this, rows[position], position, m_Adapter.GetItemId(position)));
 			return true;
 		}
-		public bool PerformItemLongClick(int position)
-		{
-			var rows = Rows;
-			if (position < 0 || position >= rows.Count) return false;
-			ItemLongClick?.Invoke(this, new ItemLongClickEventArgs(this, rows[position], position, m_Adapter.GetItemId(position)));
-			return true;
-		}
-		public void SetSelection(int position)
-		{
-			SelectedItemPosition = position;
-			var rows = Rows;
-			if (position >= 0 && position < rows.Count) ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, rows[position], position, m_Adapter.GetItemId(position)));
-			else NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
-		}
-		public Java.Lang.Object GetItemAtPosition(int position) => m_Adapter?.GetItem(position);
 
 		public class ItemClickEventArgs : EventArgs
 		{
@@ -477,16 +355,6 @@ namespace Android.Widget
 			public int Position { get; }
 			public long Id { get; }
 		}
-		public class ItemLongClickEventArgs : ItemClickEventArgs
-		{
-			public ItemLongClickEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
-			public bool Handled { get; set; } = true;
-		}
-		public class ItemSelectedEventArgs : ItemClickEventArgs
-		{
-			public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
-		}
-		public class NothingSelectedEventArgs : EventArgs { public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; } public AdapterView Parent { get; } }
 	}
 
 	public abstract class AdapterView<T> : AdapterView where T : IAdapter
@@ -502,16 +370,13 @@ namespace Android.Widget
 		protected AbsListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
 		public event EventHandler<ScrollEventArgs> Scroll;
-		public bool FastScrollEnabled { get; set; }
-		public bool TextFilterEnabled { get; set; }
 		// The phone scrolls to the end of the list (paging lists load more then).
 		public void ScrollToEnd()
 		{
 			ScrollStateChanged?.Invoke(this, new ScrollStateChangedEventArgs(this, ScrollState.TouchScroll));
-			Scroll?.Invoke(this, new ScrollEventArgs(this, FirstVisiblePosition, Count, Count));
+			Scroll?.Invoke(this, new ScrollEventArgs(this, 0, Count, Count));
 			ScrollStateChanged?.Invoke(this, new ScrollStateChangedEventArgs(this, ScrollState.Idle));
 		}
-		public void SmoothScrollToPosition(int position) { }
 		public class ScrollStateChangedEventArgs : EventArgs
 		{
 			public ScrollStateChangedEventArgs(AbsListView view, ScrollState state) { View = view; ScrollState = state; }
@@ -534,25 +399,24 @@ namespace Android.Widget
 		public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public Drawable Divider { get; set; } = new ColorDrawable(Color.Gray);
 		public int DividerHeight { get; set; } = 1;
-		public ChoiceMode ChoiceMode { get; set; }
-		public void SetItemChecked(int position, bool value) { }
 	}
 
-	public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
 
 	public class GridView : AbsListView
 	{
 		public GridView(Context context) : base(context) { }
 		public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public int NumColumns { get; set; }
 	}
 
+	// Shows its selected row only; a tap on row n (PerformItemClick) selects it.
 	public class Spinner : AdapterView<ISpinnerAdapter>
 	{
+		int m_Selected;
 		public Spinner(Context context) : base(context) { }
 		public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public Java.Lang.Object SelectedItem => SelectedItemPosition < 0 ? null : GetItemAtPosition(SelectedItemPosition);
-		public override bool PerformItemClick(int position) { SetSelection(position); return true; }
+		public int SelectedItemPosition => Count == 0 ? -1 : Math.Min(m_Selected, Count - 1);
+		public override IReadOnlyList<View> Children => SelectedItemPosition < 0 ? Array.Empty<View>() : new[] { Rows[SelectedItemPosition] };
+		public override bool PerformItemClick(int position) { if (position < 0 || position >= Count) return false; m_Selected = position; return base.PerformItemClick(position); }
 	}
 
 	public class SearchView : LinearLayout
@@ -562,7 +426,6 @@ namespace Android.Widget
 		public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public string Query => m_Query;
 		public bool Iconified { get; set; } = true;
-		public string QueryHint { get; set; }
 		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
 		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 		public void SetIconifiedByDefault(bool b) { }
@@ -576,9 +439,4 @@ namespace Android.Widget
 		public class QueryTextChangeEventArgs : EventArgs { public QueryTextChangeEventArgs(string t) { NewText = t; } public string NewText { get; } public bool Handled { get; set; } }
 		public class QueryTextSubmitEventArgs : EventArgs { public QueryTextSubmitEventArgs(string t) { Query = t; } public string Query { get; } public string NewText => Query; public bool Handled { get; set; } }
 	}
-}
-
-namespace Android.Views.InputMethods
-{
-	public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6 }
 }

@@ -22,11 +22,7 @@ namespace AndroidX.Fragment.App
 	public class Fragment : FragmentCore
 	{
 		public FragmentActivity Activity => (FragmentActivity)m_Host;
-		public FragmentActivity RequireActivity() => Activity;
-		public Context RequireContext() => m_Host;
 		public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
-		public FragmentManager ParentFragmentManager => FragmentManager;
-		public FragmentManager ChildFragmentManager => FragmentManager;
 		public Intent Intent => m_Host?.Intent;
 		public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
 		internal override void DeliverResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, (int)resultCode, data);
@@ -35,14 +31,11 @@ namespace AndroidX.Fragment.App
 	public class DialogFragment : Fragment
 	{
 		public Dialog Dialog => m_Dialog;
-		public bool Cancelable { get; set; } = true;
 		public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
-		internal override Dialog CreateDialog(Bundle b) { var d = OnCreateDialog(b); d.SetCancelable(Cancelable); return d; }
-		public void SetStyle(int style, int theme) { }
+		internal override Dialog CreateDialog(Bundle b) => OnCreateDialog(b);
 		public virtual void Show(FragmentManager manager, string tag) { var t = manager.BeginTransaction(); t.ShowDialog(this, tag); t.Commit(); }
 		public virtual int Show(FragmentTransaction transaction, string tag) { transaction.ShowDialog(this, tag); return transaction.Commit(); }
 		public virtual void Dismiss() => MainQueue.Post(Remove);
-		public void DismissAllowingStateLoss() => Dismiss();
 	}
 
 	public class FragmentManager : Java.Lang.Object
@@ -51,8 +44,6 @@ namespace AndroidX.Fragment.App
 		internal FragmentManager(Activity host) { m_Host = host; }
 		public FragmentTransaction BeginTransaction() => new FragmentTransaction(m_Host);
 		public Fragment FindFragmentById(int id) => FragmentTransactionCore.Find(m_Host, id) as Fragment;
-		public Fragment FindFragmentByTag(string tag) => FragmentTransactionCore.Find(m_Host, tag) as Fragment;
-		public bool ExecutePendingTransactions() => true;
 	}
 
 	public class FragmentTransaction : FragmentTransactionCore
@@ -65,9 +56,6 @@ namespace AndroidX.Fragment.App
 		public FragmentTransaction Replace(int containerId, Fragment f, string tag) { ReplaceCore(containerId, f, tag); return this; }
 		public FragmentTransaction Remove(Fragment f) { RemoveCore(f); return this; }
 		public FragmentTransaction Detach(Fragment f) { DetachCore(f); return this; }
-		public FragmentTransaction Attach(Fragment f) { AttachCore(f); return this; }
-		public FragmentTransaction AddToBackStack(string name) => this;
-		public FragmentTransaction SetTransition(int t) => this;
 	}
 }
 
@@ -77,12 +65,11 @@ namespace AndroidX.AppCompat.App
 	{
 		ActionBar m_ActionBar;
 		public ActionBar SupportActionBar => m_ActionBar ??= new ActionBar(this);
-		public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { }
 	}
 
 	public class ActionBar : Java.Lang.Object
 	{
-		public const int NavigationModeStandard = 0, NavigationModeList = 1, NavigationModeTabs = 2;
+		public const int NavigationModeTabs = 2;
 		readonly AppCompatActivity m_Activity;
 		readonly List<Tab> m_Tabs = new List<Tab>();
 		internal ActionBar(AppCompatActivity a) { m_Activity = a; }
@@ -92,24 +79,17 @@ namespace AndroidX.AppCompat.App
 		public int NavigationMode { get; set; }
 		public IReadOnlyList<Tab> Tabs => m_Tabs.ToList();
 		public Tab SelectedTab { get; private set; }
-		public int TabCount => m_Tabs.Count;
 		string S(int id) => m_Activity.GetString(id);
 		public void SetTitle(string t) => Title = t;
 		public void SetTitle(int id) => Title = S(id);
 		public void SetSubtitle(string t) => Subtitle = t;
 		public void SetSubtitle(int id) => Subtitle = S(id);
 		public void SetDisplayHomeAsUpEnabled(bool b) { }
-		public void SetHomeButtonEnabled(bool b) { }
-		public void SetDisplayShowHomeEnabled(bool b) { }
-		public void SetDisplayShowTitleEnabled(bool b) { }
-		public void SetIcon(int id) { }
 		public void Hide() => IsShowing = false;
 		public void Show() => IsShowing = true;
 		public Tab NewTab() => new Tab(m_Activity) { };
 		// Adding the first tab selects it, as on Android.
 		public void AddTab(Tab tab) { tab.Position = m_Tabs.Count; m_Tabs.Add(tab); if (SelectedTab == null) SelectTab(tab); }
-		public void RemoveAllTabs() { m_Tabs.Clear(); SelectedTab = null; }
-		public void SetSelectedNavigationItem(int position) => SelectTab(m_Tabs[position]);
 		// The tab listener's calls, with a support transaction committed after them.
 		public void SelectTab(Tab tab)
 		{

@@ -52,8 +52,7 @@ namespace Xamarin
 {
 	public static class FormsMaps
 	{
-		public static bool IsInitialized { get; private set; }
-		public static void Init(Context context, Bundle bundle) => IsInitialized = true;
+		public static void Init(Context context, Bundle bundle) { }
 	}
 }
 
@@ -171,11 +170,6 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		public static global::Android.Graphics.Color ToAndroid(this Color c) =>
 			c.IsDefault ? global::Android.Graphics.Color.Black : new global::Android.Graphics.Color((int)(c.R * 255), (int)(c.G * 255), (int)(c.B * 255), (int)(c.A * 255));
-	}
-
-	public static class TextViewExtensions
-	{
-		public static void SetMaxLines(this TextView textView, Label label) => textView.SetMaxLines(label.MaxLines);
 	}
 
 	public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element

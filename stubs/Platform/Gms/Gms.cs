@@ -17,7 +17,7 @@ namespace Android.Gms.Maps
 
 	public class GoogleMap : Java.Lang.Object
 	{
-		public const int MapTypeNormal = 1, MapTypeSatellite = 2, MapTypeHybrid = 4;
+		public const int MapTypeNormal = 1;
 		readonly List<Marker> m_Markers = new List<Marker>();
 		IInfoWindowAdapter m_InfoAdapter;
 		IOnMarkerClickListener m_MarkerClick;
@@ -30,7 +30,6 @@ namespace Android.Gms.Maps
 		public UiSettings UiSettings { get; } = new UiSettings();
 		public bool MyLocationEnabled { get; set; }
 		public Android.Locations.Location MyLocation => MyLocationEnabled ? Android.Locations.LocationManager.Position : null;
-		public int MapType { get; set; } = MapTypeNormal;
 		public event EventHandler<MapClickEventArgs> MapClick;
 		public event EventHandler<MarkerDragEndEventArgs> MarkerDragEnd;
 		public event EventHandler<MyLocationButtonClickEventArgs> MyLocationButtonClick;
@@ -38,7 +37,6 @@ namespace Android.Gms.Maps
 		internal void Remove(Marker m) => m_Markers.Remove(m);
 		public void Clear() => m_Markers.Clear();
 		public void MoveCamera(CameraUpdate u) { CameraPosition = u.Apply(CameraPosition); m_CameraIdle?.OnCameraIdle(); }
-		public void AnimateCamera(CameraUpdate u) => MoveCamera(u);
 		public void SetInfoWindowAdapter(IInfoWindowAdapter a) => m_InfoAdapter = a;
 		public void SetOnMarkerClickListener(IOnMarkerClickListener l) => m_MarkerClick = l;
 		public void SetOnCameraIdleListener(IOnCameraIdleListener l) => m_CameraIdle = l;
@@ -61,7 +59,6 @@ namespace Android.Gms.Maps
 	public class UiSettings : Java.Lang.Object
 	{
 		public bool MyLocationButtonEnabled { get; set; }
-		public bool ZoomControlsEnabled { get; set; }
 	}
 
 	public class GoogleMapOptions : Java.Lang.Object
@@ -83,8 +80,6 @@ namespace Android.Gms.Maps
 	{
 		public static CameraUpdate NewCameraPosition(CameraPosition p) => new CameraUpdate { Apply = _ => p };
 		public static CameraUpdate NewLatLngZoom(LatLng l, float zoom) => new CameraUpdate { Apply = _ => new CameraPosition(l, zoom) };
-		public static CameraUpdate NewLatLng(LatLng l) => new CameraUpdate { Apply = c => new CameraPosition(l, c.Zoom) };
-		public static CameraUpdate ZoomTo(float zoom) => new CameraUpdate { Apply = c => new CameraPosition(c.Target, zoom) };
 	}
 
 	// A map fragment (<fragment class="com.google.android.gms.maps.MapFragment"> or code).
@@ -120,7 +115,6 @@ namespace Android.Gms.Maps.Model
 	public static class BitmapDescriptorFactory
 	{
 		public static BitmapDescriptor FromResource(int id) => new BitmapDescriptor { ResourceId = id };
-		public static BitmapDescriptor DefaultMarker() => new BitmapDescriptor();
 	}
 
 	public class MarkerOptions : Java.Lang.Object
@@ -131,10 +125,6 @@ namespace Android.Gms.Maps.Model
 		public MarkerOptions SetSnippet(string s) { m_Snippet = s; return this; }
 		public MarkerOptions SetIcon(BitmapDescriptor i) { m_Icon = i; return this; }
 		public MarkerOptions Draggable(bool d) { m_Draggable = d; return this; }
-		public MarkerOptions InvokeIcon(BitmapDescriptor i) => SetIcon(i);
-		public MarkerOptions InvokePosition(LatLng p) => SetPosition(p);
-		public MarkerOptions InvokeTitle(string t) => SetTitle(t);
-		public MarkerOptions InvokeSnippet(string s) => SetSnippet(s);
 		public string Title => m_Title;
 		public string Snippet => m_Snippet;
 		public LatLng Position => m_Position;
@@ -152,7 +142,6 @@ namespace Android.Gms.Maps.Model
 		// The view the info window adapter made for it, when shown.
 		public View InfoWindow { get; private set; }
 		public void ShowInfoWindow() { IsInfoWindowShown = true; InfoWindow = m_Map.InfoWindowOf(this); }
-		public void HideInfoWindow() { IsInfoWindowShown = false; InfoWindow = null; }
 		public void Remove() => m_Map.Remove(this);
 	}
 
@@ -167,8 +156,6 @@ namespace Android.Gms.Maps.Model
 			LatLng m_Target = new LatLng(0, 0); float m_Zoom = 2;
 			public Builder Target(LatLng t) { m_Target = t; return this; }
 			public Builder Zoom(float z) { m_Zoom = z; return this; }
-			public Builder Bearing(float b) => this;
-			public Builder Tilt(float t) => this;
 			public CameraPosition Build() => new CameraPosition(m_Target, m_Zoom);
 		}
 	}

@@ -17,7 +17,7 @@ namespace Com.OneSignal.Abstractions
 	{
 		public OSNotificationPayload payload = new OSNotificationPayload();
 		public DisplayType displayType = DisplayType.Notification;
-		public enum DisplayType { Notification, InAppAlert, None }
+		public enum DisplayType { Notification, None }
 	}
 
 	public class OSNotificationOpenedResult
@@ -27,7 +27,6 @@ namespace Com.OneSignal.Abstractions
 
 	public class OSInAppMessageAction
 	{
-		public string clickName;
 	}
 
 	public delegate void NotificationReceived(OSNotification notification);
@@ -46,7 +45,6 @@ namespace Com.OneSignal.Abstractions
 		internal NotificationOpened m_Opened;
 		public OneSignalBuilder HandleNotificationReceived(NotificationReceived h) { m_Received = h; return this; }
 		public OneSignalBuilder HandleNotificationOpened(NotificationOpened h) { m_Opened = h; return this; }
-		public OneSignalBuilder InFocusDisplaying(int mode) => this;
 		public void EndInit() => Com.OneSignal.OneSignal.s_Builder = this;
 	}
 }

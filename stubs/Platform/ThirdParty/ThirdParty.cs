@@ -157,23 +157,21 @@ namespace Rivets
 	{
 		public AppLinkUrl(string url)
 		{
-			Url = new Uri(url);
-			var q = System.Web.HttpUtility.ParseQueryString(Url.Query);
+			var q = System.Web.HttpUtility.ParseQueryString(new Uri(url).Query);
 			foreach (string k in q) if (k != null) InputQueryParameters[k] = q[k];
 		}
-		public Uri Url { get; }
 		public IDictionary<string, string> InputQueryParameters { get; } = new Dictionary<string, string>();
 	}
 }
 
 namespace Google.Android.Material.Tabs
 {
-	public class TabLayout : global::Android.Widget.HorizontalScrollView
+	public class TabLayout : global::Android.Widget.FrameLayout
 	{
 		public TabLayout(Context context) : base(context) { }
 		public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 		public interface IOnTabSelectedListener { void OnTabReselected(Tab tab); void OnTabSelected(Tab tab); void OnTabUnselected(Tab tab); }
-		public class Tab : Java.Lang.Object { public string Text { get; set; } public int Position { get; internal set; } }
+		public class Tab : Java.Lang.Object { }
 	}
 }
 
@@ -205,7 +203,6 @@ namespace Plugin.CurrentActivity
 {
 	public interface ICurrentActivity
 	{
-		Activity Activity { get; }
 		void Init(Activity activity, Bundle bundle);
 	}
 
@@ -214,7 +211,6 @@ namespace Plugin.CurrentActivity
 		public static ICurrentActivity Current { get; } = new CurrentActivityImplementation();
 		class CurrentActivityImplementation : ICurrentActivity
 		{
-			public Activity Activity => ActivityStack.Top;
 			public void Init(Activity activity, Bundle bundle) { }
 		}
 	}
