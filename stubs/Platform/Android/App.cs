@@ -206,7 +206,6 @@ namespace Android.App
 		public static Activity Top => s_Stack.LastOrDefault(a => !a.m_Finishing) ?? s_Stack.LastOrDefault();
 		// Intents no activity of the app handles (browser, dialer, mail, media scanner...), oldest first.
 		public static IReadOnlyList<Intent> ExternalIntents => s_External.ToList();
-		public static event Action<Activity> Changed;
 
 		// Starts the class marked [Activity(MainLauncher = true)] in the app assembly.
 		public static Activity StartLauncher(Assembly app, Intent intent = null)
@@ -232,6 +231,15 @@ namespace Android.App
 				Top?.OnBackPressed();
 			});
 		}
+
+		// Another app answers the top activity's StartActivityForResult (it pauses, hears the result, resumes).
+		public static void DeliverResult(int requestCode, Result result, Intent data) => Answer(Top, requestCode, result, data, null);
+
+		static void Answer(Activity a, int requestCode, Result result, Intent data, FragmentCore fragment) => MainQueue.Post(() =>
+		{
+			if (a == null || a.m_State == Activity.State.Destroyed) return;
+			a.Pause(); a.DeliverResult(requestCode, result, data, fragment); a.Resume();
+		});
 
 		public static void FinishAll() { foreach (var a in s_Stack.ToList()) a.Finish(); }
 
@@ -268,7 +276,7 @@ namespace Android.App
 				}
 				else if (prev != null && prev.GetType() == type && (attr?.LaunchMode == LaunchMode.SingleTop || intent.Flags.HasFlag(ActivityFlags.SingleTop)))
 				{
-					prev.Pause(); prev.NewIntent(intent); prev.Resume(); Changed?.Invoke(prev); return;
+					prev.Pause(); prev.NewIntent(intent); prev.Resume(); return;
 				}
 				var a = (Activity)Activator.CreateInstance(type, true);
 				a.Intent = intent; a.m_Caller = caller; a.m_RequestCode = requestCode; a.m_CallerFragment = fragment;
@@ -281,7 +289,6 @@ namespace Android.App
 					prev.Stop();
 					if (prev.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true && !prev.m_Finishing) { prev.m_Finishing = true; prev.Destroy(); s_Stack.Remove(prev); }
 				}
-				Changed?.Invoke(Top);
 			});
 		}
 
@@ -290,7 +297,6 @@ namespace Android.App
 			if (a.m_State == Activity.State.Resumed) return;
 			if (a.m_State == Activity.State.Stopped) a.Start(restart);
 			a.Resume();
-			Changed?.Invoke(a);
 		}
 
 		// Intents for other apps: the camera and the gallery give a blank picture; the rest is recorded.
@@ -310,13 +316,7 @@ namespace Android.App
 				Android.Graphics.Bitmap.WriteBlank(file);
 				data = new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(file)));
 			}
-			if (caller == null || requestCode < 0) return;
-			MainQueue.Post(() =>
-			{
-				caller.Pause();
-				caller.DeliverResult(requestCode, data != null ? Result.Ok : Result.Canceled, data, fragment);
-				caller.Resume();
-			});
+			if (caller != null && requestCode >= 0) Answer(caller, requestCode, data != null ? Result.Ok : Result.Canceled, data, fragment);
 		}
 
 		internal static void Finish(Activity a)
@@ -334,7 +334,7 @@ namespace Android.App
 				if (wasTop && Top is Activity next) Show(next, true);
 				a.Stop();
 				a.Destroy();
-				Changed?.Invoke(Top);
+				
 			});
 		}
 

@@ -84,7 +84,7 @@ namespace Android.OS
 
 		// Runs queued work until nothing has been due for quietMillis (work from background tasks
 		// arrives in that time) or timeoutMillis has passed; true when it went idle.
-		public static bool RunUntilIdle(int quietMillis = 300, int timeoutMillis = 30000)
+		public static bool RunUntilIdle(int quietMillis = 600, int timeoutMillis = 30000)
 		{
 			var end = DateTime.UtcNow.AddMilliseconds(timeoutMillis);
 			var quietSince = DateTime.UtcNow;
