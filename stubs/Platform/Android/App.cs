@@ -136,7 +136,6 @@ namespace Android.App
 		public void SetResult(Result resultCode) { m_ResultCode = resultCode; }
 		public void SetResult(Result resultCode, Intent data) { m_ResultCode = resultCode; m_ResultData = data; }
 		public virtual void Finish() => ActivityStack.Finish(this);
-		public void FinishAffinity() { foreach (var a in ActivityStack.Activities) a.Finish(); }
 		public void RequestPermissions(string[] permissions, int requestCode) => ActivityStack.GrantPermissions(this, permissions, requestCode);
 		public Android.Database.ICursor ManagedQuery(Android.Net.Uri uri, string[] projection, string selection, string[] args, string sort) => new Android.Database.UriCursor(uri);
 

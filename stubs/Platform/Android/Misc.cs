@@ -34,7 +34,6 @@ namespace Android.Text
 		public SpannableStringBuilder(string text) { m_Value = text ?? ""; }
 		public List<(Java.Lang.Object Span, int Start, int End)> Spans { get; } = new List<(Java.Lang.Object, int, int)>();
 		public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) => Spans.Add((what, start, end));
-		public SpannableStringBuilder Append(string text) { m_Value = m_Value + text; return this; }
 		public int Length() => ToString().Length;
 	}
 

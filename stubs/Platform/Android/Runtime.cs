@@ -7,7 +7,6 @@ namespace Java.Lang
 	public class Object : IDisposable
 	{
 		internal object m_Value;
-		public IntPtr Handle => IntPtr.Zero;
 		public void Dispose() { Dispose(true); }
 		protected virtual void Dispose(bool disposing) { }
 		public override string ToString() => m_Value != null ? m_Value.ToString() : base.ToString();

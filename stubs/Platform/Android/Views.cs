@@ -74,7 +74,6 @@ namespace Android.Views
 		public void SetBackgroundResource(int resId) => Background = Resources.GetDrawable(resId);
 		public void SetBackgroundDrawable(Drawable d) => Background = d;
 		public virtual void ClearFocus() { }
-		public void Invalidate() { }
 		public bool Post(Action a) { MainQueue.Post(a); return true; }
 		protected virtual void OnLayout(bool changed, int l, int t, int r, int b) { }
 		public override string ToString() => GetType().Name + (IdName != null ? "#" + IdName : "");

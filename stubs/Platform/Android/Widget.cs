@@ -26,7 +26,6 @@ namespace Android.Widget
 		public static Toast MakeText(Context c, int resId, ToastLength length) => new Toast { Text = c.GetString(resId) };
 		public static Toast MakeText(Context c, Java.Lang.ICharSequence text, ToastLength length) => new Toast { Text = text?.ToString() };
 		public void Show() => Screen.AddToast(Text);
-		public void SetGravity(GravityFlags g, int x, int y) { }
 	}
 
 	public class TextView : View
@@ -79,7 +78,6 @@ namespace Android.Widget
 	{
 		public EditText(Context context) : base(context) { }
 		public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
-		public void SetSelection(int index) { }
 	}
 
 	public class Button : TextView
