@@ -11,6 +11,7 @@ using Android.Views;
 using Android.Runtime;
 
 using Core;
+using Core_2;
 using Rivets;
 
 namespace QuaroTix

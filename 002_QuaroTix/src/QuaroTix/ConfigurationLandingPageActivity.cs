@@ -5,8 +5,7 @@ using Android.OS;
 using Android.Widget;
 using Android.Views;
 using Core_2;
-using CoreForms;
-using FrontController = Core.FrontController;
+using FrontController = Core_2.FrontController;
 using ParamsInfo = Core_2.ParamsInfo;
 
 namespace QuaroTix

@@ -5,7 +5,7 @@ using Android.Gms.Analytics.HitBuilders;
 using Android.Content;
 using Android.Preferences;
 
-using Core;
+using Core_2;
 
 namespace QuaroTix
 {

@@ -475,9 +475,9 @@ namespace QuaroTix
             canvas.ClipPath(path);
             Bitmap sourceBitmap = scaleBitmapImage;
             canvas.DrawBitmap(sourceBitmap,
-                new Rect(0, 0, sourceBitmap.Width,
+                new Android.Graphics.Rect(0, 0, sourceBitmap.Width,
                     sourceBitmap.Height),
-                new Rect(0, 0, targetWidth,
+                new Android.Graphics.Rect(0, 0, targetWidth,
                     targetHeight), null);
             return targetBitmap;
         }

@@ -7,7 +7,7 @@ namespace QuaroTix
 	/// Asks whether the picture comes from the camera or from the gallery, and opens it through an
 	/// ImagePickerHelper for the same picker id; the host activity gets the result.
 	/// </summary>
-	public class ImagePickerOptionDialog : AndroidX.Fragment.App.DialogFragment
+	public class ImagePickerOptionDialog : DialogFragment
 	{
 		int m_PickerId;
 

@@ -14,6 +14,7 @@ using Android.Graphics;
 
 using Core;
 using Core_2;
+using FrontController = Core_2.FrontController;
 using AndroidHUD;
 
 namespace QuaroTix

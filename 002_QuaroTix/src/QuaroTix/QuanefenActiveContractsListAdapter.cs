@@ -9,7 +9,6 @@ using QuaroTix;
 using Core_2;
 using Java.Lang;
 using ZXing.Common;
-using ZXing;
 using Android.Views.InputMethods;
 using AndroidHUD;
 using Android.Content.PM;

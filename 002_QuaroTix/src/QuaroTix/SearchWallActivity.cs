@@ -11,6 +11,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Core;
+using Core_2;
 using Android.Content.PM;
 
 namespace QuaroTix

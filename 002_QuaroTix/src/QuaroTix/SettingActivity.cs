@@ -6,9 +6,8 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
 using Android.Content;
-using CoreForms;
 using Core_2;
-using FrontController = Core.FrontController;
+using FrontController = Core_2.FrontController;
 using ParamsInfo = Core_2.ParamsInfo;
 
 namespace QuaroTix

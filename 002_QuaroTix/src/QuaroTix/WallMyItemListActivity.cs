@@ -16,6 +16,7 @@ using Android.Widget;
 using PullToRefresharp.Android.Widget;
 
 using Core;
+using AnalyticsStaticConfig = Core_2.AnalyticsStaticConfig;
 using AndroidX.Fragment.App;
 
 namespace QuaroTix

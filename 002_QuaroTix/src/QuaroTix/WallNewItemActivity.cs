@@ -57,7 +57,7 @@ namespace QuaroTix
 			m_Categories = FrontController.Instance.m_WallManager.Categories.Where(c => c.Id != WallManager.ALL_CATEGORY_ID).ToList();
 			m_CategorySpinner.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, m_Categories.Select(c => c.Answer).ToList());
 
-			m_ImagePicker = new ImagePickerUIHelper(this, SupportFragmentManager, Core.Config.IMAGE_PICKER_WALL_NEW, Core.Config.IMAGE_PICKER_WALL_NEW);
+			m_ImagePicker = new ImagePickerUIHelper(this, FragmentManager, Core.Config.IMAGE_PICKER_WALL_NEW, Core.Config.IMAGE_PICKER_WALL_NEW);
 			m_ImagePicker.OnCreateActivity();
 
 			m_NameEditText.Text = Core_2.FrontController.Instance.Name;

@@ -24,11 +24,17 @@ namespace Plugin.Permissions
 
 	public static class CrossPermissions
 	{
-		public static IPermissions Current { get; } = new PermissionsImplementation();
+		public static IPermissions Current => PermissionsImplementation.Current;
 	}
 
-	class PermissionsImplementation : IPermissions
+	public class PermissionsImplementation : IPermissions
 	{
+		public static PermissionsImplementation Current { get; } = new PermissionsImplementation();
+
+		public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+		{
+		}
+
 		public Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission) => Task.FromResult(PermissionStatus.Granted);
 
 		public Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission) => Task.FromResult(false);
