@@ -1,0 +1,437 @@
+// Stands in for the app's backend paths that CoreForms calls (POST /v9/wintarif/..., toServer form field or flat JSON): garbage types, calendars, maps, reports, bookings, surveys, settings, results.
+using System.Globalization;
+using System.Text.Json.Nodes;
+using static Server.Json;
+
+namespace Server
+{
+	public static class FormsApi
+	{
+		const string W = "v9/wintarif/";
+		// CoreForms ResponseResult error codes.
+		const int NOT_FOUND = 1, PARAM_NOT_FOUND = 600;
+
+		public static string StateName(string iState) => iState switch
+		{
+			"0" => "Sent", "1" => "Taken in charge", "2" => "Scheduled", "3" => "In progress", "4" => "Done", "5" => "Closed", "6" => "Rejected", "7" => "Cancelled", _ => "",
+		};
+
+		public static void Map(Dictionary<string, Func<Req, object>> r, State s)
+		{
+			// ---- garbage types ----
+			r[W + "garbageTypes"] = q =>
+			{
+				var filter = q.N("GarbageIdFilter") is JsonArray f ? f.Select(x => int.TryParse(Text(x), out var i) ? i : -1).ToList() : null;
+				return Ok(new { GarbageTypeList = s.GarbageTypes.Where(g => filter == null || filter.Count == 0 || filter.Contains(g.I("Id"))).Select(g => TypeItem(s, q, g)).ToList() });
+			};
+			r[W + "garbageTypes/get"] = q =>
+			{
+				var g = s.GarbageType(q.I("GarbageId"));
+				if (g == null) return Fail(NOT_FOUND);
+				var (town, _, cat) = s.Place(q);
+				var next = Dates(g, 5);
+				var place = NearestCentre(s, q);
+				return Ok(new
+				{
+					GarbageId = g.I("Id"), Kind = g.S("Kind"), Name = g.S("Name"), Icon = g.S("Kind"), Color = "#" + g.S("Color"),
+					TownName = town.S("Name"), UserCategory = cat?.S("Name"), HeaderDays = State.WeekBools(g),
+					How = new { Descr = g.S("How"), Img = "" }, YesList = Copy(g["Yes"]), NoList = Copy(g["No"]),
+					Modes = g.Ints("Days").Count == 0 ? new List<object>() : new List<object> { new
+					{
+						Days = g.Ints("Days"), BDays = State.WeekBools(g), Weeks = g.Ints("Weeks"), HourFrom = g.S("HourFrom"), HourTo = g.S("HourTo"),
+						DayBefore = g.B("DayBefore"), RetractFrom = g.S("RetractFrom"), AlternateWeeks = g.B("AlternateWeeks"), ActiveThisWeek = State.ActiveWeek(g, State.Today),
+					} },
+					Warning = new { Descr = g.A("Warning").Count > 0 ? "Please note" : "", WarnList = Copy(g["Warning"]) },
+					DateList = next.Select(State.Date).ToList(),
+					DatePlace = next.Count > 0 && place != null ? new { Date = State.Date(next[0]), Place = place.S("Title"), Latitude = place.D("Latitude"), Longitude = place.D("Longitude") } : null,
+					StreetGarbageBins = Bins(s, q, g.I("Id")).Take(3).ToList(),
+					BookingRequestDetails = Booking(s, q, g) is var b ? new { b.Status, b.MinutesLeft, Date = b.Date.ToString("yyyy-MM-ddTHH:mm:ss"), HoursLeft = b.MinutesLeft / 60 } : null,
+					IsABookableGarbageType = g.B("Bookable"),
+				});
+			};
+			r[W + "garbageTypes/garbageBins"] = q => Ok(new { StreetGarbageBins = Req.Page(Bins(s, q, q.I("GarbageId")), q.I("page")).ToList() });
+			r[W + "garbageTypes/garbageDates"] = q =>
+			{
+				var g = s.GarbageType(q.I("GarbageId"));
+				return g == null ? Fail(NOT_FOUND) : Ok(new { GarbageId = g.I("Id"), DateList = Dates(g, 10).Select(State.Date).ToList() });
+			};
+			r[W + "garbageTypes/floatingIslands"] = q =>
+			{
+				var g = s.GarbageType(q.I("GarbageId"));
+				if (g == null) return Fail(NOT_FOUND);
+				var centres = s.D.Objs("centres").ToList();
+				return Ok(new { DatePlaceList = Dates(g, 6).Select((d, i) => new { Date = State.Date(d), Place = centres[i % centres.Count].S("Title"), Latitude = centres[i % centres.Count].D("Latitude"), Longitude = centres[i % centres.Count].D("Longitude") }).ToList() });
+			};
+
+			// ---- calendars ----
+			// With "Week" (an offset from this week) the weekly list; without, three months.
+			r[W + "NewCalendars"] = q =>
+			{
+				if (q.P.ContainsKey("Week"))
+				{
+					var monday = State.Today.AddDays(-State.Weekday(State.Today) + 7 * q.I("Week"));
+					return Ok(new
+					{
+						Head = State.Date(monday) + " - " + State.Date(monday.AddDays(6)),
+						DaysSequential = Enumerable.Range(0, 7).Select(i => monday.AddDays(i)).SelectMany(d =>
+						{
+							var types = s.CollectedOn(d).ToList();
+							var label = new { GarbageId = "", Title = d.ToString("dddd dd/MM", CultureInfo.InvariantCulture), Description = "", ImgUrl = "", ContentType = "", Empty = types.Count == 0, ShowGarbagesList = types.Count > 0, Label = d.ToString("ddd", CultureInfo.InvariantCulture), Today = d == State.Today, Week = q.S("Week"), ShowTitle = true };
+							return new[] { label }.Concat(types.Select(g => new { GarbageId = g.S("Id"), Title = g.S("Name"), Description = "From " + g.S("HourFrom") + ":00", ImgUrl = "", ContentType = "garbage", Empty = false, ShowGarbagesList = true, Label = "", Today = d == State.Today, Week = q.S("Week"), ShowTitle = false }));
+						}).ToList(),
+					});
+				}
+				var first = new DateTime(State.Today.Year, State.Today.Month, 1);
+				return new JsonObject
+				{
+					["success"] = true, ["errCode"] = "0", ["errMess"] = "",
+					["Data"] = Json.Array(Enumerable.Range(0, 3).Select(m => first.AddMonths(m)).Select(m => (JsonNode)new JsonObject
+					{
+						["Month"] = m.ToString("MMMM", CultureInfo.InvariantCulture), ["Year"] = m.Year.ToString(),
+						["GarbagesDateItem"] = Json.Array(Enumerable.Range(0, DateTime.DaysInMonth(m.Year, m.Month)).Select(i => Node(CalendarDay(s, m.AddDays(i))))),
+					})),
+				};
+			};
+			r[W + "NewCalendars/day"] = q =>
+			{
+				if (!DateTime.TryParse(q.S("Date"), CultureInfo.InvariantCulture, DateTimeStyles.None, out var d)) return Fail(PARAM_NOT_FOUND);
+				return Ok(CalendarDay(s, d));
+			};
+
+			// ---- centres, points of interest ----
+			r[W + "wastecenters"] = q => Ok(s.D.Objs("centres").Select(c => Centre(q, c)).OrderBy(c => c.D("Metres")).ToList());
+			r[W + "wastecenters/get"] = q =>
+			{
+				var c = s.D.Objs("centres").FirstOrDefault(x => x.S("CenterId") == q.S("CenterId"));
+				return c == null ? Fail(NOT_FOUND) : Ok(Centre(q, c));
+			};
+			r[W + "pois/map"] = q =>
+			{
+				string type = q.S("PoiType") ?? "all";
+				var pois = s.D.Objs("pois").Where(p => type == "all" || p.S("PoiType") == type).Select(Poi).ToList();
+				return Ok(new { Pois = pois, PoiTypes = type == "all" ? s.D.Objs("poiTypes").Select(t => new { PoiType = t.S("PoiType"), Title = t.S("Title"), Icon = t.S("Icon"), Description = "", IsSelected = true }).ToList<object>() : new List<object>() });
+			};
+			// A tap on a cluster: the points within a kilometre of it (of one type when given).
+			r[W + "pois/garbages"] = q =>
+			{
+				string type = q.S("PoiType");
+				return Ok(s.D.Objs("pois").Where(p => type == null || type == "all" || p.S("PoiType") == type)
+					.Select(p => (p, m: State.Metres(q.D("Latitude"), q.D("Longitude"), p.D("Latitude"), p.D("Longitude"))))
+					.Where(x => double.IsNaN(x.m) || x.m <= 1000).OrderBy(x => x.m).Select(x => Poi(x.p)).ToList());
+			};
+
+			// ---- dictionary, symbols, barcodes ----
+			r[W + "Dictionaries/all"] = q => Ok(new { GarbageList = Json.Array(s.D.Objs("dictionary")) });
+			r[W + "Dictionaries/symbols"] = q => Ok(Json.Array(s.D.Objs("symbols")));
+			r[W + "BarCodeScanners/detail"] = q =>
+			{
+				var p = s.D.Objs("products").FirstOrDefault(x => (q.S("BarCode") != null && x.S("BarCode") == q.S("BarCode")) || (q.S("BarCodeProductId") != null && x.S("Id") == q.S("BarCodeProductId")));
+				if (p == null) return Fail(NOT_FOUND, "Product not found");
+				return Ok(new
+				{
+					Id = p.S("Id"), BarCode = p.S("BarCode"), Name = p.S("Name"), EcoRate = p.I("EcoRate"), NoCachedImgUrl = p.S("Img"), StoreUrl = p.S("StoreUrl"), StoreLabel = p.S("StoreLabel"),
+					AllergenList = Copy(p["AllergenList"]), ThingFreeList = Copy(p["ThingFreeList"]),
+					PackageComponents = p.Objs("Components").Select(c => new
+					{
+						Title = c.S("Title"),
+						GarbageTypePreviewList = c.Ints("GarbageTypes").Select(s.GarbageType).Where(g => g != null).Select(g => new { Id = g.I("Id"), Title = g.S("Name"), Color = "#" + g.S("Color"), ImgUrl = "" }).ToList(),
+					}).ToList(),
+				});
+			};
+			r[W + "BarCodeScanners/suggest"] = q =>
+			{
+				if (string.IsNullOrWhiteSpace(q.S("BarCode"))) return Fail(PARAM_NOT_FOUND);
+				s.Keep("barcodeSuggestions", new JsonObject { ["BarCode"] = q.S("BarCode"), ["Description"] = q.S("Description"), ["Image"] = !string.IsNullOrEmpty(q.S("ImgBase64")) });
+				return Ok();
+			};
+			r[W + "users/isRiciclarioTowns"] = q =>
+			{
+				var t = s.TownByName(q.S("SelectedTown")) ?? s.Towns.FirstOrDefault(x => "place-" + x.S("Id") == q.S("PlaceId"));
+				return Ok(new { Label = t?.S("Name") ?? q.S("SelectedTown"), IsRiciclarioTown = t != null && t.B("Supported") });
+			};
+			r[W + "Documents"] = q => Ok(s.Arr("contents").OfType<JsonObject>().Where(c => c.S("type") != "0").Select(c => new { Id = c.S("type") + "-" + c.S("id"), Title = TitleOf(c.S("html")), typeContent = c.S("type"), idContent = c.S("id") }).ToList());
+
+			// ---- bookings ----
+			r[W + "BookingGarbages"] = q =>
+			{
+				var items = s.GarbageTypes.Select(g => new { g, b = Booking(s, q, g) }).Select(x => new
+				{
+					GarbageId = x.g.I("Id"), Icon = x.g.S("Kind"), Name = x.g.S("Name"),
+					NextTime = x.b.Status == "BookingAlreadyRequired" ? "Booked for " + State.Date(x.b.Date) : x.b.Status == "BookingAvailableSoon" ? "Bookable from " + State.Date(x.b.Date) : x.g.B("Bookable") ? "Bookable now" : NextText(x.g),
+					BookingAvailable = x.b.Status == "BookingAvailableNow", IsReserved = x.b.Status == "BookingAlreadyRequired",
+				}).ToList();
+				return Ok(new[] { new { BookingGarbageTypeList = items.Where(i => i.BookingAvailable || i.IsReserved).ToList() }, new { BookingGarbageTypeList = items.Where(i => !i.BookingAvailable && !i.IsReserved).ToList() } });
+			};
+			r[W + "BookingGarbages/reserve"] = q =>
+			{
+				var g = s.GarbageType(q.I("GarbageId"));
+				if (g == null) return Fail(NOT_FOUND);
+				if (Booking(s, q, g).Status != "BookingAvailableNow") return Fail(PARAM_NOT_FOUND, "Not bookable now");
+				var date = State.Today.AddDays(1);
+				while (State.Weekday(date) > 4) date = date.AddDays(1);
+				s.Arr("bookings").Add(new JsonObject
+				{
+					["deviceId"] = q.DeviceId, ["GarbageId"] = g.I("Id"), ["Date"] = date.ToString("yyyy-MM-dd"), ["Name"] = q.S("UserName"), ["Surname"] = q.S("UserSecondName"),
+					["Address"] = q.S("UserAddress"), ["Phone"] = q.S("Phone"), ["wintarifUserId"] = q.S("wintarifUserId"), ["isLoggedIn"] = q.B("isLoggedIn"),
+				});
+				return Ok();
+			};
+
+			// ---- reports (warnings, call services) ----
+			foreach (var kind in new[] { "disservice", "bulky", "pruning", "other" })
+			{
+				r[W + "Warnings/getConfigData/" + kind] = q => Ok(Copy(s.D["reportForms"][kind]));
+				r[W + "Warnings/" + kind] = q =>
+				{
+					var form = s.D["reportForms"][kind];
+					var type = form.Objs("Types").FirstOrDefault(t => t.S("Id") == q.S("IdKind"));
+					if (type == null) return Fail(PARAM_NOT_FOUND, "Unknown kind");
+					if (string.IsNullOrWhiteSpace(q.S("Address")) && double.IsNaN(q.D("Latitude"))) return Fail(PARAM_NOT_FOUND, "Missing position");
+					var c = new JsonObject { ["IdCommunication"] = s.NewId(), ["ListType"] = form.S("CommunicationType"), ["IdState"] = "0", ["Kind"] = kind, ["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["RecoveryCode"] = "", ["RecoveryTime"] = "", ["deviceId"] = q.DeviceId };
+					foreach (var k in new[] { "IdKind", "Description", "Address", "Latitude", "Longitude", "Name", "Surname", "Phone", "Email", "UserCode", "Bags", "Bundles", "Images", "ImageDescriptions", "QuanefenUserId" })
+						c[k] = Copy(q.N(k));
+					s.Arr("communications").Add(c);
+					return Ok(new { IdCommunication = c.S("IdCommunication") });
+				};
+			}
+			r[W + "Warnings/kinds/warnings"] = q => new { success = true, errCode = "0", errMess = "", Data = Copy(s.D["reportForms"]["disservice"]["Types"]) };
+			r[W + "Warnings/getActivedCallServices"] = q => Ok(Copy(s.D["callServices"]));
+			r[W + "Contents/getDynamicLabels"] = q =>
+			{
+				var keys = q.N("StringKeyList") is JsonArray a ? a.Select(Text).ToList() : s.D["strings"].AsObject().Select(kv => kv.Key).ToList();
+				return Ok(new { DynamicStrings = keys.Where(k => k != null).Distinct().ToDictionary(k => k, k => s.D["strings"].S(k) ?? "") });
+			};
+			r[W + "myCommunications"] = q => Ok(new
+			{
+				CommunicationsList = Req.Page(s.Arr("communications").OfType<JsonObject>().OrderByDescending(c => c.S("Date")), q.I("page")).Select(c => new
+				{
+					IdCommunication = c.S("IdCommunication"), ListType = c.S("ListType"), IdState = c.S("IdState"), Smile = c["Feedback"]?.S("Id") ?? "", Date = c.S("Date"), Feedback = c["Feedback"] != null,
+				}).ToList(),
+			});
+			r[W + "myCommunications/detail"] = q =>
+			{
+				var c = s.Arr("communications").OfType<JsonObject>().FirstOrDefault(x => x.S("IdCommunication") == q.S("IdCommunication"));
+				if (c == null) return Fail(NOT_FOUND);
+				var images = c.A("Images").Select(Text).ToList();
+				var descriptions = c.A("ImageDescriptions").Select(Text).ToList();
+				var type = s.D["reportForms"][c.S("Kind")]?.Objs("Types").FirstOrDefault(t => t.S("Id") == c.S("IdKind"));
+				return Ok(new
+				{
+					IdCommunication = c.S("IdCommunication"), ListType = c.S("ListType"),
+					Sender = new { Name = c.S("Name"), Surname = c.S("Surname"), Address = c.S("Address"), Phone = c.S("Phone"), Email = c.S("Email"), SendingTime = c.S("Date"), LastUpdate = c.S("LastUpdate") ?? c.S("Date") },
+					State = new { Id = c.S("IdState"), RecoveryCode = c.S("RecoveryCode"), RecoveryTime = c.S("RecoveryTime") },
+					ComTypeSelected = type?.S("Label") ?? "",
+					Garbages = images.Select((img, i) => new { Description = i < descriptions.Count ? descriptions[i] : c.S("Description"), Image = img }).DefaultIfEmpty(new { Description = c.S("Description"), Image = "" }).ToList(),
+					LotsNumber = c.S("Bags") ?? "0", BundleNumber = c.S("Bundles") ?? "0",
+					Feedback = Copy(c["Feedback"]),
+					BookingGarbage = (object)null,
+				});
+			};
+			r[W + "feedbacks/send"] = q =>
+			{
+				var c = s.Arr("communications").OfType<JsonObject>().FirstOrDefault(x => x.S("IdCommunication") == q.S("IdCommunication"));
+				if (c == null) return Fail(NOT_FOUND);
+				c["Feedback"] = new JsonObject { ["Id"] = q.S("IdFeedback"), ["Message"] = q.S("Message") };
+				c["LastUpdate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+				return Ok();
+			};
+
+			// ---- surveys ----
+			r[W + "surveys/get"] = q =>
+			{
+				var sv = s.D.Objs("surveys").FirstOrDefault(x => x.S("SurveyID") == q.S("SurveyID"));
+				if (sv == null) return Fail(NOT_FOUND);
+				var answers = s.Arr("surveyAnswers").OfType<JsonObject>().LastOrDefault(a => a.S("SurveyID") == sv.S("SurveyID") && a.S("deviceId") == q.DeviceId);
+				var chosen = answers?.A("Answers").Select(Text).ToList() ?? new List<string>();
+				var reply = sv.DeepClone().AsObject();
+				reply["Expired"] = DateTime.Parse(sv.S("ExpiryDate"), CultureInfo.InvariantCulture) < State.Today;
+				reply["Answered"] = answers != null;
+				foreach (var a in reply.Objs("QuestionList").SelectMany(x => x.Objs("AnswerList"))) a["Selected"] = chosen.Contains(a.S("AnswerID"));
+				return Ok(reply);
+			};
+			r[W + "surveys/put"] = q =>
+			{
+				var sv = s.D.Objs("surveys").FirstOrDefault(x => x.S("SurveyID") == q.S("SurveyID"));
+				if (sv == null) return Fail(NOT_FOUND);
+				if (q.N("Answers") is not JsonArray answers || answers.Count == 0) return Fail(PARAM_NOT_FOUND, "No answers");
+				s.Arr("surveyAnswers").Add(new JsonObject { ["SurveyID"] = sv.S("SurveyID"), ["deviceId"] = q.DeviceId, ["Answers"] = answers.DeepClone() });
+				return Ok();
+			};
+
+			// ---- favourite addresses ----
+			r[W + "FavouriteAddresses/all/parking"] = q => Ok(Json.Array(s.Arr("addresses").OfType<JsonObject>().Where(a => a.I("Type") == 0)));
+			r[W + "FavouriteAddresses/all/address"] = q => Ok(Addresses(s));
+			r[W + "FavouriteAddresses/add"] = q =>
+			{
+				if (string.IsNullOrWhiteSpace(q.S("Title")) || string.IsNullOrWhiteSpace(q.S("Address"))) return Fail(PARAM_NOT_FOUND);
+				s.Arr("addresses").Add(new JsonObject
+				{
+					["Id"] = s.NewId(), ["Title"] = q.S("Title"), ["Description"] = q.S("Description") ?? "", ["Address"] = q.S("Address"),
+					["Latitude"] = q.D("Latitude") is double la && !double.IsNaN(la) ? la : 0, ["Longitude"] = q.D("Longitude") is double lo && !double.IsNaN(lo) ? lo : 0,
+					["Type"] = q.I("Type"), ["IDNews"] = "",
+				});
+				return Ok(Addresses(s));
+			};
+			r[W + "FavouriteAddresses/remove"] = q =>
+			{
+				var a = s.Arr("addresses").OfType<JsonObject>().FirstOrDefault(x => x.S("Id") == q.S("Id"));
+				if (a == null) return Fail(NOT_FOUND);
+				s.Arr("addresses").Remove(a);
+				return Ok();
+			};
+
+			// ---- push settings ----
+			r[W + "Settings/getAllGarbagesNotifications"] = q =>
+			{
+				var set = s.Device(q)?["notifyset"];
+				bool On(string id) => set?[id] is JsonNode n ? n.GetValue<bool>() : true;
+				return new
+				{
+					success = true, errCode = "0", errMess = "",
+					Data = new
+					{
+						Reminders = new { Id = "reminders", Name = "Collection reminders", Activated = On("reminders") },
+						News = new { Id = "news", Name = "News", Activated = On("news") },
+						Garbages = s.GarbageTypes.Select(g => new { Id = g.S("Id"), Name = g.S("Name"), Activated = On(g.S("Id")) }).ToList(),
+					},
+				};
+			};
+			r[W + "Settings/setGarbagesNotifications"] = q =>
+			{
+				if (q.S("Id") == null) return Fail(PARAM_NOT_FOUND);
+				var c = s.Device(q, true);
+				var set = c["notifyset"] as JsonObject ?? (JsonObject)(c["notifyset"] = new JsonObject());
+				set[q.S("Id")] = q.B("Activated");
+				return Ok();
+			};
+
+			// ---- achieved results ----
+			r[W + "AchivedResults/summary"] = q => Results(s, q);
+			r[W + "AchivedResults/storagefacility"] = q =>
+			{
+				var years = s.D.Ints("resultsYears");
+				int year = q.I("Year", years.Last()), at = years.IndexOf(year);
+				var g = s.GarbageType(q.I("GarbageId"));
+				if (g == null || at < 0) return Fail(NOT_FOUND);
+				double tons = g.A("Tons")[at].GetValue<double>(), co2 = s.D["co2PerTon"].D(g.S("Id"));
+				return new
+				{
+					success = true, errCode = "0", errMess = "",
+					Data = new
+					{
+						Garbage = new { GarbageName = g.S("Name"), Id = g.S("Id"), GarbageColor = "#" + g.S("Color") },
+						StorageFacilitySummaries = s.D.Objs("facilities").Where(f => f.Ints("GarbageTypes").Contains(g.I("Id"))).Select(f => new
+						{
+							Id = f.S("Id"), Name = f.S("Name"), Description = f.S("Description"), Latitude = f.D("Latitude"), Longitude = f.D("Longitude"),
+							Tons = new { Value = Fmt(tons * f.D("Share")), Unit = "t" }, Co2 = new { Value = Fmt(tons * f.D("Share") * (double.IsNaN(co2) ? 0 : co2)), Unit = "t CO2" },
+						}).ToList(),
+					},
+				};
+			};
+		}
+
+		// ---- helpers ----
+
+		static string Fmt(double iValue) => iValue.ToString("0.00", CultureInfo.InvariantCulture);
+
+		static string TitleOf(string iHtml) => System.Text.RegularExpressions.Regex.Match(iHtml ?? "", "<h1>(.*?)</h1>").Groups[1].Value;
+
+		/// <summary>The next iCount collection dates of a type from today.</summary>
+		static List<DateTime> Dates(JsonObject g, int iCount)
+		{
+			var list = new List<DateTime>();
+			for (var d = State.Today; list.Count < iCount && d < State.Today.AddDays(366); d = d.AddDays(1)) if (State.Collected(g, d)) list.Add(d);
+			return list;
+		}
+
+		static string NextText(JsonObject g) => State.Next(g, State.Today) is DateTime d ? State.Date(d) + " from " + g.S("HourFrom") + ":00" : "";
+
+		static object TypeItem(State s, Req q, JsonObject g) => new
+		{
+			GarbageId = g.I("Id"), Kind = g.S("Kind"), Name = g.S("Name"), Icon = g.S("Kind"), Color = "#" + g.S("Color"),
+			Days = g.Ints("Days"), BDays = State.WeekBools(g), NextTime = NextText(g), NextPlace = "",
+			AlternateWeeks = g.B("AlternateWeeks"), ActiveThisWeek = State.ActiveWeek(g, State.Today), BookingAvailable = Booking(s, q, g).Status == "BookingAvailableNow",
+		};
+
+		/// <summary>A bookable type's state for this device: already booked, bookable now, or from a later date.</summary>
+		static (string Status, DateTime Date, int MinutesLeft) Booking(State s, Req q, JsonObject g)
+		{
+			var mine = s.Arr("bookings").OfType<JsonObject>().LastOrDefault(b => b.I("GarbageId") == g.I("Id") && b.S("deviceId") == q.DeviceId && string.Compare(b.S("Date"), State.Today.ToString("yyyy-MM-dd")) >= 0);
+			if (mine != null) return ("BookingAlreadyRequired", DateTime.Parse(mine.S("Date"), CultureInfo.InvariantCulture), 0);
+			if (!g.B("Bookable")) return ("BookingNotAvailable", State.Today, 0);
+			int wait = g.I("BookingWaitDays");
+			return wait > 0 ? ("BookingAvailableSoon", State.Today.AddDays(wait), (int)(State.Today.AddDays(wait) - DateTime.Now).TotalMinutes) : ("BookingAvailableNow", State.Today, 0);
+		}
+
+		static object CalendarDay(State s, DateTime d)
+		{
+			var types = s.CollectedOn(d).ToList();
+			return new
+			{
+				SqlDate = d.ToString("yyyy-MM-dd"), Day = d.Day.ToString(), DayName = d.ToString("ddd", CultureInfo.InvariantCulture), Today = d == State.Today,
+				GarbageListIsEmpty = types.Count == 0,
+				GarbageList = types.Select(g => new { GarbageId = g.S("Id"), Title = g.S("Name"), Description = "From " + g.S("HourFrom") + ":00", ImgUrl = "", Color = "#" + g.S("Color"), BookingAvailable = g.B("Bookable") }).ToList(),
+			};
+		}
+
+		static JsonObject NearestCentre(State s, Req q) =>
+			s.D.Objs("centres").OrderBy(c => double.IsNaN(q.D("Latitude")) ? 0 : State.Metres(q.D("Latitude"), q.D("Longitude"), c.D("Latitude"), c.D("Longitude"))).FirstOrDefault();
+
+		static JsonObject Centre(Req q, JsonObject c)
+		{
+			var o = c.DeepClone().AsObject();
+			double m = State.Metres(q.D("Latitude"), q.D("Longitude"), c.D("Latitude"), c.D("Longitude"));
+			o["Distance"] = State.Distance(m);
+			o["Metres"] = double.IsNaN(m) ? 0 : m;
+			return o;
+		}
+
+		static object Poi(JsonObject p) => new
+		{
+			PoiType = p.S("PoiType"), Longitude = p.D("Longitude"), Latitude = p.D("Latitude"), Icon = p.S("PoiType"), Description = p.S("Description") + " - " + p.S("Address"), Title = p.S("Title"), GarbageTypeId = p.S("GarbageTypeId"),
+		};
+
+		/// <summary>Street bins of a garbage type, nearest first.</summary>
+		static IEnumerable<object> Bins(State s, Req q, int iGarbageId) =>
+			s.D.Objs("pois").Where(p => p.S("PoiType") == "bins" && p.I("GarbageTypeId") == iGarbageId)
+				.Select(p => (p, m: State.Metres(q.D("Latitude"), q.D("Longitude"), p.D("Latitude"), p.D("Longitude"))))
+				.OrderBy(x => double.IsNaN(x.m) ? 0 : x.m)
+				.Select(x => (object)new { IconCode = "bin", Address = x.p.S("Address"), Description = x.p.S("Description"), Distance = State.Distance(x.m), Latitude = x.p.D("Latitude"), Longitude = x.p.D("Longitude") });
+
+		/// <summary>Saved addresses in two groups: the home address(es) first, then the others (parking excluded).</summary>
+		static JsonArray Addresses(State s)
+		{
+			var all = s.Arr("addresses").OfType<JsonObject>().Where(a => a.I("Type") != 0).ToList();
+			var home = all.Where(a => a.B("Home")).ToList();
+			return new JsonArray(
+				new JsonObject { ["Type"] = "home", ["Addresses"] = Json.Array(home) },
+				new JsonObject { ["Type"] = "other", ["Addresses"] = Json.Array(all.Except(home)) });
+		}
+
+		/// <summary>Tons, CO2 saved and share sorted for a year, from each type's yearly tons.</summary>
+		static object Results(State s, Req q)
+		{
+			var years = s.D.Ints("resultsYears");
+			int year = q.I("Year", years.Last()), at = years.IndexOf(year);
+			if (at < 0) return Fail(NOT_FOUND, "No results for " + year);
+			var types = s.GarbageTypes.Select(g => (g, t: g.A("Tons")[at].GetValue<double>(), co2: s.D["co2PerTon"].D(g.S("Id")))).ToList();
+			double total = types.Sum(x => x.t), sorted = types.Where(x => x.g.S("Kind") != "residual").Sum(x => x.t);
+			// Months weighted a little heavier in summer, so the line is not flat.
+			double[] season = { 0.07, 0.07, 0.08, 0.08, 0.09, 0.095, 0.095, 0.09, 0.085, 0.08, 0.08, 0.07 };
+			object Block(Func<(JsonObject g, double t, double co2), double> value, double sum, string unit) => new
+			{
+				YearSummary = new { Value = Fmt(sum), Unit = unit },
+				CakeChart = types.Select(x => new { Label = x.g.S("Name"), Value = (float)value(x), Unit = unit, Color = "#" + x.g.S("Color") }).ToList(),
+				LineChart = season.Select((f, m) => new { XAxis = new DateTime(year, m + 1, 1).ToString("MMM", CultureInfo.InvariantCulture), YAxis = (float)(sum * (unit == "%" ? 1 : f)) }).ToList(),
+			};
+			return Ok(new
+			{
+				Year = year.ToString(), ExistsNextYear = at < years.Count - 1, ExistsPrevYear = at > 0,
+				Tons = Block(x => x.t, total, "t"),
+				Co2s = Block(x => x.t * (double.IsNaN(x.co2) ? 0 : x.co2), types.Sum(x => x.t * (double.IsNaN(x.co2) ? 0 : x.co2)), "t"),
+				Percentages = Block(x => total == 0 ? 0 : 100 * x.t / total, total == 0 ? 0 : 100 * sorted / total, "%"),
+				GarbageLegends = types.Select(x => new { Id = x.g.S("Id"), GarbageName = x.g.S("Name"), GarbageColor = "#" + x.g.S("Color"), Image = "", Value = (float)x.t, FormattedValue = Fmt(x.t) + " t" }).ToList(),
+			});
+		}
+	}
+}
