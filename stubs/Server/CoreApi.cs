@@ -91,7 +91,8 @@ namespace Server
 			r[V + "walls/book"] = q =>
 			{
 				var w = Wall(s, q.I("id"));
-				if (w == null || w.B("Booked") || string.IsNullOrWhiteSpace(q.S("buyer"))) return Parsed(null, "ERROR");
+				if (w == null || w.B("Booked") || w.B("Mine") || string.IsNullOrWhiteSpace(q.S("buyer"))) return Parsed(null, "ERROR");
+				w["Booked"] = true;
 				var ids = s.Arr("wallReservations").OfType<JsonObject>().Select(x => x.I("Id")).DefaultIfEmpty(0);
 				s.Arr("wallReservations").Add(new JsonObject { ["Id"] = ids.Max() + 1, ["idPost"] = w.I("Id"), ["Buyer"] = q.S("buyer"), ["Email"] = q.S("email"), ["Phone"] = q.S("phone"), ["BookingTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm") });
 				return Parsed();
@@ -110,12 +111,12 @@ namespace Server
 					s.Arr("wallItems").Remove(w);
 					return Parsed();
 				};
-			// "Cashed": the post is marked as given away, so it leaves the public list.
+			// "Cashed": the owner marks the post as given away, so it leaves the public list.
 			r[V + "walls/cash"] = q =>
 			{
 				var w = Wall(s, q.I("id"));
 				if (w == null || !w.B("Mine")) return Parsed(null, "ERROR");
-				w["Booked"] = true;
+				w["Cashed"] = true;
 				return Parsed();
 			};
 			r[V + "walls/reservations"] = q => Parsed(Req.Page(Reservations(s, q.I("idPost", q.I("id"))), q.I("page"), Limit(q)).Select(x => new
@@ -145,13 +146,13 @@ namespace Server
 
 		static IEnumerable<JsonObject> Reservations(State s, int iPost) => s.Arr("wallReservations").OfType<JsonObject>().Where(x => x.I("idPost") == iPost).OrderByDescending(x => x.S("BookingTime"));
 
-		/// <summary>Approved, not given away posts: of a category (0 = all), within MaxRay km of the point when both are set, matching a keyword; newest first, paged.</summary>
+		/// <summary>Approved posts not yet given away (cashed): of a category (0 = all), within MaxRay km of the point when both are set, matching a keyword; newest first, paged.</summary>
 		static List<object> WallList(State s, Req q, string iKeyword)
 		{
 			int cat = q.I("idCategory");
 			double lat = q.D("Latitude"), lng = q.D("Longitude"), ray = q.D("MaxRay");
 			var list = s.Arr("wallItems").OfType<JsonObject>()
-				.Where(w => w.I("Status") == 1 && !w.B("Booked") && (cat <= 0 || w.I("idCategory") == cat))
+				.Where(w => w.I("Status") == 1 && !w.B("Cashed") && (cat <= 0 || w.I("idCategory") == cat))
 				.Where(w => double.IsNaN(ray) || ray <= 0 || double.IsNaN(lat) || (lat == 0 && lng == 0) || State.Metres(lat, lng, w.D("Latitude"), w.D("Longitude")) <= ray * 1000)
 				.Where(w => string.IsNullOrEmpty(iKeyword) || (w.S("Title") + " " + w.S("Description")).Contains(iKeyword, StringComparison.OrdinalIgnoreCase))
 				.OrderByDescending(w => w.S("Inserted"));

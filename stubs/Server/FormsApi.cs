@@ -221,7 +221,7 @@ namespace Server
 					Sender = new { Name = c.S("Name"), Surname = c.S("Surname"), Address = c.S("Address"), Phone = c.S("Phone"), Email = c.S("Email"), SendingTime = c.S("Date"), LastUpdate = c.S("LastUpdate") ?? c.S("Date") },
 					State = new { Id = c.S("IdState"), RecoveryCode = c.S("RecoveryCode"), RecoveryTime = c.S("RecoveryTime") },
 					ComTypeSelected = type?.S("Label") ?? "",
-					Garbages = images.Select((img, i) => new { Description = i < descriptions.Count ? descriptions[i] : c.S("Description"), Image = img }).DefaultIfEmpty(new { Description = c.S("Description"), Image = "" }).ToList(),
+					Garbages = images.Select((img, i) => new { Description = i < descriptions.Count ? descriptions[i] : c.S("Description"), Image = q.BaseUrl + "/img/report/" + c.S("IdCommunication") + "_" + i + ".jpg" }).DefaultIfEmpty(new { Description = c.S("Description"), Image = "" }).ToList(),
 					LotsNumber = c.S("Bags") ?? "0", BundleNumber = c.S("Bundles") ?? "0",
 					Feedback = Copy(c["Feedback"]),
 					BookingGarbage = (object)null,

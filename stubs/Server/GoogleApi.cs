@@ -17,7 +17,11 @@ namespace Server
 				{
 					double lat = Json.Num(parts[0]), lng = Json.Num(parts[1]);
 					var (town, zone) = s.Nearest(lat, lng);
-					return town == null ? Results(null) : Results(Result(zone.S("Name") + ", " + Label(town), "place-" + town.S("Id"), lat, lng));
+					if (town == null) return Results(null);
+					// A known address within 150 m names the street; else the zone does.
+					var known = new[] { "pois", "centres", "addresses" }.SelectMany(k => s.D.Objs(k))
+						.Select(a => (a, m: State.Metres(lat, lng, a.D("Latitude"), a.D("Longitude")))).Where(x => x.m <= 150).OrderBy(x => x.m).Select(x => x.a.S("Address")).FirstOrDefault();
+					return Results(Result((known?.Split(',')[0] ?? zone.S("Name")) + ", " + Label(town), "place-" + town.S("Id"), lat, lng));
 				}
 				var t = s.Towns.FirstOrDefault(x => string.Equals(x.S("Name"), address.Split(',')[0].Trim(), StringComparison.OrdinalIgnoreCase))
 					?? s.Towns.FirstOrDefault(x => address.Contains(x.S("Name"), StringComparison.OrdinalIgnoreCase))
