@@ -177,9 +177,9 @@ namespace Server
 			// Also CoreForms CR_SET_USERINFORMATION. Every key sent is kept for the device.
 			r[W + "users/setUserConfiguration"] = q =>
 			{
+				if (q.S("idTown") is string id && id != "" && s.Town(id) == null && !q.B("generic")) return Fail(NOT_FOUND, "Unknown town");
 				var c = s.Device(q, true);
 				foreach (var kv in q.P) if (kv.Key is not ("deviceId" or "authKey" or "ws" or "jwt")) c[kv.Key] = Copy(kv.Value);
-				if (q.S("idTown") is string id && s.Town(id) == null) return Fail(NOT_FOUND);
 				s.LastDevice = c;
 				return Ok();
 			};
@@ -193,15 +193,18 @@ namespace Server
 			r[W + "homepages"] = q =>
 			{
 				var c = s.Device(q);
-				if (c == null || s.Town(c.S("idTown")) == null && s.Zone(c.S("idZone")).town == null) return Fail(NOT_FOUND, "Device not configured");
+				// Configured: a known town or zone, or a "generic" (not served) town.
+				bool generic = c != null && c.B("generic");
+				if (c == null || !generic && s.Town(c.S("idTown")) == null && s.Zone(c.S("idZone")).town == null) return Fail(NOT_FOUND, "Device not configured");
 				if (q.I("androidBuildVersion") < s.D.I("minAndroidBuild")) return Fail(MUST_UPDATE);
 				var (town, zone, cat) = s.Place(q);
 				var today = s.CollectedOn(State.Today).Select(g => g.S("Name")).ToList();
 				int unread = Notifications(s, q).Count(n => !n.B("IsRead"));
-				bool generic = c.B("generic");
 				return Ok(new
 				{
-					TownInfo = new { TownName = town.S("Name"), ZoneName = zone?.S("Name"), CategoryName = cat?.S("Name"), TownLogoUrl = "", TownCoverUrl = "", IsGenericTown = generic },
+					TownInfo = generic
+						? new { TownName = c.S("TownName") ?? "", ZoneName = c.S("ZoneName") ?? "", CategoryName = c.S("CategoryName") ?? "", TownLogoUrl = "", TownCoverUrl = "", IsGenericTown = true }
+						: new { TownName = town.S("Name"), ZoneName = zone?.S("Name"), CategoryName = cat?.S("Name"), TownLogoUrl = "", TownCoverUrl = "", IsGenericTown = false },
 					GarbageTypePreviewList = s.GarbageTypes.Select(g => new
 					{
 						Id = g.S("Id"), Title = g.S("Name"),
