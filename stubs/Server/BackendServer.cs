@@ -1,11 +1,14 @@
 // Stands in for the app's backend: starts the stand-in, reads the three request envelopes, routes each path to its handler.
 using System.Globalization;
+using System.Runtime.InteropServices;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 
 namespace Server
@@ -26,6 +29,8 @@ namespace Server
 			var builder = WebApplication.CreateSlimBuilder();
 			builder.Logging.ClearProviders();
 			builder.WebHost.UseUrls(iUrl);
+			// Leave Ctrl+C and SIGTERM to the host process: in-process, the phone owns them.
+			builder.Services.AddSingleton<IHostLifetime, PlainLifetime>();
 			var app = builder.Build();
 			var state = new State(iDataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
 			var routes = new Dictionary<string, Func<Req, object>>(StringComparer.OrdinalIgnoreCase);
@@ -59,9 +64,20 @@ namespace Server
 			int at = Array.IndexOf(iArgs, "--urls");
 			string url = at >= 0 && at + 1 < iArgs.Length ? iArgs[at + 1] : "http://127.0.0.1:5080";
 			int dataAt = Array.IndexOf(iArgs, "--data");
-			using var app = Start(url, dataAt >= 0 && dataAt + 1 < iArgs.Length ? iArgs[dataAt + 1] : null);
+			var app = Start(url, dataAt >= 0 && dataAt + 1 < iArgs.Length ? iArgs[dataAt + 1] : null);
 			Console.WriteLine("Backend stand-in listening on " + Address(app));
-			app.WaitForShutdown();
+			// Runs until Ctrl+C or SIGTERM.
+			var stop = new ManualResetEventSlim();
+			using var onInt = PosixSignalRegistration.Create(PosixSignal.SIGINT, c => stop.Set());
+			using var onTerm = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => stop.Set());
+			stop.Wait();
+			app.StopAsync().Wait();
+		}
+
+		private sealed class PlainLifetime : IHostLifetime
+		{
+			public Task WaitForStartAsync(CancellationToken iToken) => Task.CompletedTask;
+			public Task StopAsync(CancellationToken iToken) => Task.CompletedTask;
 		}
 	}
 
