@@ -146,14 +146,14 @@ namespace Server
 
 		static IEnumerable<JsonObject> Reservations(State s, int iPost) => s.Arr("wallReservations").OfType<JsonObject>().Where(x => x.I("idPost") == iPost).OrderByDescending(x => x.S("BookingTime"));
 
-		/// <summary>Approved posts not yet given away (cashed): of a category (0 = all), within MaxRay km of the point when both are set, matching a keyword; newest first, paged.</summary>
+		/// <summary>Approved posts not yet given away (cashed): of a category (0 = all), within MaxRay metres of the point when both are set, matching a keyword; newest first, paged.</summary>
 		static List<object> WallList(State s, Req q, string iKeyword)
 		{
 			int cat = q.I("idCategory");
 			double lat = q.D("Latitude"), lng = q.D("Longitude"), ray = q.D("MaxRay");
 			var list = s.Arr("wallItems").OfType<JsonObject>()
 				.Where(w => w.I("Status") == 1 && !w.B("Cashed") && (cat <= 0 || w.I("idCategory") == cat))
-				.Where(w => double.IsNaN(ray) || ray <= 0 || double.IsNaN(lat) || (lat == 0 && lng == 0) || State.Metres(lat, lng, w.D("Latitude"), w.D("Longitude")) <= ray * 1000)
+				.Where(w => double.IsNaN(ray) || ray <= 0 || double.IsNaN(lat) || (lat == 0 && lng == 0) || State.Metres(lat, lng, w.D("Latitude"), w.D("Longitude")) <= ray)
 				.Where(w => string.IsNullOrEmpty(iKeyword) || (w.S("Title") + " " + w.S("Description")).Contains(iKeyword, StringComparison.OrdinalIgnoreCase))
 				.OrderByDescending(w => w.S("Inserted"));
 			return Req.Page(list, q.I("page"), Limit(q)).Select(w => (object)new
