@@ -106,10 +106,23 @@ namespace Server
 				else data["containers"] = new JsonArray();
 				return Ok(data);
 			};
-			// One path, two callers: the invoices (logged in, "state" 0 = fully paid, 1 = not yet)
-			// and "my reports" (no arguments). The reply carries both lists.
+			// One path, three callers: the invoices (logged in, "state" 0 = fully paid, 1 = not yet),
+			// "my reports" (no arguments) and one report's detail (SegnalationID). The first two
+			// share one reply carrying both lists.
 			r[W + "invoices/all"] = q =>
 			{
+				if (q.S("SegnalationID") is string sid)
+				{
+					var m = s.Arr("communications").OfType<JsonObject>().FirstOrDefault(x => x.S("IdCommunication") == sid);
+					if (m == null) return Fail(NOT_FOUND);
+					var notes = m.A("ImageDescriptions").Select(Text).ToList();
+					return Ok(new
+					{
+						Name = m.S("Description"), Code = m.S("RecoveryCode"), RecoveryDate = m.S("RecoveryTime"), Type = FormsApi.KindLabel(s, m), Address = m.S("Address"),
+						SegnalationDate = m.S("Date"), Description = m.S("Description"),
+						list = m.A("Images").Select((_, i) => new { ImgUrl = q.BaseUrl + "/img/report/" + sid + "_" + i + ".jpg", Description = i < notes.Count ? notes[i] : "" }).ToList(),
+					});
+				}
 				var data = new JsonObject { ["list"] = Json.Array(s.Arr("communications").OfType<JsonObject>().Select(m => (JsonNode)new JsonObject
 				{
 					["ID"] = m.S("IdCommunication"), ["Title"] = m.S("Description"), ["Date"] = m.S("Date"),

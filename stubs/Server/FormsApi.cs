@@ -214,13 +214,13 @@ namespace Server
 				if (c == null) return Fail(NOT_FOUND);
 				var images = c.A("Images").Select(Text).ToList();
 				var descriptions = c.A("ImageDescriptions").Select(Text).ToList();
-				var type = s.D["reportForms"][c.S("Kind")]?.Objs("Types").FirstOrDefault(t => t.S("Id") == c.S("IdKind"));
+
 				return Ok(new
 				{
 					IdCommunication = c.S("IdCommunication"), ListType = c.S("ListType"),
 					Sender = new { Name = c.S("Name"), Surname = c.S("Surname"), Address = c.S("Address"), Phone = c.S("Phone"), Email = c.S("Email"), SendingTime = c.S("Date"), LastUpdate = c.S("LastUpdate") ?? c.S("Date") },
 					State = new { Id = c.S("IdState"), RecoveryCode = c.S("RecoveryCode"), RecoveryTime = c.S("RecoveryTime") },
-					ComTypeSelected = type?.S("Label") ?? "",
+					ComTypeSelected = KindLabel(s, c),
 					Garbages = images.Select((img, i) => new { Description = i < descriptions.Count ? descriptions[i] : c.S("Description"), Image = q.BaseUrl + "/img/report/" + c.S("IdCommunication") + "_" + i + ".jpg" }).DefaultIfEmpty(new { Description = c.S("Description"), Image = "" }).ToList(),
 					LotsNumber = c.S("Bags") ?? "0", BundleNumber = c.S("Bundles") ?? "0",
 					Feedback = Copy(c["Feedback"]),
@@ -331,6 +331,10 @@ namespace Server
 		}
 
 		// ---- helpers ----
+
+		/// <summary>The label of a report's kind, from its form's types.</summary>
+		public static string KindLabel(State s, JsonObject iReport) =>
+			s.D["reportForms"][iReport.S("Kind")]?.Objs("Types").FirstOrDefault(t => t.S("Id") == iReport.S("IdKind"))?.S("Label") ?? "";
 
 		static string Fmt(double iValue) => iValue.ToString("0.00", CultureInfo.InvariantCulture);
 
