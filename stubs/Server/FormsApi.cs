@@ -196,11 +196,8 @@ namespace Server
 			}
 			r[W + "Warnings/kinds/warnings"] = q => new { success = true, errCode = "0", errMess = "", Data = Copy(s.D["reportForms"]["disservice"]["Types"]) };
 			r[W + "Warnings/getActivedCallServices"] = q => Ok(Copy(s.D["callServices"]));
-			r[W + "Contents/getDynamicLabels"] = q =>
-			{
-				var keys = q.N("StringKeyList") is JsonArray a ? a.Select(Text).ToList() : s.D["strings"].AsObject().Select(kv => kv.Key).ToList();
-				return Ok(new { DynamicStrings = keys.Where(k => k != null).Distinct().ToDictionary(k => k, k => s.D["strings"].S(k) ?? "") });
-			};
+			// The same labels as Core_2's contents/getDynamicStrings (mapped before this).
+			r[W + "Contents/getDynamicLabels"] = r[W + "contents/getDynamicStrings"];
 			r[W + "myCommunications"] = q => Ok(new
 			{
 				CommunicationsList = Req.Page(s.Arr("communications").OfType<JsonObject>().OrderByDescending(c => c.S("Date")), q.I("page")).Select(c => new
