@@ -48,7 +48,13 @@ namespace Server
 					return;
 				}
 				object reply;
-				lock (state) reply = handler(req);
+				try { lock (state) reply = handler(req); }
+				catch (Exception e)
+				{
+					// A fault of the stand-in still answers in the caller's envelope.
+					ctx.Response.StatusCode = 500;
+					reply = req.Route.StartsWith("v9/api/") ? Json.Parsed(null, "SERVER_ERROR") : Json.Fail(500, e.Message);
+				}
 				ctx.Response.ContentType = "application/json; charset=utf-8";
 				await ctx.Response.WriteAsync(JsonSerializer.Serialize(reply, Json.Options));
 			});
