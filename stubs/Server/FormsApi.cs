@@ -109,15 +109,17 @@ namespace Server
 			{
 				string type = q.S("PoiType") ?? "all";
 				var pois = s.D.Objs("pois").Where(p => type == "all" || p.S("PoiType") == type).Select(Poi).ToList();
-				return Ok(new { Pois = pois, PoiTypes = type == "all" ? s.D.Objs("poiTypes").Select(t => new { PoiType = t.S("PoiType"), Title = t.S("Title"), Icon = t.S("Icon"), Description = "", IsSelected = true }).ToList<object>() : new List<object>() });
+				return Ok(new { Pois = pois, PoiTypes = type == "all" ? s.D.Objs("poiTypes").Select(t => new { PoiType = t.S("PoiType"), Title = t.S("Title"), Icon = t.S("Icon"), Description = "", IsSelected = false }).ToList<object>() : new List<object>() });
 			};
-			// A tap on a cluster: the points within a kilometre of it (of one type when given).
+			// A tap on a cluster (no PoiType): the points within a kilometre of it; on one pin (with
+			// the filter's PoiType): the points of that type standing there.
 			r[W + "pois/garbages"] = q =>
 			{
 				string type = q.S("PoiType");
+				double radius = type == null ? 1000 : 50;
 				return Ok(s.D.Objs("pois").Where(p => type == null || type == "all" || p.S("PoiType") == type)
 					.Select(p => (p, m: State.Metres(q.D("Latitude"), q.D("Longitude"), p.D("Latitude"), p.D("Longitude"))))
-					.Where(x => double.IsNaN(x.m) || x.m <= 1000).OrderBy(x => x.m).Select(x => Poi(x.p)).ToList());
+					.Where(x => double.IsNaN(x.m) || x.m <= radius).OrderBy(x => x.m).Select(x => Poi(x.p)).ToList());
 			};
 
 			// ---- dictionary, symbols, barcodes ----
