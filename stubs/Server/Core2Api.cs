@@ -19,6 +19,8 @@ namespace Server
 				var u = s.Users.FirstOrDefault(x => string.Equals(x.S("username"), q.S("username"), StringComparison.OrdinalIgnoreCase));
 				if (u == null) return Fail(NOT_FOUND, "Unknown user");
 				if (!State.PasswordMatches(u, q.S("password"))) return Fail(AUTH, "Wrong password");
+				// The account belongs to one town's tariff register.
+				if (q.S("idTown") is string town && town != "" && town != s.Consumer(u.S("id_consumer"))?.S("idTown")) return Fail(NOT_FOUND, "No such user in this town");
 				string ws = Guid.NewGuid().ToString("N");
 				s.Sessions[ws] = u.S("iduser");
 				return Ok(new { iduser = u.S("iduser"), ws, jwt = "jwt." + ws });
