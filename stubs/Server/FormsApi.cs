@@ -53,14 +53,15 @@ namespace Server
 			r[W + "garbageTypes/garbageDates"] = q =>
 			{
 				var g = s.GarbageType(q.I("GarbageId"));
-				return g == null ? Fail(NOT_FOUND) : Ok(new { GarbageId = g.I("Id"), DateList = Dates(g, 10).Select(State.Date).ToList() });
+				return g == null ? Fail(NOT_FOUND) : Ok(Req.Page(Dates(g, 366).Select(State.Date), q.I("page")).ToList());
 			};
 			r[W + "garbageTypes/floatingIslands"] = q =>
 			{
 				var g = s.GarbageType(q.I("GarbageId"));
 				if (g == null) return Fail(NOT_FOUND);
+				// The collection moves round the centres, one per collection day.
 				var centres = s.D.Objs("centres").ToList();
-				return Ok(new { DatePlaceList = Dates(g, 6).Select((d, i) => new { Date = State.Date(d), Place = centres[i % centres.Count].S("Title"), Latitude = centres[i % centres.Count].D("Latitude"), Longitude = centres[i % centres.Count].D("Longitude") }).ToList() });
+				return Ok(Req.Page(Dates(g, 366).Select((d, i) => new { Date = State.Date(d), Place = centres[i % centres.Count].S("Title"), Latitude = centres[i % centres.Count].D("Latitude"), Longitude = centres[i % centres.Count].D("Longitude") }), q.I("page")).ToList());
 			};
 
 			// ---- calendars ----
@@ -124,19 +125,19 @@ namespace Server
 
 			// ---- dictionary, symbols, barcodes ----
 			r[W + "Dictionaries/all"] = q => Ok(new { GarbageList = Json.Array(s.D.Objs("dictionary")) });
-			r[W + "Dictionaries/symbols"] = q => Ok(Json.Array(s.D.Objs("symbols")));
+			r[W + "Dictionaries/symbols"] = q => Ok(s.D.Objs("symbols").Select(y => new { Name = y.S("Code") + " - " + y.S("Name"), Description = y.S("Description"), Icon = y.S("Code"), GarbageTypeList = y.Ints("GarbageTypeList") }).ToList());
 			r[W + "BarCodeScanners/detail"] = q =>
 			{
 				var p = s.D.Objs("products").FirstOrDefault(x => (q.S("BarCode") != null && x.S("BarCode") == q.S("BarCode")) || (q.S("BarCodeProductId") != null && x.S("Id") == q.S("BarCodeProductId")));
 				if (p == null) return Fail(NOT_FOUND, "Product not found");
 				return Ok(new
 				{
-					Id = p.S("Id"), BarCode = p.S("BarCode"), Name = p.S("Name"), EcoRate = p.I("EcoRate"), NoCachedImgUrl = p.S("Img"), StoreUrl = p.S("StoreUrl"), StoreLabel = p.S("StoreLabel"),
+					Id = p.S("Id"), BarCode = p.S("BarCode"), Name = p.S("Name"), Description = p.S("Description"), ImgUrl = p.S("Img"), NoCachedImgUrl = p.S("Img"), EcoRate = p.I("EcoRate"), StoreUrl = p.S("StoreUrl"), StoreLabel = p.S("StoreLabel"),
 					AllergenList = Copy(p["AllergenList"]), ThingFreeList = Copy(p["ThingFreeList"]),
 					PackageComponents = p.Objs("Components").Select(c => new
 					{
 						Title = c.S("Title"),
-						GarbageTypePreviewList = c.Ints("GarbageTypes").Select(s.GarbageType).Where(g => g != null).Select(g => new { Id = g.I("Id"), Title = g.S("Name"), Color = "#" + g.S("Color"), ImgUrl = "" }).ToList(),
+						GarbageTypePreviewList = c.Ints("GarbageTypes").Select(s.GarbageType).Where(g => g != null).Select(g => new { Id = g.I("Id"), Name = g.S("Name"), Icon = g.S("Kind"), Color = "#" + g.S("Color") }).ToList(),
 					}).ToList(),
 				});
 			};
@@ -151,7 +152,7 @@ namespace Server
 				var t = s.TownByName(q.S("SelectedTown")) ?? s.Towns.FirstOrDefault(x => "place-" + x.S("Id") == q.S("PlaceId"));
 				return Ok(new { Label = t?.S("Name") ?? q.S("SelectedTown"), IsRiciclarioTown = t != null && t.B("Supported") });
 			};
-			r[W + "Documents"] = q => Ok(s.Arr("contents").OfType<JsonObject>().Where(c => c.S("type") != "0").Select(c => new { Id = c.S("type") + "-" + c.S("id"), Title = TitleOf(c.S("html")), typeContent = c.S("type"), idContent = c.S("id") }).ToList());
+			r[W + "Documents"] = q => Ok(Req.Page(s.D.Objs("documents"), q.I("page")).Select(d => new { Id = d.S("Id"), Title = d.S("Title"), Description = d.S("Description"), Url = q.BaseUrl + "/documents/" + d.S("File") }).ToList());
 
 			// ---- bookings ----
 			r[W + "BookingGarbages"] = q =>
@@ -337,8 +338,6 @@ namespace Server
 
 		static string Fmt(double iValue) => iValue.ToString("0.00", CultureInfo.InvariantCulture);
 
-		static string TitleOf(string iHtml) => System.Text.RegularExpressions.Regex.Match(iHtml ?? "", "<h1>(.*?)</h1>").Groups[1].Value;
-
 		/// <summary>The next iCount collection dates of a type from today.</summary>
 		static List<DateTime> Dates(JsonObject g, int iCount)
 		{
@@ -371,9 +370,8 @@ namespace Server
 			var types = s.CollectedOn(d).ToList();
 			return new
 			{
-				SqlDate = d.ToString("yyyy-MM-dd"), Day = d.Day.ToString(), DayName = d.ToString("ddd", CultureInfo.InvariantCulture), Today = d == State.Today,
-				GarbageListIsEmpty = types.Count == 0,
-				GarbageList = types.Select(g => new { GarbageId = g.S("Id"), Title = g.S("Name"), Description = "From " + g.S("HourFrom") + ":00", ImgUrl = "", Color = "#" + g.S("Color"), BookingAvailable = g.B("Bookable") }).ToList(),
+				SqlDate = d.ToString("yyyy-MM-dd"), DayName = d.ToString("ddd", CultureInfo.InvariantCulture), DayNumber = d.Day.ToString(),
+				GarbageList = types.Select(g => new { GarbageId = g.S("Id"), Title = g.S("Name"), Description = "From " + g.S("HourFrom") + ":00", ImgUrl = "", ContentType = "garbage", BookingAvailable = g.B("Bookable") }).ToList(),
 			};
 		}
 
