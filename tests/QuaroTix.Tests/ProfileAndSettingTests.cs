@@ -5,8 +5,10 @@ using Xunit;
 namespace QuaroTix.Tests
 {
 	/// <summary>
-	/// The saved profile, the request parameters and the server setting.
+	/// The saved profile, the request parameters and the server setting. The profile is the
+	/// phone's too, so these run apart from the phone's jobs.
 	/// </summary>
+	[Collection("Phone")]
 	public class ProfileAndSettingTests
 	{
 		[Fact]

@@ -6,7 +6,8 @@ namespace QuaroTix.Tests
 {
 	/// <summary>
 	/// Runs before any test: the app's private folder is a fresh temporary one, and every server
-	/// URL points at a loopback port where nothing listens, so no test reaches a host the code names.
+	/// URL points at the backend stand-in on a free loopback port, so no test reaches a host the
+	/// code names.
 	/// </summary>
 	static class TestSetup
 	{
@@ -15,10 +16,10 @@ namespace QuaroTix.Tests
 		[ModuleInitializer]
 		internal static void Init()
 		{
-			Directory.CreateDirectory(DataFolder);
+			// The app's private files go to SpecialFolder.Personal, which is HOME/Documents here.
+			Directory.CreateDirectory(Path.Combine(DataFolder, "Documents"));
 			Environment.SetEnvironmentVariable("HOME", DataFolder);
-			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME)))
-				Environment.SetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME, "http://127.0.0.1:9");
+			Environment.SetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME, Server.BackendServer.Address(Server.BackendServer.Start("http://127.0.0.1:0")));
 		}
 	}
 }

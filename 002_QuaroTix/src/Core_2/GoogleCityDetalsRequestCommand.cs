@@ -30,10 +30,14 @@ namespace Core_2 {
             m_rRequest.AddQueryParameter ("language", (string)iArgs.GetParam (ParamsInfo.PK_LANG));
             m_rRequest.AddQueryParameter ("key", GOOGLE_API_KEY);
 
-            RestResponse<GoogleCityDetailsResponseResult> rep = (RestResponse<GoogleCityDetailsResponseResult>)m_cRestClient.Execute<GoogleCityDetailsResponseResult> (m_rRequest);
-            ResponseResult ret = rep.Data ?? new GoogleCityDetailsResponseResult ();
+            // Only "results" is read: Google's own "status" text is no RESPONDSTATUS.
+            RestResponse rep = (RestResponse)m_cRestClient.Execute (m_rRequest);
+            GoogleCityDetailsResponseResult ret = new GoogleCityDetailsResponseResult ();
             ret.success = rep.ResponseStatus == ResponseStatus.Completed;
-            FillResponseCodeStatus<GoogleCityDetailsResponseResult> (rep, ref ret);
+            if (ret.success)
+                ret.results = Newtonsoft.Json.Linq.JObject.Parse (rep.Content)["results"]?.ToObject<System.Collections.Generic.List<GoogleCityDetailsData>> ();
+            else
+                ret.Status = string.IsNullOrEmpty (rep.Content) ? ResponseResult.RESPONDSTATUS.RS_CONNECTION_ERROR : ResponseResult.RESPONDSTATUS.RS_GENERIC_ERROR;
             m_rrResponseResult = ret;
             return ret;
         }

@@ -77,7 +77,9 @@ namespace QuaroTix
 
 
             // If user config already set, show only the loading view
-            m_bGenericConfiguration = Intent.GetBooleanExtra(ParamsInfo.PK_CONFIG_GENERIC, false);
+            // The landing page sends the flag by itself, the map screen inside the bundle to fill.
+            m_bGenericConfiguration = Intent.GetBooleanExtra(ParamsInfo.PK_CONFIG_GENERIC, false)
+                || (Intent.GetBundleExtra(ParamsInfo.PK_BUNDLETOFILL)?.GetBoolean(ParamsInfo.PK_CONFIG_GENERIC, false) ?? false);
             // With a configuration already stored, both boxes are ticked in code so
             // PerformSendConfiguration passes its check and sends again at once, without the
             // dialog.

@@ -44,7 +44,7 @@ namespace Android.Content.Res
 					s_Designer = value; s_Numbers.Clear(); s_Names.Clear(); s_Values.Clear();
 					foreach (var nested in value.GetNestedTypes())
 					{
-						var byName = s_Numbers[nested.Name] = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+						var byName = s_Numbers[nested.Name] = new Dictionary<string, int>();
 						var byNumber = s_Names[nested.Name] = new Dictionary<int, string>();
 						foreach (var f in nested.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
 						{
@@ -77,7 +77,7 @@ namespace Android.Content.Res
 			if (Designer == null) { }
 			lock (s_Numbers)
 			{
-				if (!s_Numbers.TryGetValue(kind, out var m)) { s_Numbers[kind] = m = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase); s_Names[kind] = new Dictionary<int, string>(); }
+				if (!s_Numbers.TryGetValue(kind, out var m)) { s_Numbers[kind] = m = new Dictionary<string, int>(); s_Names[kind] = new Dictionary<int, string>(); }
 				if (m.TryGetValue(name, out var n)) return n;
 				n = s_NextNumber++;
 				m[name] = n; s_Names[kind][n] = name;

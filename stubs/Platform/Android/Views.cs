@@ -55,7 +55,7 @@ namespace Android.Views
 			add => MainQueue.Post(() => value(this, new LayoutChangeEventArgs()));
 			remove { }
 		}
-		internal bool HasClickHandler => Click != null;
+		public bool HasClickHandler => Click != null;
 
 		// A tap: raises Click (nothing when disabled).
 		public virtual bool PerformClick()

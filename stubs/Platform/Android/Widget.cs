@@ -336,11 +336,14 @@ namespace Android.Widget
 		}
 		public override IReadOnlyList<View> Children => Count == 0 && EmptyView != null ? Array.Empty<View>() : Rows;
 
-		// A tap on row n.
+		// A tap on row n: a view of the row that listens for clicks (the row itself first) takes it,
+		// else the list's ItemClick.
 		public virtual bool PerformItemClick(int position)
 		{
 			var rows = Rows;
 			if (position < 0 || position >= rows.Count) return false;
+			var clickable = rows[position].FindView(v => v.HasClickHandler && v.IsShown);
+			if (clickable != null) return clickable.PerformClick();
 			ItemClick?.Invoke(this, new ItemClickEventArgs(this, rows[position], position, m_Adapter.GetItemId(position)));
 			return true;
 		}

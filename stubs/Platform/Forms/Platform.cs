@@ -152,7 +152,27 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			FormsApplication = application ?? throw new ArgumentNullException(nameof(application));
 			Application.Current = application;
+			// The pages' DisplayAlert and DisplayActionSheet show as this activity's dialogs.
+			MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (p, a) =>
+			{
+				var b = new global::Android.App.AlertDialog.Builder(this).SetTitle(a.Title).SetMessage(a.Message);
+				if (a.Accept != null) b.SetPositiveButton(a.Accept, (o, e) => a.SetResult(true));
+				b.SetNegativeButton(a.Cancel, (o, e) => a.SetResult(false)).Show();
+			});
+			MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (p, a) =>
+			{
+				var items = (a.Destruction == null ? a.Buttons : new[] { a.Destruction }.Concat(a.Buttons)).ToArray();
+				var b = new global::Android.App.AlertDialog.Builder(this).SetTitle(a.Title).SetItems(items, (o, e) => a.SetResult(items[e.Which]));
+				if (a.Cancel != null) b.SetNegativeButton(a.Cancel, (o, e) => a.SetResult(a.Cancel));
+				b.Show();
+			});
 			application.SendStart();
+		}
+		protected override void OnDestroy()
+		{
+			MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
+			MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
+			base.OnDestroy();
 		}
 		protected override void OnResume() { base.OnResume(); if (FormsApplication != null && m_Paused) FormsApplication.SendResume(); m_Paused = false; }
 		protected override void OnStop() { base.OnStop(); m_Paused = true; FormsApplication?.SendSleep(); }

@@ -1,0 +1,183 @@
+// Stands in for the phone: starts the backend stand-in (unless QUAROTIX_BACKEND is set) and the app's
+// launcher activity with a private data folder, runs each command on the main thread, waits until the
+// app is idle and prints the screen.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.OS;
+using Environment = System.Environment;
+using Android.Views;
+using Android.Widget;
+using Microsoft.AspNetCore.Builder;
+using Newtonsoft.Json.Linq;
+
+namespace Device
+{
+	public sealed class Phone : IDisposable
+	{
+		const int QUIET_MILLIS = 1000;
+		WebApplication m_Server;
+
+		public string Backend { get; private set; }
+		public string DataFolder { get; private set; }
+
+		/// <summary>
+		/// iDataFolder keeps the app's private files between starts; without it a fresh one is made.
+		/// </summary>
+		public static Phone Start(string iDataFolder = null)
+		{
+			Phone phone = new Phone();
+			phone.DataFolder = Path.GetFullPath(iDataFolder ?? Path.Combine(Path.GetTempPath(), "quarotix-phone-" + Guid.NewGuid().ToString("N")));
+			Directory.CreateDirectory(phone.DataFolder);
+			phone.Backend = Environment.GetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME);
+			if (string.IsNullOrEmpty(phone.Backend))
+			{
+				phone.m_Server = Server.BackendServer.Start("http://127.0.0.1:0");
+				phone.Backend = Server.BackendServer.Address(phone.m_Server);
+				Environment.SetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME, phone.Backend);
+			}
+			// The app's private files: SpecialFolder.Personal is HOME/Documents here.
+			Environment.SetEnvironmentVariable("HOME", phone.DataFolder);
+			Directory.CreateDirectory(Path.Combine(phone.DataFolder, "Documents"));
+			Application.DataDirectory = phone.DataFolder;
+			MainQueue.BecomeMainThread();
+			ActivityStack.StartLauncher(typeof(QuaroTix.MainActivity).Assembly);
+			phone.Idle();
+			return phone;
+		}
+
+		public void Dispose()
+		{
+			ActivityStack.FinishAll();
+			Idle();
+			m_Server?.StopAsync().Wait();
+		}
+
+		void Idle()
+		{
+			MainQueue.RunUntilIdle(QUIET_MILLIS, 60000);
+		}
+
+		public string Screen()
+		{
+			return ScreenText.Render();
+		}
+
+		/// <summary>
+		/// Runs one command (see the README) and returns the screen after it, or what went wrong.
+		/// </summary>
+		public string Do(string iCommand)
+		{
+			string[] words = iCommand.Trim().Split(' ', 2);
+			string verb = words[0].ToLowerInvariant();
+			string rest = words.Length > 1 ? words[1].Trim() : "";
+			string error = null;
+			try
+			{
+				MainQueue.Post(() => error = Run(verb, rest));
+				Idle();
+			}
+			catch (Exception e)
+			{
+				error = e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim();
+				Idle();
+			}
+			return (error != null ? "!! " + error + "\n" : "") + Screen();
+		}
+
+		static string Run(string iVerb, string iRest)
+		{
+			string target = iRest;
+			string argument = "";
+			switch (iVerb)
+			{
+				case "screen":
+					return null;
+				case "tap":
+					return Targets.Find(iRest)?.Tap() == true ? null : "nothing to tap: " + iRest;
+				case "type":
+				case "check":
+				case "item":
+					Targets.Target found = null;
+					// The target may hold spaces: the longest leading part that names one wins.
+					string[] parts = iRest.Split(' ');
+					for (int n = iVerb == "check" ? parts.Length : parts.Length - 1; n >= 1 && found == null; n--)
+					{
+						found = Targets.Find(string.Join(" ", parts.Take(n)));
+						if (found != null)
+						{
+							target = string.Join(" ", parts.Take(n));
+							argument = string.Join(" ", parts.Skip(n));
+						}
+					}
+					if (found == null)
+						return "no such view: " + iRest;
+					if (iVerb == "type")
+						return found.Type(argument) ? null : target + " takes no text";
+					if (iVerb == "check")
+						return found.Check() ? null : target + " is not a check box or switch";
+					return int.TryParse(argument, out int row) && found.Item(row) ? null : target + " has no row " + argument;
+				case "menu":
+					return Targets.Menu(iRest) ? null : "no menu item " + iRest;
+				case "dialog":
+					Dialog dialog = Android.App.Screen.Dialogs.LastOrDefault();
+					return dialog != null && dialog.Choose(iRest) ? null : "no dialog answer " + iRest;
+				case "back":
+					if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0)
+						Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAsync();
+					else
+						ActivityStack.Back();
+					return null;
+				case "push":
+					JObject json = JObject.Parse(iRest);
+					Com.OneSignal.Abstractions.OSNotification notification = new Com.OneSignal.Abstractions.OSNotification();
+					notification.payload.title = (string)json["title"];
+					notification.payload.body = (string)json["body"] ?? notification.payload.title;
+					foreach (JProperty p in (json["additionalData"] as JObject)?.Properties() ?? Enumerable.Empty<JProperty>())
+						notification.payload.additionalData[p.Name] = ((JValue)p.Value).Value;
+					Com.OneSignal.OneSignal.Deliver(notification, true);
+					return null;
+				case "scan":
+					ZXing.Net.Mobile.Forms.ZXingScannerPage scanner = ScreenText.FormsPages().OfType<ZXing.Net.Mobile.Forms.ZXingScannerPage>().LastOrDefault();
+					if (scanner == null)
+						return "no scanner open";
+					scanner.RaiseScanResult(new ZXing.Result(iRest, null, null, ZXing.BarcodeFormat.EAN_13));
+					return null;
+				case "gps":
+				case "map":
+					string[] point = iRest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					if (point.Length != 2 || !double.TryParse(point[0], NumberStyles.Float, CultureInfo.InvariantCulture, out double lat)
+						|| !double.TryParse(point[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double lon))
+						return "give latitude and longitude";
+					if (iVerb == "gps")
+					{
+						Android.Locations.LocationManager.SetPosition(lat, lon);
+						Plugin.Geolocator.CrossGeolocator.Position = new Plugin.Geolocator.Abstractions.Position(lat, lon);
+						return null;
+					}
+					return Targets.MapTap(lat, lon) ? null : "no map shown";
+				case "start":
+					string[] words = iRest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					if (words.Length == 0)
+						return "start which activity?";
+					Android.Content.Intent intent = new Android.Content.Intent { ComponentClassName = words[0] };
+					foreach (string pair in words.Skip(1))
+					{
+						string[] kv = pair.Split('=', 2);
+						string value = kv.Length > 1 ? kv[1] : "";
+						if (int.TryParse(value, out int i)) intent.PutExtra(kv[0], i);
+						else if (bool.TryParse(value, out bool b)) intent.PutExtra(kv[0], b);
+						else if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) intent.PutExtra(kv[0], d);
+						else intent.PutExtra(kv[0], value);
+					}
+					ActivityStack.Start(intent);
+					return null;
+				default:
+					return "unknown command: " + iVerb;
+			}
+		}
+	}
+}

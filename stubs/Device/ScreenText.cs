@@ -1,0 +1,252 @@
+// The phone stand-in's screen: what the top activity, Forms page, popup or dialog shows, as text, and
+// the views a command names (an id name, a Forms x:Name or a visible text).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+using NativeView = Android.Views.View;
+using FormsView = Xamarin.Forms.View;
+using ListView = Xamarin.Forms.ListView;
+using Switch = Xamarin.Forms.Switch;
+using Button = Xamarin.Forms.Button;
+using CheckBox = Xamarin.Forms.CheckBox;
+using SearchView = Android.Widget.SearchView;
+
+namespace Device
+{
+	static class ScreenText
+	{
+		public static string Render()
+		{
+			StringBuilder text = new StringBuilder();
+			Activity top = ActivityStack.Top;
+			Page page = TopPage();
+			if (top == null)
+				text.AppendLine("== (no app on screen)");
+			else if (page != null)
+			{
+				text.AppendLine("== " + top.GetType().Name + " > " + page.GetType().Name + Quote(page.Title));
+				foreach (Element e in Walk(page))
+					Line(text, e);
+				IEnumerable<string> tools = page.ToolbarItems.Select(t => t.Text);
+				if (tools.Any())
+					text.AppendLine("  menu: " + string.Join(" | ", tools));
+			}
+			else
+			{
+				AndroidX.AppCompat.App.ActionBar bar = (top as AndroidX.AppCompat.App.AppCompatActivity)?.SupportActionBar;
+				text.AppendLine("== " + top.GetType().Name + Quote(bar?.Title ?? top.Title) + Quote(bar?.Subtitle));
+				foreach (NativeView v in Walk(top.ContentView))
+					Line(text, v, "  ");
+				IEnumerable<string> items = ((top.OptionsMenu as Android.Views.Menu)?.Items ?? new List<IMenuItem>()).Where(i => (i as Android.Views.MenuItem)?.IsVisible != false).Select(i => i.Title?.ToString() ?? "");
+				if (items.Any())
+					text.AppendLine("  menu: " + string.Join(" | ", items));
+			}
+			foreach (Dialog dialog in Android.App.Screen.Dialogs)
+			{
+				text.AppendLine("-- dialog" + Quote(dialog.Title) + Quote(dialog.Message) + (dialog.Choices.Count > 0 ? " [" + string.Join(" | ", dialog.Choices) + "]" : ""));
+				foreach (NativeView v in Walk(dialog.ContentView))
+					Line(text, v, "   ");
+			}
+			if (Android.App.Screen.Hud != null)
+				text.AppendLine("-- HUD " + Android.App.Screen.HudKind + Quote(Android.App.Screen.Hud));
+			foreach (string toast in Android.App.Screen.TakeToasts())
+				text.AppendLine("-- toast" + Quote(toast));
+			return text.ToString().TrimEnd();
+		}
+
+		static string Quote(object iText)
+		{
+			string s = iText?.ToString();
+			return string.IsNullOrEmpty(s) ? "" : " \"" + s.Replace("\n", " / ") + "\"";
+		}
+
+		// --- native views ---
+
+		public static IEnumerable<NativeView> Walk(NativeView iRoot)
+		{
+			if (iRoot == null || iRoot.Visibility != ViewStates.Visible)
+				yield break;
+			yield return iRoot;
+			if (iRoot is AdapterView)
+				yield break;
+			if (iRoot is ViewGroup group)
+				foreach (NativeView child in group.Children)
+					foreach (NativeView v in Walk(child))
+						yield return v;
+		}
+
+		static void Line(StringBuilder iText, NativeView iView, string iIndent)
+		{
+			if (iView is AdapterView list)
+			{
+				iText.AppendLine(iIndent + (iView.IdName ?? "") + " " + iView.GetType().Name + " (" + list.Rows.Count + " rows)");
+				for (int i = 0; i < list.Rows.Count; i++)
+					iText.AppendLine(iIndent + "  [" + i + "] " + string.Join(" | ", Walk(list.Rows[i]).OfType<TextView>().Select(t => t.Text).Where(t => !string.IsNullOrEmpty(t))));
+				return;
+			}
+			string what = iView switch
+			{
+				CompoundButton c => (c.Checked ? "[x]" : "[ ]") + Quote(c.Text),
+				EditText e => Quote(e.Text) + (string.IsNullOrEmpty(e.Text) && !string.IsNullOrEmpty(e.Hint) ? " (" + e.Hint + ")" : ""),
+				TextView t => Quote(t.Text),
+				_ => null
+			};
+			if (iView.IdName == null && string.IsNullOrEmpty(what))
+				return;
+			if (what == null && !(iView is ImageView && iView.HasClickHandler || iView is Android.Webkit.WebView))
+				return;
+			iText.AppendLine(iIndent + (iView.IdName ?? "") + " " + iView.GetType().Name + (what ?? "") + (iView.Enabled ? "" : " (disabled)"));
+		}
+
+		// --- Forms ---
+
+		/// <summary>
+		/// The pages of the Forms app on screen, the one shown last.
+		/// </summary>
+		public static IEnumerable<Page> FormsPages()
+		{
+			Page main = (ActivityStack.Top as FormsAppCompatActivity)?.FormsApplication?.MainPage;
+			if (main == null)
+				yield break;
+			foreach (Page p in new[] { main }.Concat(main.Navigation.NavigationStack).Concat(main.Navigation.ModalStack))
+				yield return p;
+			foreach (Page p in Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack)
+				yield return p;
+		}
+
+		public static Page TopPage()
+		{
+			Page page = FormsPages().LastOrDefault();
+			while (page is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != page)
+				page = container.CurrentPage;
+			return page;
+		}
+
+		public static IEnumerable<Element> Walk(Element iRoot)
+		{
+			if (iRoot is VisualElement visual && !visual.IsVisible)
+				yield break;
+			yield return iRoot;
+			if (iRoot is ListView)
+				yield break;
+			IEnumerable<Element> children = iRoot is ItemsView items ? ItemViews(items) : ((IElementController)iRoot).LogicalChildren;
+			foreach (Element child in children.ToList())
+				foreach (Element e in Walk(child))
+					yield return e;
+		}
+
+		/// <summary>
+		/// A CollectionView or CarouselView's items, each made from its template.
+		/// </summary>
+		static IEnumerable<Element> ItemViews(ItemsView iItems)
+		{
+			foreach (object item in (iItems.ItemsSource as IEnumerable) ?? new object[0])
+			{
+				DataTemplate template = iItems.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, iItems) : iItems.ItemTemplate;
+				if (template?.CreateContent() is FormsView view)
+				{
+					view.BindingContext = item;
+					yield return view;
+				}
+			}
+		}
+
+		/// <summary>
+		/// A ListView's rows, as its cells show them.
+		/// </summary>
+		public static IReadOnlyList<Cell> Rows(ListView iList)
+		{
+			return ((ITemplatedItemsView<Cell>)iList).TemplatedItems.SelectMany(c => iList.IsGroupingEnabled ? GroupCells(iList, c) : new[] { c }).ToList();
+		}
+
+		static IEnumerable<Cell> GroupCells(ListView iList, Cell iHeader)
+		{
+			ITemplatedItemsList<Cell> group = ((ITemplatedItemsView<Cell>)iList).TemplatedItems.GetGroup(((ITemplatedItemsView<Cell>)iList).TemplatedItems.IndexOf(iHeader));
+			return group ?? Enumerable.Empty<Cell>();
+		}
+
+		public static string CellText(Cell iCell)
+		{
+			switch (iCell)
+			{
+				case TextCell t:
+					return string.Join(" | ", new[] { t.Text, t.Detail }.Where(s => !string.IsNullOrEmpty(s)));
+				case SwitchCell s:
+					return (s.On ? "[x] " : "[ ] ") + s.Text;
+				case ViewCell v:
+					return string.Join(" | ", Walk(v.View).Select(Text).Where(s => !string.IsNullOrEmpty(s)));
+				default:
+					return "";
+			}
+		}
+
+		public static string Text(Element iElement)
+		{
+			switch (iElement)
+			{
+				case Label l: return l.FormattedText?.ToString() ?? l.Text;
+				case Button b: return b.Text;
+				case Entry e: return e.Text;
+				case Editor e: return e.Text;
+				case SearchBar s: return s.Text;
+				case Switch s: return s.IsToggled ? "[x]" : "[ ]";
+				case CheckBox c: return c.IsChecked ? "[x]" : "[ ]";
+				case Picker p: return p.SelectedItem?.ToString() ?? p.Title;
+				case DatePicker d: return d.Date.ToString("d");
+				default: return null;
+			}
+		}
+
+		static void Line(StringBuilder iText, Element iElement)
+		{
+			string name = Names.Of(iElement);
+			if (iElement is ListView list)
+			{
+				IReadOnlyList<Cell> rows = Rows(list);
+				iText.AppendLine("  " + (name ?? "") + " ListView (" + rows.Count + " rows)");
+				for (int i = 0; i < rows.Count; i++)
+					iText.AppendLine("    [" + i + "] " + CellText(rows[i]));
+				return;
+			}
+			string text = Text(iElement);
+			string hint = (iElement as InputView) is Entry entry && string.IsNullOrEmpty(entry.Text) ? entry.Placeholder : (iElement as SearchBar)?.Placeholder;
+			if (text == null && name == null)
+				return;
+			if (text == null && !(iElement is FormsView) )
+				return;
+			iText.AppendLine("  " + (name ?? "") + " " + iElement.GetType().Name + Quote(text) + (string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(hint) ? " (" + hint + ")" : "")
+				+ (iElement is VisualElement v && !v.IsEnabled ? " (disabled)" : ""));
+		}
+	}
+
+	/// <summary>
+	/// The x:Names the XAML gave: each page and template keeps them in its name scope.
+	/// </summary>
+	static class Names
+	{
+		static readonly FieldInfo s_NamesField = typeof(NameScope).GetField("_names", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		public static string Of(Element iElement)
+		{
+			for (Element e = iElement; e != null; e = e.Parent)
+			{
+				if (NameScope.GetNameScope(e) is NameScope scope && s_NamesField?.GetValue(scope) is Dictionary<string, object> names)
+				{
+					foreach (KeyValuePair<string, object> pair in names)
+						if (pair.Value == iElement)
+							return pair.Key;
+				}
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,226 @@
+// The phone stand-in's fingers: finds the view a command names on the screen (a dialog first, then
+// the Forms page or the activity) by id name, x:Name or visible text, and acts on it as a touch would.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Xamarin.Forms;
+using NativeView = Android.Views.View;
+using ListView = Xamarin.Forms.ListView;
+using Switch = Xamarin.Forms.Switch;
+using Button = Xamarin.Forms.Button;
+using CheckBox = Xamarin.Forms.CheckBox;
+using SearchView = Android.Widget.SearchView;
+
+namespace Device
+{
+	static class Targets
+	{
+		public abstract class Target
+		{
+			public abstract bool Tap();
+			public abstract bool Type(string iText);
+			public abstract bool Check();
+			public abstract bool Item(int iRow);
+		}
+
+		public static Target Find(string iName)
+		{
+			List<NativeView> natives = Android.App.Screen.Dialogs.Reverse().SelectMany(d => ScreenText.Walk(d.ContentView)).ToList();
+			Page page = ScreenText.TopPage();
+			if (natives.Count == 0 && page == null && ActivityStack.Top != null)
+				natives = ScreenText.Walk(ActivityStack.Top.ContentView).ToList();
+			NativeView native = natives.FirstOrDefault(v => v.IdName == iName)
+				?? natives.FirstOrDefault(v => (v as TextView)?.Text == iName)
+				?? natives.FirstOrDefault(v => string.Equals((v as TextView)?.Text, iName, StringComparison.OrdinalIgnoreCase));
+			if (native != null)
+				return new NativeTarget { View = native };
+			if (page == null || Android.App.Screen.Dialogs.Count > 0)
+				return null;
+			List<Element> elements = ScreenText.Walk(page).ToList();
+			Element element = elements.FirstOrDefault(e => Names.Of(e) == iName)
+				?? elements.FirstOrDefault(e => ScreenText.Text(e) == iName && !(e is Entry) && !(e is Editor))
+				?? elements.FirstOrDefault(e => string.Equals(ScreenText.Text(e), iName, StringComparison.OrdinalIgnoreCase));
+			if (element != null)
+				return new FormsTarget { Element = element };
+			// A row's text names the row.
+			foreach (ListView list in elements.OfType<ListView>())
+			{
+				IReadOnlyList<Cell> rows = ScreenText.Rows(list);
+				int row = rows.ToList().FindIndex(c => ScreenText.CellText(c).Split(" | ").Contains(iName));
+				if (row >= 0)
+					return new RowTarget { List = list, Row = row };
+			}
+			return null;
+		}
+
+		public static bool Menu(string iName)
+		{
+			Page page = ScreenText.TopPage();
+			if (page != null)
+			{
+				ToolbarItem tool = page.ToolbarItems.FirstOrDefault(t => string.Equals(t.Text, iName, StringComparison.OrdinalIgnoreCase));
+				((IMenuItemController)tool)?.Activate();
+				return tool != null;
+			}
+			Activity top = ActivityStack.Top;
+			if (top == null)
+				return false;
+			IMenuItem item = string.Equals(iName, "home", StringComparison.OrdinalIgnoreCase) || iName == "up"
+				? new Android.Views.MenuItem(Android.Resource.Id.Home, "home")
+				: ((top.OptionsMenu as Android.Views.Menu)?.Items ?? new List<IMenuItem>())
+					.FirstOrDefault(i => (i as Android.Views.MenuItem)?.IsVisible != false && (string.Equals(i.Title?.ToString(), iName, StringComparison.OrdinalIgnoreCase) || (i as Android.Views.MenuItem)?.IdName == iName));
+			if (item == null)
+				return false;
+			top.OnOptionsItemSelected(item);
+			return true;
+		}
+
+		public static bool MapTap(double iLatitude, double iLongitude)
+		{
+			Page page = ScreenText.TopPage();
+			Xamarin.Forms.Maps.Map map = page == null ? null : ScreenText.Walk(page).OfType<Xamarin.Forms.Maps.Map>().FirstOrDefault();
+			if (map is Norratia.Forms.SlCustomMap custom)
+				custom.OnMapUserClick(new Norratia.Forms.POIsItemListModel { Latitude = iLatitude, Longitude = iLongitude });
+			else if (map != null)
+				map.MoveToRegion(Xamarin.Forms.Maps.MapSpan.FromCenterAndRadius(new Xamarin.Forms.Maps.Position(iLatitude, iLongitude), Xamarin.Forms.Maps.Distance.FromKilometers(1)));
+			else if (Android.Gms.Maps.GoogleMap.Shown != null)
+				Android.Gms.Maps.GoogleMap.Shown.Tap(iLatitude, iLongitude);
+			else
+				return false;
+			return true;
+		}
+
+		class NativeTarget : Target
+		{
+			public NativeView View;
+
+			// A touch lands on the view or the nearest one around it that listens for clicks.
+			public override bool Tap()
+			{
+				for (NativeView v = View; v != null; v = v.Parent)
+					if (v.HasClickHandler || v is CompoundButton)
+						return v.PerformClick();
+				return View.PerformClick();
+			}
+
+			public override bool Type(string iText)
+			{
+				if (View is SearchView search)
+					search.SetQuery(iText, true);
+				else if (View is EditText edit)
+					edit.Text = iText;
+				else
+					return false;
+				return true;
+			}
+
+			public override bool Check()
+			{
+				return View is CompoundButton && View.PerformClick();
+			}
+
+			public override bool Item(int iRow)
+			{
+				return View is AdapterView list && list.PerformItemClick(iRow);
+			}
+		}
+
+		class FormsTarget : Target
+		{
+			public Element Element;
+
+			public override bool Tap()
+			{
+				if (Element is Button button && button.IsEnabled)
+				{
+					((IButtonController)button).SendClicked();
+					return true;
+				}
+				// The tap lands on the element or the nearest one that listens for taps.
+				for (Element e = Element; e is Xamarin.Forms.View view; e = e.Parent)
+				{
+					TapGestureRecognizer tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+					if (tap != null)
+					{
+						tap.SendTapped(view);
+						return true;
+					}
+				}
+				if (Element.Parent is ViewCell cell && cell.Parent is ListView list)
+					return new RowTarget { List = list, Row = ScreenText.Rows(list).ToList().IndexOf(cell) }.Tap();
+				return false;
+			}
+
+			public override bool Type(string iText)
+			{
+				switch (Element)
+				{
+					case SearchBar search:
+						search.Text = iText;
+						((ISearchBarController)search).OnSearchButtonPressed();
+						return true;
+					case Entry entry:
+						entry.Text = iText;
+						entry.SendCompleted();
+						return true;
+					case Editor editor:
+						editor.Text = iText;
+						return true;
+					default:
+						return false;
+				}
+			}
+
+			public override bool Check()
+			{
+				if (Element is Switch toggle)
+					toggle.IsToggled = !toggle.IsToggled;
+				else if (Element is CheckBox box)
+					box.IsChecked = !box.IsChecked;
+				else
+					return false;
+				return true;
+			}
+
+			public override bool Item(int iRow)
+			{
+				if (Element is ListView list)
+					return new RowTarget { List = list, Row = iRow }.Tap();
+				if (Element is SelectableItemsView items && items.ItemsSource != null)
+				{
+					object item = items.ItemsSource.Cast<object>().ElementAtOrDefault(iRow);
+					items.SelectedItem = item;
+					return item != null;
+				}
+				if (Element is Picker picker && iRow >= 0 && iRow < picker.Items.Count)
+				{
+					picker.SelectedIndex = iRow;
+					return true;
+				}
+				return false;
+			}
+		}
+
+		class RowTarget : Target
+		{
+			public ListView List;
+			public int Row;
+
+			public override bool Tap()
+			{
+				IReadOnlyList<Cell> rows = ScreenText.Rows(List);
+				if (Row < 0 || Row >= rows.Count)
+					return false;
+				List.NotifyRowTapped(Row, rows[Row]);
+				return true;
+			}
+
+			public override bool Type(string iText) => false;
+			public override bool Check() => false;
+			public override bool Item(int iRow) => false;
+		}
+	}
+}

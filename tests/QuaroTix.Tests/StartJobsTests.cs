@@ -1,0 +1,58 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace QuaroTix.Tests
+{
+	/// <summary>
+	/// The app's start: a new user configures it and reaches the home screen.
+	/// </summary>
+	[Collection("Phone")]
+	public class StartJobsTests
+	{
+		readonly PhoneFixture m_Phone;
+
+		public StartJobsTests(PhoneFixture iPhone)
+		{
+			m_Phone = iPhone;
+		}
+
+		[Fact]
+		public void FirstConfiguration_TownZoneAndCategory_LeadHome()
+		{
+			var screens = m_Phone.Configure();
+
+			Assert.StartsWith("== ConfigurationLandingPageActivity", screens[0]);
+			Assert.Contains("ConfigCityListPage", screens[2]);
+			Assert.Contains("[0] Valmora", screens[2]);
+			Assert.StartsWith("== ChooseCityOnMapActivity", screens[3]);
+			Assert.Contains("headerText TextView \"Valmora → Centro\"", screens[4]);
+			Assert.Contains("[1] Shops and offices", screens[4]);
+			Assert.Contains("txtHeader TextView \"Valmora → Centro → Shops and offices\"", screens[5]);
+			Assert.StartsWith("== HomeMainActivity", screens.Last());
+
+			// The next start reads the saved configuration and opens home directly.
+			string profile = File.ReadAllText(Path.Combine(TestSetup.DataFolder, "Documents", "userinfo.xml"));
+			Assert.Contains("<ConfigDone>true</ConfigDone>", profile);
+			Assert.Contains("<TownName>Valmora</TownName>", profile);
+			Assert.StartsWith("== HomeMainActivity", m_Phone.Phone.Do("start MainActivity"));
+		}
+
+		[Fact]
+		public void HomeScreen_ShowsThePlaceTodayAndTheButtons_AndOpensThem()
+		{
+			string home = m_Phone.Home();
+
+			Assert.Contains("txtCityName TextView \"Valmora\"", home);
+			Assert.Contains("txtDate TextView \"Centro\"", home);
+			Assert.Contains("txtGarbageType TextView \"Shops and offices\"", home);
+			Assert.Contains("txtPicksTitle TextView", home);
+			Assert.Contains("\"Waste dictionary\"", home);
+			Assert.Contains("\"My reports\"", home);
+			Assert.Contains("EcoAdvice_Bar_TextView", home);
+
+			Assert.Contains("XamarinFormsShowerActivity > GarbageTypesListContentPage", m_Phone.Phone.Do("tap Waste types"));
+			Assert.StartsWith("== HomeMainActivity", m_Phone.Phone.Do("back"));
+		}
+	}
+}
