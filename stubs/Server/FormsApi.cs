@@ -100,7 +100,7 @@ namespace Server
 			};
 
 			// ---- centres, points of interest ----
-			r[W + "wastecenters"] = q => Ok(s.D.Objs("centres").Select(c => Centre(q, c)).OrderBy(c => c.D("Metres")).ToList());
+			r[W + "wastecenters"] = q => Ok(Req.Page(s.D.Objs("centres").OrderBy(c => Metres(q, c)), q.I("page")).Select(c => Centre(q, c)).ToList());
 			r[W + "wastecenters/get"] = q =>
 			{
 				var c = s.D.Objs("centres").FirstOrDefault(x => x.S("CenterId") == q.S("CenterId"));
@@ -375,15 +375,16 @@ namespace Server
 			};
 		}
 
-		static JsonObject NearestCentre(State s, Req q) =>
-			s.D.Objs("centres").OrderBy(c => double.IsNaN(q.D("Latitude")) ? 0 : State.Metres(q.D("Latitude"), q.D("Longitude"), c.D("Latitude"), c.D("Longitude"))).FirstOrDefault();
+		/// <summary>Metres from the request's Latitude/Longitude to a place; 0 when the request has no position.</summary>
+		static double Metres(Req q, JsonObject iPlace) =>
+			State.Metres(q.D("Latitude"), q.D("Longitude"), iPlace.D("Latitude"), iPlace.D("Longitude")) is double m && !double.IsNaN(m) ? m : 0;
+
+		static JsonObject NearestCentre(State s, Req q) => s.D.Objs("centres").OrderBy(c => Metres(q, c)).FirstOrDefault();
 
 		static JsonObject Centre(Req q, JsonObject c)
 		{
 			var o = c.DeepClone().AsObject();
-			double m = State.Metres(q.D("Latitude"), q.D("Longitude"), c.D("Latitude"), c.D("Longitude"));
-			o["Distance"] = State.Distance(m);
-			o["Metres"] = double.IsNaN(m) ? 0 : m;
+			o["Distance"] = State.Distance(State.Metres(q.D("Latitude"), q.D("Longitude"), c.D("Latitude"), c.D("Longitude")));
 			return o;
 		}
 
@@ -396,7 +397,7 @@ namespace Server
 		static IEnumerable<object> Bins(State s, Req q, int iGarbageId) =>
 			s.D.Objs("pois").Where(p => p.S("PoiType") == "bins" && p.I("GarbageTypeId") == iGarbageId)
 				.Select(p => (p, m: State.Metres(q.D("Latitude"), q.D("Longitude"), p.D("Latitude"), p.D("Longitude"))))
-				.OrderBy(x => double.IsNaN(x.m) ? 0 : x.m)
+				.OrderBy(x => Metres(q, x.p))
 				.Select(x => (object)new { IconCode = "bin", Address = x.p.S("Address"), Description = x.p.S("Description"), Distance = State.Distance(x.m), Latitude = x.p.D("Latitude"), Longitude = x.p.D("Longitude") });
 
 		/// <summary>Saved addresses in two groups: the home address(es) first, then the others (parking excluded).</summary>
