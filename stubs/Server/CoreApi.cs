@@ -11,6 +11,9 @@ namespace Server
 
 		public static void Map(Dictionary<string, Func<Req, object>> r, State s)
 		{
+			// The connection check posts to the base path itself.
+			r["v9/api/v0"] = q => Parsed();
+
 			// ---- town setup, garbage types, dictionary ----
 			r[V + "towns"] = q => Parsed(Json.Array(s.Towns.Where(t => t.B("Supported"))));
 			r[V + "users"] = q =>
