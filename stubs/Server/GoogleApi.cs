@@ -37,7 +37,6 @@ namespace Server
 				return new
 				{
 					predictions = list.Select(t => new { description = Label(t), place_id = "place-" + t.S("Id"), structured_formatting = new { main_text = t.S("Name"), secondary_text = "Italy" } }).ToList(),
-					status = list.Count > 0 ? "OK" : "ZERO_RESULTS",
 				};
 			};
 		}
@@ -47,6 +46,8 @@ namespace Server
 		static object Result(string iAddress, string iPlaceId, double iLat, double iLng) =>
 			new { formatted_address = iAddress, place_id = iPlaceId, geometry = new { location = new { lat = iLat, lng = iLng } } };
 
-		static object Results(object iResult) => new { results = iResult == null ? new object[0] : new[] { iResult }, status = iResult == null ? "ZERO_RESULTS" : "OK" };
+		// No "status" field: Core_2 reads this reply with RestSharp, which would put it into its
+		// ResponseResult.Status enum and fail on "OK". An empty list tells "not found".
+		static object Results(object iResult) => new { results = iResult == null ? new object[0] : new[] { iResult } };
 	}
 }
