@@ -35,7 +35,7 @@ namespace Device
 			phone.Backend = Environment.GetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME);
 			if (string.IsNullOrEmpty(phone.Backend))
 			{
-				phone.m_Server = Server.BackendServer.Start("http://127.0.0.1:0");
+				phone.m_Server = Server.BackendServer.Start("http://127.0.0.1:0", null, Path.Combine(phone.DataFolder, "backend-state.json"));
 				phone.Backend = Server.BackendServer.Address(phone.m_Server);
 				Environment.SetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME, phone.Backend);
 			}

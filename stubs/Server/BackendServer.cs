@@ -23,8 +23,9 @@ namespace Server
 		/// <summary>
 		/// Starts the server on iUrl (e.g. "http://127.0.0.1:0" for a free port; read the bound
 		/// address with <see cref="Address"/>). The caller stops and disposes the returned app.
+		/// With iStateFile, the state is kept there after each call and a later start goes on from it.
 		/// </summary>
-		public static WebApplication Start(string iUrl, string iDataFile = null)
+		public static WebApplication Start(string iUrl, string iDataFile = null, string iStateFile = null)
 		{
 			var builder = WebApplication.CreateSlimBuilder();
 			builder.Logging.ClearProviders();
@@ -32,7 +33,7 @@ namespace Server
 			// Leave Ctrl+C and SIGTERM to the host process: in-process, the phone owns them.
 			builder.Services.AddSingleton<IHostLifetime, PlainLifetime>();
 			var app = builder.Build();
-			var state = new State(iDataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
+			var state = new State(iDataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json"), iStateFile);
 			var routes = new Dictionary<string, Func<Req, object>>(StringComparer.OrdinalIgnoreCase);
 			Core2Api.Map(routes, state);
 			FormsApi.Map(routes, state);
@@ -48,7 +49,7 @@ namespace Server
 					return;
 				}
 				object reply;
-				try { lock (state) reply = handler(req); }
+				try { lock (state) { reply = handler(req); state.Save(); } }
 				catch (Exception e)
 				{
 					// A fault of the stand-in still answers in the caller's envelope.

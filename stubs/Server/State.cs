@@ -24,11 +24,36 @@ namespace Server
 		public readonly Dictionary<string, JsonArray> Received = new Dictionary<string, JsonArray>();
 		private int m_NextId = 1000;
 
-		public State(string iDataFile)
+		/// <summary>Where the state is kept between starts (the phone's data folder), or null.</summary>
+		private readonly string m_StateFile;
+
+		public State(string iDataFile, string iStateFile = null)
 		{
+			m_StateFile = iStateFile;
+			if (iStateFile != null && File.Exists(iStateFile))
+			{
+				// A later start goes on from what the last one kept.
+				var saved = JsonNode.Parse(File.ReadAllText(iStateFile)).AsObject();
+				D = saved["D"].AsObject();
+				foreach (var kv in saved["Devices"].AsObject()) Devices[kv.Key] = kv.Value.AsObject();
+				foreach (var kv in saved["Sessions"].AsObject()) Sessions[kv.Key] = (string)kv.Value;
+				foreach (var id in saved["Read"].AsArray()) Read.Add((string)id);
+				foreach (var kv in saved["Received"].AsObject()) Received[kv.Key] = kv.Value.AsArray();
+				LastDevice = saved["LastDevice"] is JsonNode last ? Devices[(string)last] : null;
+				m_NextId = (int)saved["NextId"];
+				return;
+			}
 			D = JsonNode.Parse(File.ReadAllText(iDataFile), null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }).AsObject();
 			// The app sends passwords already encoded; keep each user's in that form.
 			foreach (var u in Users) u["enc"] = Encrypt(u.S("password"));
+		}
+
+		/// <summary>Keeps the state in the state file, if there is one.</summary>
+		public void Save()
+		{
+			if (m_StateFile == null) return;
+			string last = Devices.FirstOrDefault(kv => kv.Value == LastDevice).Key;
+			File.WriteAllText(m_StateFile, JsonSerializer.Serialize(new { D, Devices, Sessions, Read, Received, LastDevice = LastDevice == null ? null : last, NextId = m_NextId }));
 		}
 
 		public string NewId() => (++m_NextId).ToString();
