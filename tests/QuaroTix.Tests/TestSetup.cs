@@ -11,6 +11,8 @@ namespace QuaroTix.Tests
 	/// </summary>
 	static class TestSetup
 	{
+		public static string Backend { get; private set; }
+
 		public static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "quarotix-tests-" + Guid.NewGuid().ToString("N"));
 
 		[ModuleInitializer]
@@ -19,7 +21,8 @@ namespace QuaroTix.Tests
 			// The app's private files go to SpecialFolder.Personal, which is HOME/Documents here.
 			Directory.CreateDirectory(Path.Combine(DataFolder, "Documents"));
 			Environment.SetEnvironmentVariable("HOME", DataFolder);
-			Environment.SetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME, Server.BackendServer.Address(Server.BackendServer.Start("http://127.0.0.1:0")));
+			Backend = Server.BackendServer.Address(Server.BackendServer.Start("http://127.0.0.1:0"));
+			Environment.SetEnvironmentVariable(CoreForms.ServerUrlSetting.VARIABLE_NAME, Backend);
 		}
 	}
 }
