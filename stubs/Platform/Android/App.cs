@@ -346,7 +346,8 @@ namespace Android.App
 	{
 		static readonly List<Dialog> s_Dialogs = new List<Dialog>();
 		static readonly List<string> s_Toasts = new List<string>();
-		public static IReadOnlyList<Dialog> Dialogs { get { lock (s_Dialogs) return s_Dialogs.ToList(); } }
+		// A dialog shows over its own activity only: one of an activity covered by another is not seen.
+		public static IReadOnlyList<Dialog> Dialogs { get { lock (s_Dialogs) return s_Dialogs.Where(d => !(d.Context is Activity a) || a == ActivityStack.Top).ToList(); } }
 		// Toasts shown since the phone last took them.
 		public static IReadOnlyList<string> TakeToasts() { lock (s_Toasts) { var l = s_Toasts.ToList(); s_Toasts.Clear(); return l; } }
 		// The HUD's text and kind ("progress", "toast", "success", "error"), or null when none shows.
@@ -355,7 +356,7 @@ namespace Android.App
 		internal static void AddToast(string text) { lock (s_Toasts) s_Toasts.Add(text); }
 		internal static void Add(Dialog d) { lock (s_Dialogs) if (!s_Dialogs.Contains(d)) s_Dialogs.Add(d); }
 		internal static void Remove(Dialog d) { lock (s_Dialogs) s_Dialogs.Remove(d); }
-		internal static void DismissOwnedBy(Activity a) { foreach (var d in Dialogs.Where(d => d.Context == a)) d.Dismiss(); }
+		internal static void DismissOwnedBy(Activity a) { Dialog[] owned; lock (s_Dialogs) owned = s_Dialogs.Where(d => d.Context == a).ToArray(); foreach (var d in owned) d.Dismiss(); }
 	}
 
 	public class Dialog : Java.Lang.Object, IDialogInterface
