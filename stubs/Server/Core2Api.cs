@@ -92,7 +92,8 @@ namespace Server
 			r[W + "garbages/all"] = q => Account(s, q, (u, c, contracts) => Ok(new { takings = ConsumerRows(s, q, c, "takings", contracts) }));
 			r[W + "islands/all"] = q => Account(s, q, (u, c, contracts) => Ok(new { deliveries = ConsumerRows(s, q, c, "deliveries", contracts) }));
 			// One path, two callers: auto-distributor pick-ups (paged, logged in) and the
-			// day-by-day calendar (no arguments). The reply carries both lists.
+			// day-by-day calendar (no arguments). The reply carries both lists; the day-by-day screen
+			// reads its weeks of the month counted from 1 (the data counts them from 0).
 			r[W + "distributors/all"] = q =>
 			{
 				var days = new[] { "Monday", "Tuesday", "Wednesday", "Thurs", "Friday", "Saturday", "Sunday" };
@@ -100,7 +101,7 @@ namespace Server
 				for (int d = 0; d < 7; d++)
 					data["DayByDay" + days[d] + "Entries"] = Json.Array(s.GarbageTypes.Where(g => g.Ints("Days").Contains(d)).Select(g => (JsonNode)new JsonObject
 					{
-						["GarbageType"] = g.S("Name"), ["GarbageTypeID"] = g.S("Id"), ["Weeks"] = Copy(g["Weeks"]), ["BoxColorSharp"] = "#" + g.S("Color"),
+						["GarbageType"] = g.S("Name"), ["GarbageTypeID"] = g.S("Id"), ["Weeks"] = new JsonArray(g.Ints("Weeks").Select(w => (JsonNode)(w + 1)).ToArray()), ["BoxColorSharp"] = "#" + g.S("Color"),
 					}));
 				var user = s.User(q);
 				if (user != null) data["containers"] = ConsumerRows(s, q, s.Consumer(user.S("id_consumer")), "distributors", Contracts(s, q, user));
