@@ -168,10 +168,16 @@ namespace Device
 					{
 						string[] kv = pair.Split('=', 2);
 						string value = kv.Length > 1 ? kv[1] : "";
-						if (int.TryParse(value, out int i)) intent.PutExtra(kv[0], i);
-						else if (bool.TryParse(value, out bool b)) intent.PutExtra(kv[0], b);
-						else if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) intent.PutExtra(kv[0], d);
-						else intent.PutExtra(kv[0], value);
+						object typed = value;
+						if (int.TryParse(value, out int i)) typed = i;
+						else if (bool.TryParse(value, out bool b)) typed = b;
+						else if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) typed = d;
+						// A dotted key (bundle.key=value) puts the value in that bundle extra, as the starters pass their arguments.
+						string[] path = kv[0].Split('.', 2);
+						Bundle extras = path.Length == 2 ? intent.GetBundleExtra(path[0]) ?? new Bundle() : new Bundle();
+						extras.Put(path[path.Length - 1], typed);
+						if (path.Length == 2) intent.PutExtra(path[0], extras);
+						else intent.PutExtras(extras);
 					}
 					ActivityStack.Start(intent);
 					return null;
