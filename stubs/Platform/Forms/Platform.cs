@@ -167,6 +167,24 @@ namespace Xamarin.Forms.Platform.Android
 				b.Show();
 			});
 			application.SendStart();
+			// As the page renderers do: the page shown gets Appearing, the one it hides Disappearing.
+			application.ModalPushed += (o, e) => MainQueue.Post(ShowTopPage);
+			application.ModalPopped += (o, e) => MainQueue.Post(ShowTopPage);
+			application.DescendantAdded += (o, e) => MainQueue.Post(ShowTopPage);
+			application.DescendantRemoved += (o, e) => MainQueue.Post(ShowTopPage);
+			ShowTopPage();
+		}
+		Page m_ShownPage;
+		void ShowTopPage()
+		{
+			var outer = FormsApplication.MainPage?.Navigation.ModalStack.LastOrDefault() ?? FormsApplication.MainPage;
+			var pages = new System.Collections.Generic.List<Page> { outer };
+			while (pages.Last() is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != pages.Last())
+				pages.Add(container.CurrentPage);
+			if (pages.Last() == m_ShownPage) return;
+			m_ShownPage?.SendDisappearing();
+			m_ShownPage = pages.Last();
+			foreach (var page in pages) page?.SendAppearing();
 		}
 		protected override void OnDestroy()
 		{
