@@ -1,0 +1,69 @@
+using Xunit;
+
+namespace QuaroTix.Tests
+{
+	/// <summary>
+	/// The Forms pages about waste: types and their detail, the calendar, the centres, the documents.
+	/// </summary>
+	[Collection("Phone")]
+	public class FormsWasteJobsTests
+	{
+		readonly PhoneFixture m_Phone;
+
+		public FormsWasteJobsTests(PhoneFixture iPhone)
+		{
+			m_Phone = iPhone;
+		}
+
+		string Open(string iButton)
+		{
+			m_Phone.Home();
+			return m_Phone.Phone.Do("tap " + iButton);
+		}
+
+		[Fact]
+		public void WasteTypes_ListTheServersTypes_AndOneOpensItsDetail()
+		{
+			string list = Open("Waste types");
+
+			Assert.Contains("SLListView ListView (7 rows)", list);
+			Assert.Contains("[0] Organic waste", list);
+			Assert.Contains("[6] Garden cuttings", list);
+
+			string detail = m_Phone.Phone.Do("item SLListView 0");
+			Assert.Contains("GarbageTypeDetailsContentPage \"Organic waste\"", detail);
+			Assert.Contains("Label \"Food scraps\"", detail);
+			Assert.Contains("Label \"Nappies\"", detail);
+			Assert.Contains("GarbageTypesListContentPage", m_Phone.Phone.Do("back"));
+		}
+
+		[Fact]
+		public void Calendar_ShowsTheCollectionDays()
+		{
+			string calendar = Open("Collection calendar");
+
+			Assert.Contains("CalendarPage", calendar);
+			Assert.Contains("| Organic waste, Residual waste", calendar);
+			Assert.Contains("| Paper and card", calendar);
+		}
+
+		[Fact]
+		public void CollectionCentres_NearestFirst()
+		{
+			string centres = Open("Collection centres");
+
+			Assert.Contains("GarbageCentersListContentPage", centres);
+			Assert.Contains("[0] Valmora recycling centre | 1.1 km", centres);
+			Assert.Contains("[2] Castelbrio eco point", centres);
+		}
+
+		[Fact]
+		public void Documents_ListTheServersDocuments()
+		{
+			string documents = Open("Useful documents");
+
+			Assert.Contains("DocumentsListPage", documents);
+			Assert.Contains("[1] Sorting guide | What goes in which bin.", documents);
+		}
+	}
+}
