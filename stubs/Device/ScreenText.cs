@@ -195,8 +195,8 @@ namespace Device
 			{
 				case Label l: return l.FormattedText?.ToString() ?? l.Text;
 				case Button b: return b.Text;
-				case Entry e: return e.Text;
-				case Editor e: return e.Text;
+				case Entry e: return e.Text ?? "";
+				case Editor e: return e.Text ?? "";
 				case SearchBar s: return s.Text;
 				case Switch s: return s.IsToggled ? "[x]" : "[ ]";
 				case CheckBox c: return c.IsChecked ? "[x]" : "[ ]";

@@ -42,7 +42,9 @@ namespace Device
 			List<Element> elements = ScreenText.Walk(page).ToList();
 			Element element = elements.FirstOrDefault(e => Names.Of(e) == iName)
 				?? elements.FirstOrDefault(e => ScreenText.Text(e) == iName && !(e is Entry) && !(e is Editor))
-				?? elements.FirstOrDefault(e => string.Equals(ScreenText.Text(e), iName, StringComparison.OrdinalIgnoreCase));
+				?? elements.FirstOrDefault(e => string.Equals(ScreenText.Text(e), iName, StringComparison.OrdinalIgnoreCase))
+				// An unnamed entry or picker: its type names the first one.
+				?? elements.FirstOrDefault(e => e.GetType().Name == iName);
 			if (element != null)
 				return new FormsTarget { Element = element };
 			// A row's text names the row.
