@@ -190,7 +190,7 @@ namespace Server
 					var type = form.Objs("Types").FirstOrDefault(t => t.S("Id") == q.S("IdKind"));
 					if (type == null) return Fail(PARAM_NOT_FOUND, "Unknown kind");
 					if (string.IsNullOrWhiteSpace(q.S("Address")) && double.IsNaN(q.D("Latitude"))) return Fail(PARAM_NOT_FOUND, "Missing position");
-					var c = new JsonObject { ["IdCommunication"] = s.NewId(), ["ListType"] = form.S("CommunicationType"), ["IdState"] = "0", ["Kind"] = kind, ["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["RecoveryCode"] = "", ["RecoveryTime"] = "", ["deviceId"] = q.DeviceId };
+					var c = new JsonObject { ["IdCommunication"] = s.NewId(), ["ListType"] = kind == "disservice" ? "warnings" : kind == "other" ? "extraordinary" : kind, ["IdState"] = "0", ["Kind"] = kind, ["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["RecoveryCode"] = "", ["RecoveryTime"] = "", ["deviceId"] = q.DeviceId };
 					foreach (var k in new[] { "IdKind", "Description", "Address", "Latitude", "Longitude", "Name", "Surname", "Phone", "Email", "UserCode", "Bags", "Bundles", "Images", "ImageDescriptions", "QuanefenUserId" })
 						c[k] = Copy(q.N(k));
 					s.Arr("communications").Add(c);

@@ -22,7 +22,8 @@ namespace QuaroTix.Tests
 			m_Phone.Home();
 			string list = m_Phone.Phone.Do("tap My reports");
 			Assert.Contains("MySegnalationsListPage", list);
-			Assert.Contains("| Recupero eseguito | 2026-11-24 08:12", list);
+			Assert.Contains("[1] " + Norratia.Forms.Strings.WarningsTitle + " | Recupero eseguito | 2026-11-24 08:12", list);
+			Assert.Contains("[0] " + Norratia.Forms.Strings.BulkyTitle + " | ", list);
 
 			string detail = m_Phone.Phone.Do("item SLListView 1");
 			Assert.Contains("MySegnalationDetailsPage", detail);
@@ -55,7 +56,7 @@ namespace QuaroTix.Tests
 		}
 
 		[Fact]
-		public void Survey_FromItsNotification_IsAnsweredAndSent()
+		public void Survey_FromItsNotification_IsAnswered()
 		{
 			m_Phone.Home();
 			string landing = m_Phone.Phone.Do("push {\"title\":\"Survey\",\"additionalData\":{\"type\":8,\"idContent\":1,\"idNotification\":1}}");
