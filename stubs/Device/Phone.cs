@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.OS;
 using Environment = System.Environment;
@@ -56,9 +57,16 @@ namespace Device
 			m_Server?.StopAsync().Wait();
 		}
 
+		/// <summary>
+		/// Until the main queue has been quiet a while, no background work waits in the thread pool
+		/// and the backend answers no request.
+		/// </summary>
 		void Idle()
 		{
-			MainQueue.RunUntilIdle(QUIET_MILLIS, 60000);
+			DateTime end = DateTime.UtcNow.AddSeconds(60);
+			do
+				MainQueue.RunUntilIdle(QUIET_MILLIS, 60000);
+			while ((ThreadPool.PendingWorkItemCount > 0 || Server.BackendServer.Open > 0) && DateTime.UtcNow < end);
 		}
 
 		public string Screen()

@@ -41,26 +41,38 @@ namespace Server
 			GoogleApi.Map(routes, state);
 			app.Run(async ctx =>
 			{
-				var req = await Req.Read(ctx);
-				if (!routes.TryGetValue(req.Route, out var handler))
-				{
-					ctx.Response.StatusCode = 404;
-					await ctx.Response.WriteAsync("Not found: " + req.Route);
-					return;
-				}
-				object reply;
-				try { lock (state) { reply = handler(req); state.Save(); } }
-				catch (Exception e)
-				{
-					// A fault of the stand-in still answers in the caller's envelope.
-					ctx.Response.StatusCode = 500;
-					reply = req.Route.StartsWith("v9/api/") ? Json.Parsed(null, "SERVER_ERROR") : Json.Fail(500, e.Message);
-				}
-				ctx.Response.ContentType = "application/json; charset=utf-8";
-				await ctx.Response.WriteAsync(JsonSerializer.Serialize(reply, Json.Options));
+				Interlocked.Increment(ref s_Open);
+				try { await Answer(ctx, routes, state); }
+				finally { Interlocked.Decrement(ref s_Open); }
 			});
 			app.Start();
 			return app;
+		}
+
+		static int s_Open;
+
+		/// <summary>Requests being answered now, by every server started in this process.</summary>
+		public static int Open => Volatile.Read(ref s_Open);
+
+		static async Task Answer(HttpContext ctx, Dictionary<string, Func<Req, object>> routes, State state)
+		{
+			var req = await Req.Read(ctx);
+			if (!routes.TryGetValue(req.Route, out var handler))
+			{
+				ctx.Response.StatusCode = 404;
+				await ctx.Response.WriteAsync("Not found: " + req.Route);
+				return;
+			}
+			object reply;
+			try { lock (state) { reply = handler(req); state.Save(); } }
+			catch (Exception e)
+			{
+				// A fault of the stand-in still answers in the caller's envelope.
+				ctx.Response.StatusCode = 500;
+				reply = req.Route.StartsWith("v9/api/") ? Json.Parsed(null, "SERVER_ERROR") : Json.Fail(500, e.Message);
+			}
+			ctx.Response.ContentType = "application/json; charset=utf-8";
+			await ctx.Response.WriteAsync(JsonSerializer.Serialize(reply, Json.Options));
 		}
 
 		/// <summary>The first address the started app listens on, with the real port.</summary>
