@@ -54,7 +54,8 @@ namespace Device
 		{
 			ActivityStack.FinishAll();
 			Idle();
-			m_Server?.StopAsync().Wait();
+			if (m_Server != null)
+				System.Threading.Tasks.Task.Run(() => m_Server.StopAsync()).Wait();
 		}
 
 		/// <summary>

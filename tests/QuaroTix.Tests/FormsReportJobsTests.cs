@@ -4,7 +4,7 @@ namespace QuaroTix.Tests
 {
 	/// <summary>
 	/// The Forms pages about reports and answers: my reports, a new report's first checks, the
-	/// call services, a survey from its notification.
+	/// call services, a survey from its notification, answered and sent.
 	/// </summary>
 	[Collection("Phone")]
 	public class FormsReportJobsTests
@@ -56,7 +56,7 @@ namespace QuaroTix.Tests
 		}
 
 		[Fact]
-		public void Survey_FromItsNotification_IsAnswered()
+		public void Survey_FromItsNotification_IsAnsweredAndSent()
 		{
 			m_Phone.Home();
 			string landing = m_Phone.Phone.Do("push {\"title\":\"Survey\",\"additionalData\":{\"type\":8,\"idContent\":1,\"idNotification\":1}}");
@@ -70,6 +70,11 @@ namespace QuaroTix.Tests
 			string answers = m_Phone.Phone.Do("tap PROCEDI");
 			Assert.Contains("QuestionsAnsweredListPage", answers);
 			Assert.Contains("How do you read it? | On paper", answers);
+
+			Assert.Contains(Norratia.Forms.Strings.SurveySendSuccessMessage, m_Phone.Phone.Do("tap " + Norratia.Forms.Strings.Send));
+			m_Phone.Phone.Do("dialog " + Norratia.Forms.Strings.CloseButton);
+			string again = m_Phone.Phone.Do("push {\"title\":\"Survey\",\"additionalData\":{\"type\":8,\"idContent\":1,\"idNotification\":1}}");
+			Assert.Contains("Button \"" + Norratia.Forms.Strings.SurveyShowAnswerButton + "\"", again);
 		}
 	}
 }

@@ -3,7 +3,7 @@ using Xunit;
 namespace QuaroTix.Tests
 {
 	/// <summary>
-	/// The Forms pages about waste: types and their detail, the calendar, the centres, the documents.
+	/// The Forms pages about waste: types and their detail, the calendar, the centres, the documents, the environmental results.
 	/// </summary>
 	[Collection("Phone")]
 	public class FormsWasteJobsTests
@@ -64,6 +64,22 @@ namespace QuaroTix.Tests
 
 			Assert.Contains("DocumentsListPage", documents);
 			Assert.Contains("[1] Sorting guide | What goes in which bin.", documents);
+		}
+
+		[Fact]
+		public void EnvironmentalResults_ShowTheYearsTotal_ThePreviousYear_AndAPlant()
+		{
+			string results = Open("Environmental results");
+			Assert.Contains("MRDashboardPage", results);
+			Assert.Contains("Label \"507.30 t\"", results);
+
+			string previous = m_Phone.Phone.Do("tap <");
+			Assert.Contains("Label \"2025\"", previous);
+			Assert.Contains("Label \"514.00 t\"", previous);
+
+			string plant = m_Phone.Phone.Do("tap Residual waste");
+			Assert.Contains("MRGarbageTypeDetailsPage \"Residual waste\"", plant);
+			Assert.Contains("Label \"Energy recovery plant\"", plant);
 		}
 	}
 }

@@ -184,7 +184,16 @@ namespace Xamarin.Forms.Platform.Android
 			if (pages.Last() == m_ShownPage) return;
 			m_ShownPage?.SendDisappearing();
 			m_ShownPage = pages.Last();
-			foreach (var page in pages) page?.SendAppearing();
+			// The screen's size in device units, as the renderer lays the page out.
+			var metrics = new global::Android.Util.DisplayMetrics();
+			pages[0]?.Layout(new Rectangle(0, 0, metrics.WidthPixels / metrics.Density, metrics.HeightPixels / metrics.Density));
+			foreach (var page in pages)
+			{
+				// As a renderer does: the page is on screen, so its pending alerts show.
+				if (page == null) continue;
+				page.IsPlatformEnabled = true;
+				page.SendAppearing();
+			}
 		}
 		protected override void OnDestroy()
 		{

@@ -26,7 +26,7 @@ namespace Norratia.Forms
             m_MainFormsPageHelper = iMainFormsPageHelper;
 
             this.PageTitle = Strings.SurveyQuestionAnsweredPageTitle;
-            this.SubmitButtonTitle = Strings.SurveySended;
+            this.SubmitButtonTitle = Strings.Send;
             // ExpiryDate is passed as the format argument, so the resource string must hold a {0}
             // placeholder.
             this.ExpiryDate = String.Format(Strings.ExipiryDate, SurveyModel.ExpiryDate);
