@@ -86,7 +86,12 @@ namespace Device
 			string error = null;
 			try
 			{
-				MainQueue.Post(() => error = Run(verb, rest));
+				// Time passes: what the app has timed for then runs.
+				if (verb == "wait" && double.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds))
+					for (DateTime until = DateTime.UtcNow.AddSeconds(seconds); DateTime.UtcNow < until;)
+						MainQueue.RunUntilIdle(100, 1000);
+				else
+					MainQueue.Post(() => error = Run(verb, rest));
 				Idle();
 			}
 			catch (Exception e)

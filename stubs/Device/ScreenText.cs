@@ -195,6 +195,8 @@ namespace Device
 			{
 				case Label l: return l.FormattedText?.ToString() ?? l.Text;
 				case Button b: return b.Text;
+				// An image button shows its image: the file names it.
+				case Xamarin.Forms.ImageButton i: return (i.Source as FileImageSource)?.File;
 				case Entry e: return e.Text ?? "";
 				case Editor e: return e.Text ?? "";
 				case SearchBar s: return s.Text;

@@ -41,6 +41,8 @@ namespace Device
 				return null;
 			List<Element> elements = ScreenText.Walk(page).ToList();
 			Element element = elements.FirstOrDefault(e => Names.Of(e) == iName)
+				// An entry by the hint it shows.
+				?? elements.FirstOrDefault(e => e is InputView input && input.Placeholder == iName)
 				?? elements.FirstOrDefault(e => ScreenText.Text(e) == iName && !(e is Entry) && !(e is Editor))
 				?? elements.FirstOrDefault(e => string.Equals(ScreenText.Text(e), iName, StringComparison.OrdinalIgnoreCase))
 				// An unnamed entry or picker: its type names the first one.
@@ -139,6 +141,11 @@ namespace Device
 				if (Element is Button button && button.IsEnabled)
 				{
 					((IButtonController)button).SendClicked();
+					return true;
+				}
+				if (Element is Xamarin.Forms.ImageButton image && image.IsEnabled)
+				{
+					((IButtonController)image).SendClicked();
 					return true;
 				}
 				// The tap lands on the element or the nearest one that listens for taps.

@@ -188,7 +188,8 @@ namespace Server
 				{
 					var form = s.D["reportForms"][kind];
 					var type = form.Objs("Types").FirstOrDefault(t => t.S("Id") == q.S("IdKind"));
-					if (type == null) return Fail(PARAM_NOT_FOUND, "Unknown kind");
+					// Bulky and pruning requests have no type page, so they send no kind.
+					if (type == null && (kind == "disservice" || kind == "other")) return Fail(PARAM_NOT_FOUND, "Unknown kind");
 					if (string.IsNullOrWhiteSpace(q.S("Address")) && double.IsNaN(q.D("Latitude"))) return Fail(PARAM_NOT_FOUND, "Missing position");
 					var c = new JsonObject { ["IdCommunication"] = s.NewId(), ["ListType"] = kind == "disservice" ? "warnings" : kind == "other" ? "extraordinary" : kind, ["IdState"] = "0", ["Kind"] = kind, ["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["RecoveryCode"] = "", ["RecoveryTime"] = "", ["deviceId"] = q.DeviceId };
 					foreach (var k in new[] { "IdKind", "Description", "Address", "Latitude", "Longitude", "Name", "Surname", "Phone", "Email", "UserCode", "Bags", "Bundles", "Images", "ImageDescriptions", "QuanefenUserId" })

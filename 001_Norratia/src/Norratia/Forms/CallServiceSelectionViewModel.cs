@@ -70,14 +70,14 @@ namespace Norratia.Forms
         }
 
         /// <summary>
-        /// Bulky pickup asks for confirmation first. Cancelling closes this page and sends
+        /// Bulky pickup offers the wall first. Confirming closes this page and sends
         /// MSG_OPEN_WALL with true instead of opening the form.
         /// </summary>
         async void OpenBulkyFormActionHandle(object obj)
         {
             var result = await m_ContentPage.DisplayAlert(Strings.OpenWallAlertTitle, Strings.OpenWallAlertMessage, Strings.OpenWallAlertConfirmButton, Strings.OpenWallAlertCancelButton);
 
-            if (result)
+            if (!result)
             {
                 await m_ContentPage.Navigation.PushAsync(new NewReportDescriptionAndTypePage(m_MainFormsPageHelper, NEW_REPORT_TYPE.BULKY));
             }
