@@ -140,7 +140,7 @@ namespace Device
 					Dialog dialog = Android.App.Screen.Dialogs.LastOrDefault();
 					return dialog != null && dialog.Choose(iRest) ? null : "no dialog answer " + iRest;
 				case "back":
-					if (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0)
+					if (ScreenText.TopPage() is Rg.Plugins.Popup.Pages.PopupPage)
 						Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAsync();
 					else
 						ActivityStack.Back();

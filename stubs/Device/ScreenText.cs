@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -119,7 +120,8 @@ namespace Device
 				yield break;
 			foreach (Page p in new[] { main }.Concat(main.Navigation.NavigationStack).Concat(main.Navigation.ModalStack))
 				yield return p;
-			foreach (Page p in Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack)
+			// Popups show over the activity whose app opened them.
+			foreach (Page p in Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Where(p => p.Parent == main.Parent))
 				yield return p;
 		}
 
@@ -197,6 +199,8 @@ namespace Device
 				case Button b: return b.Text;
 				// An image button shows its image: the file names it.
 				case Xamarin.Forms.ImageButton i: return (i.Source as FileImageSource)?.File;
+				// A map shows its points of interest.
+				case Norratia.Forms.SlCustomMap m: return string.Join(", ", (m.CustomPins ?? Enumerable.Empty<Norratia.Forms.POIsItemListModel>()).Select(p => p.Title + " (" + p.Latitude.ToString(CultureInfo.InvariantCulture) + " " + p.Longitude.ToString(CultureInfo.InvariantCulture) + ")"));
 				case Entry e: return e.Text ?? "";
 				case Editor e: return e.Text ?? "";
 				case SearchBar s: return s.Text;

@@ -86,7 +86,11 @@ namespace Device
 		{
 			Page page = ScreenText.TopPage();
 			Xamarin.Forms.Maps.Map map = page == null ? null : ScreenText.Walk(page).OfType<Xamarin.Forms.Maps.Map>().FirstOrDefault();
-			if (map is Norratia.Forms.SlCustomMap custom)
+			// A tap on a shown point of interest (within about 20 m) is a tap on its marker.
+			Norratia.Forms.POIsItemListModel pin = (map as Norratia.Forms.SlCustomMap)?.CustomPins?.FirstOrDefault(p => Math.Abs(p.Latitude - iLatitude) < 0.0002 && Math.Abs(p.Longitude - iLongitude) < 0.0002);
+			if (pin != null)
+				((Norratia.Forms.SlCustomMap)map).OnClusterItemTapOnMap(pin);
+			else if (map is Norratia.Forms.SlCustomMap custom)
 				custom.OnMapUserClick(new Norratia.Forms.POIsItemListModel { Latitude = iLatitude, Longitude = iLongitude });
 			else if (map != null)
 				map.MoveToRegion(Xamarin.Forms.Maps.MapSpan.FromCenterAndRadius(new Xamarin.Forms.Maps.Position(iLatitude, iLongitude), Xamarin.Forms.Maps.Distance.FromKilometers(1)));

@@ -4,7 +4,8 @@ namespace QuaroTix.Tests
 {
 	/// <summary>
 	/// The Forms pages about places and tools: saved addresses, parked cars, the barcode lookup,
-	/// the symbols, the notification settings.
+	/// the symbols, the notification settings, a parked car added and renamed, the points of
+	/// interest, a product suggestion, a booking.
 	/// </summary>
 	[Collection("Phone")]
 	public class FormsPlacesJobsTests
@@ -82,6 +83,77 @@ namespace QuaroTix.Tests
 			string again = m_Phone.Phone.Do("tap txt_Notifiche");
 			Assert.Contains("Label \"Promemoria\"\n   Switch \"[ ]\"", again);
 			m_Phone.Phone.Do("check Switch");
+		}
+
+		[Fact]
+		public void ParkedCar_IsAddedFromTheMap_ThenRenamed()
+		{
+			Open("Car parking");
+			string form = m_Phone.Steps("tap Aggiungi auto", "tap Aggiungi auto");
+			Assert.Contains("AddPoiPage", form);
+			Assert.Contains("Label \"" + Norratia.Forms.Strings.AddressNotFound + "\"", form);
+
+			string address = m_Phone.Steps("type Nome auto Car - gym", "tap Usa questa Posizione", "map 45.104 9.2031", "tap Conferma", "dialog Ok", "wait 2");
+			Assert.Contains("Label \"Via Roma 22, Valmora VM, Italy\"", address);
+			Assert.Contains("] Car - gym | Via Roma 22, Valmora VM, Italy", m_Phone.Phone.Do("tap Aggiungi auto"));
+
+			string renamed = m_Phone.Steps("tap Car - gym", "tap Modifica", "type Nome auto Car - gym west", "tap Conferma");
+			Assert.Contains("] Car - gym west | Via Roma 22, Valmora VM, Italy", renamed);
+			Assert.DoesNotContain("] Car - gym |", renamed);
+		}
+
+		[Fact]
+		public void PointsOfInterest_AreFiltered_AndAPinShowsItsPlace()
+		{
+			string map = Open("Bins near you");
+			Assert.Contains("Bin - Via Roma (45.1041 9.2032)", map);
+			Assert.Contains("Clothes bank - Church square (45.1012 9.2065)", map);
+
+			string filtered = m_Phone.Steps("tap " + Norratia.Forms.Strings.PoiOnMapFiltersPageTitle, "item ListView 1");
+			Assert.Contains("SlCustomMap \"Clothes bank - Church square (45.1012 9.2065)\"", filtered);
+
+			string popup = m_Phone.Phone.Do("map 45.1012 9.2065");
+			Assert.Contains("GarbagesOnMapPopupPage", popup);
+			Assert.Contains("Piazza San Rocco, Valmora", popup);
+		}
+
+		[Fact]
+		public void UnknownBarcode_LeadsToASuggestion_ThatIsSent()
+		{
+			Open("Scan a barcode");
+			string notFound = m_Phone.Steps("tap Digita un Barcode", "type Entry 4006381333931", "tap Conferma");
+			Assert.Contains("dialog \"" + Norratia.Forms.Strings.BarCodeScanningNotFoundAlertTitle + "\"", notFound);
+
+			string form = m_Phone.Steps("dialog " + Norratia.Forms.Strings.BarcodeSuggestionButton, "tap " + Norratia.Forms.Strings.BarcodeSuggestionButton);
+			Assert.Contains("BarCodeSuggestionPage", form);
+			Assert.Contains("-- dialog", form);
+
+			string sent = m_Phone.Steps("dialog Ok", "type Editor Wooden pencils, box of 12", "tap Tocca per aggiungere un'immagine del prodotto", "dialog 0", "tap " + Norratia.Forms.Strings.BarcodeSuggestionButton);
+			Assert.Contains("dialog \"Suggerimento inviato\"", sent);
+			m_Phone.Phone.Do("dialog Ok");
+		}
+
+		[Fact]
+		public void Booking_OfASignedInUser_IsKept()
+		{
+			Assert.DoesNotContain("Book a collection", m_Phone.Home());
+			string account = m_Phone.Steps("tap My contracts", "tap txtCity", "item FullList 0", "type txtUsername mario.rossetti", "type txtPassword Recycle1!", "tap BtnAccess");
+			Assert.Contains("QuanefenHomeActivity", account);
+
+			m_Phone.Home();
+			string form = m_Phone.Steps("tap Book a collection", "item SLListView 0", "tap Prenota");
+			Assert.Contains("BookingGarbageTypePage", form);
+			Assert.Contains("Entry \"Mario\"", form);
+			Assert.Contains("Label \"" + Norratia.Forms.Strings.PhoneNumberValidationError + "\"", form);
+
+			Assert.Contains("-- dialog", m_Phone.Steps("type Telefono 3331234567", "tap Prenota"));
+			string list = m_Phone.Steps("dialog INDIETRO", "wait 1");
+			Assert.Contains("[0] Bulky items | Booked for ", list);
+
+			// The booking saved the profile from the Forms side: the account still signs in by itself.
+			m_Phone.Home();
+			Assert.Contains("QuanefenHomeActivity", m_Phone.Phone.Do("tap My contracts"));
+			m_Phone.Steps("menu Sign out", "dialog Accept");
 		}
 	}
 }

@@ -3,7 +3,7 @@ using Xunit;
 namespace QuaroTix.Tests
 {
 	/// <summary>
-	/// The Forms pages about waste: types and their detail, the calendar, the centres, the documents, the environmental results.
+	/// The Forms pages about waste: types and their detail, the calendar, the centres, the documents, the environmental results, a type's dates, places and street bins.
 	/// </summary>
 	[Collection("Phone")]
 	public class FormsWasteJobsTests
@@ -80,6 +80,18 @@ namespace QuaroTix.Tests
 			string plant = m_Phone.Phone.Do("tap Residual waste");
 			Assert.Contains("MRGarbageTypeDetailsPage \"Residual waste\"", plant);
 			Assert.Contains("Label \"Energy recovery plant\"", plant);
+		}
+
+		[Fact]
+		public void WasteType_ListsItsDates_PlacesAndStreetBins()
+		{
+			Open("Waste types");
+			m_Phone.Phone.Do("item SLListView 2");
+			Assert.Contains("[1] 18/12/2026", m_Phone.Phone.Do("tap Programmazione raccolte"));
+			m_Phone.Phone.Do("back");
+			Assert.Contains("[1] 18/12/2026 | Castelbrio eco point", m_Phone.Phone.Do("tap Prossime raccolte"));
+			m_Phone.Phone.Do("back");
+			Assert.Contains("[0] Via Roma 22, Valmora | 242 m", m_Phone.Phone.Do("tap Mostra Tutti"));
 		}
 	}
 }

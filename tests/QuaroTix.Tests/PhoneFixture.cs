@@ -38,6 +38,17 @@ namespace QuaroTix.Tests
 			return Phone.Do("start HomeMainActivity");
 		}
 
+		/// <summary>
+		/// Runs the steps in order: the screen after the last one.
+		/// </summary>
+		public string Steps(params string[] iSteps)
+		{
+			string screen = null;
+			foreach (string step in iSteps)
+				screen = Phone.Do(step);
+			return screen;
+		}
+
 		public void Dispose()
 		{
 			Phone.Dispose();

@@ -42,6 +42,7 @@ namespace CoreForms
         public string WintarifSurname = string.Empty;
         public string WintarifAddress = string.Empty;
         public string WintarifTownName = string.Empty;
+        public string WintarifCityID = string.Empty;
         /// <summary>
         /// Latitude and Longitude default to 0; nothing here marks a position as unset.
         /// </summary>

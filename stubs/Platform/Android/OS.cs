@@ -67,7 +67,8 @@ namespace Android.OS
 		// Runs one due item; false when none is due.
 		public static bool RunOne()
 		{
-			if (s_MainThread != Thread.CurrentThread) BecomeMainThread();
+			// The main thread's work always runs with the main queue as its context.
+			if (s_MainThread != Thread.CurrentThread || SynchronizationContext.Current != s_Context) BecomeMainThread();
 			Item next = null;
 			lock (s_Lock)
 			{
