@@ -98,6 +98,7 @@ namespace Device
 			{
 				CompoundButton c => (c.Checked ? "[x]" : "[ ]") + Quote(c.Text),
 				EditText e => Quote(e.Text) + (string.IsNullOrEmpty(e.Text) && !string.IsNullOrEmpty(e.Hint) ? " (" + e.Hint + ")" : ""),
+				Android.Webkit.WebView w => Quote(w.HtmlText ?? w.Url),
 				TextView t => Quote(t.Text),
 				_ => null
 			};
@@ -199,6 +200,8 @@ namespace Device
 				case Button b: return b.Text;
 				// An image button shows its image: the file names it.
 				case Xamarin.Forms.ImageButton i: return (i.Source as FileImageSource)?.File;
+				// A web view shows its page's text, or its address.
+				case WebView w: return w.Source is HtmlWebViewSource html ? System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(html.Html ?? "", "<[^>]+>", " ")).Trim() : (w.Source as UrlWebViewSource)?.Url;
 				// A map shows its points of interest.
 				case Norratia.Forms.SlCustomMap m: return string.Join(", ", (m.CustomPins ?? Enumerable.Empty<Norratia.Forms.POIsItemListModel>()).Select(p => p.Title + " (" + p.Latitude.ToString(CultureInfo.InvariantCulture) + " " + p.Longitude.ToString(CultureInfo.InvariantCulture) + ")"));
 				case Entry e: return e.Text ?? "";

@@ -237,7 +237,7 @@ namespace Server
 					},
 					NotificationsCount = unread,
 					TodayGarbageTitle = today.Count > 0 ? "Today: " + string.Join(", ", today) : "No collection today",
-					HelpNotificationID = 0,
+					HelpNotificationID = 4,
 				});
 			};
 

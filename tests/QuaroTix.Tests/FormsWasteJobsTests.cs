@@ -38,13 +38,17 @@ namespace QuaroTix.Tests
 		}
 
 		[Fact]
-		public void Calendar_ShowsTheCollectionDays()
+		public void Calendar_ShowsTheCollectionDays_AndADaysCollections()
 		{
 			string calendar = Open("Collection calendar");
 
 			Assert.Contains("CalendarPage", calendar);
 			Assert.Contains("| Organic waste, Residual waste", calendar);
 			Assert.Contains("| Paper and card", calendar);
+
+			string day = m_Phone.Phone.Do("tap Paper and card");
+			Assert.Contains("CalendarDayPage", day);
+			Assert.Contains("[0] Paper and card | From 20:00", day);
 		}
 
 		[Fact]

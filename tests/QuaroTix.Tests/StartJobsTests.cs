@@ -5,7 +5,8 @@ using Xunit;
 namespace QuaroTix.Tests
 {
 	/// <summary>
-	/// The app's start: a new user configures it and reaches the home screen.
+	/// The app's start: a new user configures it and reaches the home screen; the Forms pages each
+	/// id opens; the help page.
 	/// </summary>
 	[Collection("Phone")]
 	public class StartJobsTests
@@ -53,6 +54,33 @@ namespace QuaroTix.Tests
 
 			Assert.Contains("XamarinFormsShowerActivity > GarbageTypesListContentPage", m_Phone.Phone.Do("tap Waste types"));
 			Assert.StartsWith("== HomeMainActivity", m_Phone.Phone.Do("back"));
+		}
+
+		[Fact]
+		public void FormsPageIds_EachOpenTheirPage()
+		{
+			string[] pages = { "SurveyLandingPage", "MySegnalationsListPage", "MySegnalationDetailsPage", "GarbageCentersListContentPage", "GarbageTypesListContentPage",
+				"GarbagesOnMapContentPage", "CalendarPage", "WebViewPage", "DocumentsListPage", "BookingGarbageTypeListPage", "BarCodeScanningPage", "ConfigCityListPage",
+				"NewReportDescriptionAndTypePage", "SweepingServicePage", "CarsParkingListPage", "TutorialCarouselItemPage", "BarcodeProductDetailsPage",
+				"DictonarySymbolsListPage", "CallServiceSelectionPage", "SettingsPushNotificationsPage", "MRDashboardPage" };
+			for (int id = 0; id < pages.Length; id++)
+			{
+				m_Phone.Home();
+				string screen = m_Phone.Phone.Do("start XamarinFormsShowerActivity formsArgs.PageToOpen=" + id
+					+ " formsArgs.SurveyID=1 formsArgs.IdCommunication=701 formsArgs.WebViewHtmlContent=4 formsArgs.type=0 formsArgs.BarCodeProductId=1");
+				Assert.StartsWith("== XamarinFormsShowerActivity > " + pages[id], screen);
+				Assert.DoesNotContain("-- dialog", screen);
+			}
+		}
+
+		[Fact]
+		public void Help_ShowsItsPage()
+		{
+			m_Phone.Home();
+			string help = m_Phone.Phone.Do("tap Help");
+
+			Assert.Contains("WebViewPage \"Help\"", help);
+			Assert.Contains("WebView \"Help  Write to help@valmora.example.org", help);
 		}
 	}
 }
