@@ -15,7 +15,7 @@ namespace QuaroTix.Tests
 		List<string> m_ConfigurationScreens;
 
 		/// <summary>
-		/// A new user's first configuration, done once: the screens after each step.
+		/// A new user's first configuration and the tutorial, done once: the screens after each step.
 		/// </summary>
 		public List<string> Configure()
 		{
@@ -23,7 +23,7 @@ namespace QuaroTix.Tests
 			{
 				m_ConfigurationScreens = new List<string> { Phone.Screen() };
 				foreach (string step in new[] { "tap Town", "type SearchEntry Valm", "item ListView 0", "tap NextButton", "item SelectCategoriesListView 1",
-					"check checkPrivacy1", "check checkPrivacy2", "tap Confirm", "dialog Confirm" })
+					"check checkPrivacy1", "check checkPrivacy2", "tap Confirm", "dialog Confirm", "tap PROCEDI", "tap PROCEDI", "tap PROCEDI", "tap Chiudi" })
 					m_ConfigurationScreens.Add(Phone.Do(step));
 			}
 			return m_ConfigurationScreens;

@@ -14,10 +14,16 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Profile_SavedAndReadBack_KeepsItsFields()
 		{
+			// The phone's own profile is put back afterwards.
+			UserInfoModel l_Phones = UtilsSerializer.FileExists() ? UtilsSerializer.GetDeserializedObject() : null;
 			UserInfoModel l_Model = new UserInfoModel() { TownName = "Borgo Verde", Latitude = 45.5, ConfigDone = true };
 			UtilsSerializer.SerializeAndSaveObject(l_Model);
 
 			UserInfoModel l_Read = UtilsSerializer.GetDeserializedObject();
+			if (l_Phones != null)
+				UtilsSerializer.SerializeAndSaveObject(l_Phones);
+			else
+				System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), LocalRequestStaticConfig.LOCAL_USERINFO_FILENAME));
 			Assert.Equal("Borgo Verde", l_Read.TownName);
 			Assert.Equal(45.5, l_Read.Latitude);
 			Assert.True(l_Read.ConfigDone);

@@ -5,7 +5,7 @@ using Xunit;
 namespace QuaroTix.Tests
 {
 	/// <summary>
-	/// The app's start: a new user configures it and reaches the home screen; the Forms pages each
+	/// The app's start: a new user configures it, walks the tutorial and reaches the home screen; the Forms pages each
 	/// id opens; the help page.
 	/// </summary>
 	[Collection("Phone")]
@@ -30,12 +30,16 @@ namespace QuaroTix.Tests
 			Assert.Contains("headerText TextView \"Valmora → Centro\"", screens[4]);
 			Assert.Contains("[1] Shops and offices", screens[4]);
 			Assert.Contains("txtHeader TextView \"Valmora → Centro → Shops and offices\"", screens[5]);
+			// Home opens the tutorial until it has been walked to its end.
+			Assert.Contains("TutorialCarouselItemPage", screens[9]);
+			Assert.Contains("Button \"Chiudi\"", screens[12]);
 			Assert.StartsWith("== HomeMainActivity", screens.Last());
 
 			// The next start reads the saved configuration and opens home directly.
 			string profile = File.ReadAllText(Path.Combine(TestSetup.DataFolder, "Documents", "userinfo.xml"));
 			Assert.Contains("<ConfigDone>true</ConfigDone>", profile);
 			Assert.Contains("<TownName>Valmora</TownName>", profile);
+			Assert.Contains("<TutorialCompleted>true</TutorialCompleted>", profile);
 			Assert.StartsWith("== HomeMainActivity", m_Phone.Phone.Do("start MainActivity"));
 		}
 

@@ -60,6 +60,9 @@ namespace Core_2
 		/// </summary>
 		public void SaveOnDisk()
 		{
+			// The Forms pages mark the tutorial done in this same file; that mark is kept.
+			if (UtilsSerializer.FileExists() && UtilsSerializer.GetDeserializedObject().TutorialCompleted)
+				TutorialCompleted = true;
 			UtilsSerializer.SerializeAndSaveObject(this);
 		}
     }

@@ -51,12 +51,13 @@ namespace Core_2
 		/// </summary>
 		public static void Write (MemoryStream ms, string filename)
 		{
-			// FileMode.Create truncates an existing file, so each save fully replaces the previous
-			// profile.
-			FileStream outputFileStream = new FileStream (Path.Combine (filename), FileMode.Create, FileAccess.Write);
+			// The Forms pages read and write the same profile from other threads, so the new file
+			// is written beside it and then replaces it whole: a reader never sees it half written.
+			FileStream outputFileStream = new FileStream (Path.Combine (filename) + ".part", FileMode.Create, FileAccess.Write);
 			byte[] bytes = ms.ToArray ();    // creates a copy
 			outputFileStream.Write (bytes, 0, bytes.Length);
 			outputFileStream.Close ();
+			File.Move (Path.Combine (filename) + ".part", Path.Combine (filename), true);
 			// Closes the caller's stream, so the stream must not be used after Write.
 			ms.Close ();
 			string s = System.Text.Encoding.UTF8.GetString (bytes, 0, bytes.Length);

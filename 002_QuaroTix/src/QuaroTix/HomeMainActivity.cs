@@ -926,6 +926,7 @@ namespace QuaroTix
                                 // The Forms controller gets an auth key built from the device id,
                                 // so the device id must already be set.
                                 CoreForms.FrontController.Instance.Init(Core_2.FrontController.Instance.DeviceHardwareID, Core_2.NetworkingUtils.CreateAuthKey(Core_2.FrontController.Instance.DeviceHardwareID, Core_2.NetworkRequestStaticConfig.REST_AUTH_PASS), Core_2.FrontController.Instance.Language);
+                                PerformOpenTutorialPage();
                             
 
                                 
