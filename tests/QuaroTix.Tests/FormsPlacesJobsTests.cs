@@ -28,7 +28,10 @@ namespace QuaroTix.Tests
 		{
 			string sweeping = Open("Street sweeping");
 			Assert.Contains("SweepingServicePage", sweeping);
-			Assert.Contains("[0] Home", sweeping);
+			Assert.Contains("[0] Home | Sweeping on 16/12/2026", sweeping);
+			Assert.Contains("WebView \"Street sweeping  Via Roma is swept", m_Phone.Phone.Do("tap Home"));
+			m_Phone.Phone.Do("back");
+			Assert.Contains("PoiDetailPage \"Office\"", m_Phone.Phone.Do("tap Office"));
 
 			string parking = Open("Car parking");
 			Assert.Contains("CarsParkingListPage", parking);

@@ -52,13 +52,17 @@ namespace QuaroTix.Tests
 		}
 
 		[Fact]
-		public void CollectionCentres_NearestFirst()
+		public void CollectionCentres_NearestFirst_AndOnesDetail()
 		{
 			string centres = Open("Collection centres");
 
 			Assert.Contains("GarbageCentersListContentPage", centres);
 			Assert.Contains("[0] Valmora recycling centre | 1.1 km", centres);
 			Assert.Contains("[2] Castelbrio eco point", centres);
+
+			string centre = m_Phone.Phone.Do("item SLListView 0");
+			Assert.Contains("GarbageCenterDetailContentPage", centre);
+			Assert.Contains("Label \"Via delle Industrie 40, Valmora\"", centre);
 		}
 
 		[Fact]

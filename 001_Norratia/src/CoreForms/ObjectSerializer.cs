@@ -30,11 +30,11 @@ namespace CoreForms
 			IFilePathManager l_PathManager = DependencyService.Get<IFilePathManager>();
 			Directory.CreateDirectory(l_PathManager.GetPathFolder());
 			// Written beside the profile, then moved over it whole (the native side reads it too).
-			using (StreamWriter l_Writer = new StreamWriter(l_PathManager.GetFilePathComplete() + ".part", false, new UTF8Encoding(false)))
+			using (StreamWriter l_Writer = new StreamWriter(l_PathManager.GetFilePathComplete() + ".forms.part", false, new UTF8Encoding(false)))
 			{
 				await l_Writer.WriteAsync(iXml).ConfigureAwait(false);
 			}
-			File.Move(l_PathManager.GetFilePathComplete() + ".part", l_PathManager.GetFilePathComplete(), true);
+			File.Move(l_PathManager.GetFilePathComplete() + ".forms.part", l_PathManager.GetFilePathComplete(), true);
 		}
 
 		public static T XmlDeserializeFromString<T>(string iXml)
