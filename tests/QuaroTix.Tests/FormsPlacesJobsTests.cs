@@ -31,7 +31,8 @@ namespace QuaroTix.Tests
 			Assert.Contains("[0] Home | Sweeping on 16/12/2026", sweeping);
 			Assert.Contains("WebView \"Street sweeping  Via Roma is swept", m_Phone.Phone.Do("tap Home"));
 			m_Phone.Phone.Do("back");
-			Assert.Contains("PoiDetailPage \"Office\"", m_Phone.Phone.Do("tap Office"));
+			Assert.Contains("PoiOptionSelectionPopupPage", m_Phone.Phone.Do("tap Office"));
+			Assert.Contains("PoiDetailPage \"Office\"", m_Phone.Phone.Do("tap Modifica posizione"));
 
 			string parking = Open("Car parking");
 			Assert.Contains("CarsParkingListPage", parking);
