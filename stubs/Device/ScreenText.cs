@@ -201,7 +201,7 @@ namespace Device
 				// An image button shows its image: the file names it.
 				case Xamarin.Forms.ImageButton i: return (i.Source as FileImageSource)?.File;
 				// A web view shows its page's text, or its address.
-				case WebView w: return w.Source is HtmlWebViewSource html ? System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(html.Html ?? "", "<[^>]+>", " ")).Trim() : (w.Source as UrlWebViewSource)?.Url;
+				case WebView w: return w.Source is HtmlWebViewSource html ? Android.Webkit.WebView.TextOf(html.Html ?? "") : (w.Source as UrlWebViewSource)?.Url;
 				// A map shows its points of interest.
 				case Norratia.Forms.SlCustomMap m: return string.Join(", ", (m.CustomPins ?? Enumerable.Empty<Norratia.Forms.POIsItemListModel>()).Select(p => p.Title + " (" + p.Latitude.ToString(CultureInfo.InvariantCulture) + " " + p.Longitude.ToString(CultureInfo.InvariantCulture) + ")"));
 				case Entry e: return e.Text ?? "";

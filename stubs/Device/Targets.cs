@@ -86,12 +86,15 @@ namespace Device
 		{
 			Page page = ScreenText.TopPage();
 			Xamarin.Forms.Maps.Map map = page == null ? null : ScreenText.Walk(page).OfType<Xamarin.Forms.Maps.Map>().FirstOrDefault();
-			// A tap on a shown point of interest (within about 20 m) is a tap on its marker.
-			Norratia.Forms.POIsItemListModel pin = (map as Norratia.Forms.SlCustomMap)?.CustomPins?.FirstOrDefault(p => Math.Abs(p.Latitude - iLatitude) < 0.0002 && Math.Abs(p.Longitude - iLongitude) < 0.0002);
-			if (pin != null)
-				((Norratia.Forms.SlCustomMap)map).OnClusterItemTapOnMap(pin);
-			else if (map is Norratia.Forms.SlCustomMap custom)
-				custom.OnMapUserClick(new Norratia.Forms.POIsItemListModel { Latitude = iLatitude, Longitude = iLongitude });
+			if (map is Norratia.Forms.SlCustomMap custom)
+			{
+				// A tap on a shown point of interest (within about 20 m) is a tap on its marker.
+				Norratia.Forms.POIsItemListModel pin = custom.CustomPins?.FirstOrDefault(p => Math.Abs(p.Latitude - iLatitude) < 0.0002 && Math.Abs(p.Longitude - iLongitude) < 0.0002);
+				if (pin != null)
+					custom.OnClusterItemTapOnMap(pin);
+				else
+					custom.OnMapUserClick(new Norratia.Forms.POIsItemListModel { Latitude = iLatitude, Longitude = iLongitude });
+			}
 			else if (map != null)
 				map.MoveToRegion(Xamarin.Forms.Maps.MapSpan.FromCenterAndRadius(new Xamarin.Forms.Maps.Position(iLatitude, iLongitude), Xamarin.Forms.Maps.Distance.FromKilometers(1)));
 			else if (Android.Gms.Maps.GoogleMap.Shown != null)
@@ -142,14 +145,10 @@ namespace Device
 
 			public override bool Tap()
 			{
-				if (Element is Button button && button.IsEnabled)
+				// A Button or an ImageButton.
+				if (Element is IButtonController button && ((VisualElement)Element).IsEnabled)
 				{
-					((IButtonController)button).SendClicked();
-					return true;
-				}
-				if (Element is Xamarin.Forms.ImageButton image && image.IsEnabled)
-				{
-					((IButtonController)image).SendClicked();
+					button.SendClicked();
 					return true;
 				}
 				// The tap lands on the element or the nearest one that listens for taps.

@@ -30,11 +30,12 @@ namespace CoreForms
 			IFilePathManager l_PathManager = DependencyService.Get<IFilePathManager>();
 			Directory.CreateDirectory(l_PathManager.GetPathFolder());
 			// Written beside the profile, then moved over it whole (the native side reads it too).
-			using (StreamWriter l_Writer = new StreamWriter(l_PathManager.GetFilePathComplete() + ".forms.part", false, new UTF8Encoding(false)))
+			string l_Path = l_PathManager.GetFilePathComplete();
+			using (StreamWriter l_Writer = new StreamWriter(l_Path + ".forms.part", false, new UTF8Encoding(false)))
 			{
 				await l_Writer.WriteAsync(iXml).ConfigureAwait(false);
 			}
-			File.Move(l_PathManager.GetFilePathComplete() + ".forms.part", l_PathManager.GetFilePathComplete(), true);
+			File.Move(l_Path + ".forms.part", l_Path, true);
 		}
 
 		public static T XmlDeserializeFromString<T>(string iXml)

@@ -263,7 +263,9 @@ namespace Android.Webkit
 		public WebView(Context context, Android.Util.IAttributeSet attrs) : base(context, attrs) { }
 		public string Url { get; private set; }
 		public string Html { get; private set; }
-		public string HtmlText => Html == null ? null : System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(Html, "<[^>]+>", " ")).Trim();
+		public string HtmlText => Html == null ? null : TextOf(Html);
+		// An HTML text as a reader sees it: the tags taken out, the entities decoded.
+		public static string TextOf(string iHtml) => System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(iHtml, "<[^>]+>", " ")).Trim();
 		public void LoadUrl(string url) { Url = url; Html = null; }
 		public void LoadData(string data, string mimeType, string encoding) { Html = data; Url = null; }
 		public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => LoadData(data, mimeType, encoding);

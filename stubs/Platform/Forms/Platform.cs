@@ -185,7 +185,7 @@ namespace Xamarin.Forms.Platform.Android
 			m_ShownPage?.SendDisappearing();
 			m_ShownPage = pages.Last();
 			// The screen's size in device units, as the renderer lays the page out.
-			var metrics = new global::Android.Util.DisplayMetrics();
+			var metrics = Resources.DisplayMetrics;
 			pages[0]?.Layout(new Rectangle(0, 0, metrics.WidthPixels / metrics.Density, metrics.HeightPixels / metrics.Density));
 			foreach (var page in pages)
 			{
