@@ -44,6 +44,8 @@ namespace Device
 			Environment.SetEnvironmentVariable("HOME", phone.DataFolder);
 			Directory.CreateDirectory(Path.Combine(phone.DataFolder, "Documents"));
 			Application.DataDirectory = phone.DataFolder;
+			// An Italian phone: the device's locale, the profile's default language.
+			Java.Util.Locale.Default = Android.Content.Res.Resources.System.Configuration.Locale = new Java.Util.Locale("it", "IT");
 			MainQueue.BecomeMainThread();
 			ActivityStack.StartLauncher(typeof(QuaroTix.MainActivity).Assembly);
 			phone.Idle();
@@ -118,7 +120,7 @@ namespace Device
 					Targets.Target found = null;
 					// The target may hold spaces: the longest leading part that names one wins.
 					string[] parts = iRest.Split(' ');
-					for (int n = iVerb == "check" ? parts.Length : parts.Length - 1; n >= 1 && found == null; n--)
+					for (int n = iVerb == "item" ? parts.Length - 1 : parts.Length; n >= 1 && found == null; n--)
 					{
 						found = Targets.Find(string.Join(" ", parts.Take(n)));
 						if (found != null)
@@ -133,7 +135,12 @@ namespace Device
 						return found.Type(argument) ? null : target + " takes no text";
 					if (iVerb == "check")
 						return found.Check() ? null : target + " is not a check box or switch";
-					return int.TryParse(argument, out int row) && found.Item(row) ? null : target + " has no row " + argument;
+					string[] rowAndView = argument.Split(' ', 2);
+					return int.TryParse(rowAndView[0], out int row) && found.Item(row, rowAndView.Length > 1 ? rowAndView[1] : "") ? null : target + " has no row " + argument;
+				case "scroll":
+					return Targets.Find(iRest)?.Scroll() == true ? null : "no list to scroll: " + iRest;
+				case "pull":
+					return Targets.Find(iRest)?.Pull() == true ? null : "no list to pull: " + iRest;
 				case "menu":
 					return Targets.Menu(iRest) ? null : "no menu item " + iRest;
 				case "dialog":
@@ -182,6 +189,12 @@ namespace Device
 					{
 						string[] kv = pair.Split('=', 2);
 						string value = kv.Length > 1 ? kv[1] : "";
+						// data=<uri>: the intent's data, as a link delivers it.
+						if (kv[0] == "data")
+						{
+							intent.SetData(Android.Net.Uri.Parse(value));
+							continue;
+						}
 						object typed = value;
 						if (int.TryParse(value, out int i)) typed = i;
 						else if (bool.TryParse(value, out bool b)) typed = b;

@@ -37,7 +37,7 @@ namespace Device
 				text.AppendLine("== " + top.GetType().Name + " > " + page.GetType().Name + Quote(page.Title));
 				foreach (Element e in Walk(page))
 					Line(text, e);
-				IEnumerable<string> tools = page.ToolbarItems.Select(t => t.Text);
+				IEnumerable<string> tools = ToolbarItems().Select(t => t.Text);
 				if (tools.Any())
 					text.AppendLine("  menu: " + string.Join(" | ", tools));
 			}
@@ -47,10 +47,13 @@ namespace Device
 				text.AppendLine("== " + top.GetType().Name + Quote(bar?.Title ?? top.Title) + Quote(bar?.Subtitle));
 				foreach (NativeView v in Walk(top.ContentView))
 					Line(text, v, "  ");
-				IEnumerable<string> items = ((top.OptionsMenu as Android.Views.Menu)?.Items ?? new List<IMenuItem>()).Where(i => (i as Android.Views.MenuItem)?.IsVisible != false).Select(i => i.Title?.ToString() ?? "");
+				// A search view in the action bar shows what is typed in it.
+				IEnumerable<string> items = MenuItems(top).Select(i => (i.Title?.ToString() ?? "") + (i.ActionView is SearchView search && search.Query != "" ? Quote(search.Query) : ""));
 				if (items.Any())
 					text.AppendLine("  menu: " + string.Join(" | ", items));
 			}
+			if (top != null && Tabs().Any())
+				text.AppendLine("  tabs: " + string.Join(" | ", Tabs().Select(t => t.Selected ? "[" + t.Text + "]" : t.Text)));
 			foreach (Dialog dialog in Android.App.Screen.Dialogs)
 			{
 				text.AppendLine("-- dialog" + Quote(dialog.Title) + Quote(dialog.Message) + (dialog.Choices.Count > 0 ? " [" + string.Join(" | ", dialog.Choices) + "]" : ""));
@@ -61,7 +64,22 @@ namespace Device
 				text.AppendLine("-- HUD " + Android.App.Screen.HudKind + Quote(Android.App.Screen.Hud));
 			foreach (string toast in Android.App.Screen.TakeToasts())
 				text.AppendLine("-- toast" + Quote(toast));
+			// Another app opened since the screen was last shown: the last intent handed over.
+			IReadOnlyList<Android.Content.Intent> handed = ActivityStack.ExternalIntents;
+			if (handed.Count > s_HandedOver)
+				text.AppendLine("-- other app: " + handed.Last().Action + Quote(handed.Last().Data));
+			s_HandedOver = handed.Count;
 			return text.ToString().TrimEnd();
+		}
+
+		static int s_HandedOver;
+
+		/// <summary>
+		/// The visible items of the activity's options menu.
+		/// </summary>
+		public static IEnumerable<IMenuItem> MenuItems(Activity iActivity)
+		{
+			return ((iActivity.OptionsMenu as Android.Views.Menu)?.Items ?? new List<IMenuItem>()).Where(i => (i as Android.Views.MenuItem)?.IsVisible != false);
 		}
 
 		static string Quote(object iText)
@@ -100,6 +118,7 @@ namespace Device
 				EditText e => Quote(e.Text) + (string.IsNullOrEmpty(e.Text) && !string.IsNullOrEmpty(e.Hint) ? " (" + e.Hint + ")" : ""),
 				Android.Webkit.WebView w => Quote(w.HtmlText ?? w.Url),
 				TextView t => Quote(t.Text),
+				SeekBar s => " [" + s.Progress + "]",
 				_ => null
 			};
 			if (iView.IdName == null && string.IsNullOrEmpty(what))
@@ -128,10 +147,41 @@ namespace Device
 
 		public static Page TopPage()
 		{
+			return ShownPages().LastOrDefault();
+		}
+
+		/// <summary>
+		/// The page shown last and, inside it, each container's current page (a navigation page's top, a
+		/// tabbed page's selected tab).
+		/// </summary>
+		public static IEnumerable<Page> ShownPages()
+		{
 			Page page = FormsPages().LastOrDefault();
+			if (page == null)
+				yield break;
+			yield return page;
 			while (page is IPageContainer<Page> container && container.CurrentPage != null && container.CurrentPage != page)
-				page = container.CurrentPage;
-			return page;
+				yield return page = container.CurrentPage;
+		}
+
+		/// <summary>
+		/// The toolbar items the shown pages give, the outer page's first.
+		/// </summary>
+		public static IEnumerable<ToolbarItem> ToolbarItems()
+		{
+			return ShownPages().SelectMany(p => p.ToolbarItems);
+		}
+
+		/// <summary>
+		/// The tabs on screen: the shown tabbed page's children, or the action bar's tabs; the selected one marked.
+		/// </summary>
+		public static IEnumerable<(string Text, bool Selected, Action Select)> Tabs()
+		{
+			TabbedPage tabbed = ShownPages().OfType<TabbedPage>().LastOrDefault();
+			if (tabbed != null)
+				return tabbed.Children.Select(p => (p.Title, p == tabbed.CurrentPage, (Action)(() => tabbed.CurrentPage = p))).ToList();
+			AndroidX.AppCompat.App.ActionBar bar = (ActivityStack.Top as AndroidX.AppCompat.App.AppCompatActivity)?.SupportActionBar;
+			return (bar?.Tabs ?? new List<AndroidX.AppCompat.App.ActionBar.Tab>()).Select(t => (t.Text, t == bar.SelectedTab, (Action)(() => bar.SelectTab(t)))).ToList();
 		}
 
 		public static IEnumerable<Element> Walk(Element iRoot)

@@ -23,15 +23,34 @@ namespace Device
 			public abstract bool Tap();
 			public abstract bool Type(string iText);
 			public abstract bool Check();
-			public abstract bool Item(int iRow);
+			// Row n of a list, or the view of that row that iView names.
+			public abstract bool Item(int iRow, string iView);
+			// A list scrolled to its end, or pulled down to refresh.
+			public virtual bool Scroll() => false;
+			public virtual bool Pull() => false;
 		}
 
 		public static Target Find(string iName)
 		{
+			// The HUD by its text.
+			if (Android.App.Screen.Hud != null && (iName == "HUD" || iName == Android.App.Screen.Hud))
+				return new ActionTarget { Action = AndroidHUD.AndHUD.Shared.Tap };
+			// A tab by its text.
+			Action select = ScreenText.Tabs().FirstOrDefault(t => string.Equals(t.Text, iName, StringComparison.OrdinalIgnoreCase)).Select;
+			if (select != null && Android.App.Screen.Dialogs.Count == 0)
+				return new ActionTarget { Action = select };
 			List<NativeView> natives = Android.App.Screen.Dialogs.Reverse().SelectMany(d => ScreenText.Walk(d.ContentView)).ToList();
 			Page page = ScreenText.TopPage();
 			if (natives.Count == 0 && page == null && ActivityStack.Top != null)
+			{
+				// An action view of the options menu (the action bar's search view) by its item's title or id.
+				IMenuItem action = ScreenText.MenuItems(ActivityStack.Top).FirstOrDefault(i => i.ActionView != null && (string.Equals(i.Title, iName, StringComparison.OrdinalIgnoreCase) || ((Android.Views.MenuItem)i).IdName == iName));
+				if (action != null)
+					return new NativeTarget { View = action.ActionView };
 				natives = ScreenText.Walk(ActivityStack.Top.ContentView).ToList();
+			}
+			// The views of list rows come after the screen's own: a row by its visible text.
+			natives = natives.Concat(natives.OfType<AdapterView>().SelectMany(l => l.Rows).SelectMany(ScreenText.Walk)).ToList();
 			NativeView native = natives.FirstOrDefault(v => v.IdName == iName)
 				?? natives.FirstOrDefault(v => (v as TextView)?.Text == iName)
 				?? natives.FirstOrDefault(v => string.Equals((v as TextView)?.Text, iName, StringComparison.OrdinalIgnoreCase));
@@ -65,7 +84,7 @@ namespace Device
 			Page page = ScreenText.TopPage();
 			if (page != null)
 			{
-				ToolbarItem tool = page.ToolbarItems.FirstOrDefault(t => string.Equals(t.Text, iName, StringComparison.OrdinalIgnoreCase));
+				ToolbarItem tool = ScreenText.ToolbarItems().FirstOrDefault(t => string.Equals(t.Text, iName, StringComparison.OrdinalIgnoreCase));
 				((IMenuItemController)tool)?.Activate();
 				return tool != null;
 			}
@@ -74,8 +93,7 @@ namespace Device
 				return false;
 			IMenuItem item = string.Equals(iName, "home", StringComparison.OrdinalIgnoreCase) || iName == "up"
 				? new Android.Views.MenuItem(Android.Resource.Id.Home, "home")
-				: ((top.OptionsMenu as Android.Views.Menu)?.Items ?? new List<IMenuItem>())
-					.FirstOrDefault(i => (i as Android.Views.MenuItem)?.IsVisible != false && (string.Equals(i.Title?.ToString(), iName, StringComparison.OrdinalIgnoreCase) || (i as Android.Views.MenuItem)?.IdName == iName));
+				: ScreenText.MenuItems(top).FirstOrDefault(i => string.Equals(i.Title?.ToString(), iName, StringComparison.OrdinalIgnoreCase) || (i as Android.Views.MenuItem)?.IdName == iName);
 			if (item == null)
 				return false;
 			top.OnOptionsItemSelected(item);
@@ -108,12 +126,15 @@ namespace Device
 		{
 			public NativeView View;
 
-			// A touch lands on the view or the nearest one around it that listens for clicks.
+			// A touch lands on the view or the nearest one around it that listens for clicks; in a list row
+			// where none does, on the row.
 			public override bool Tap()
 			{
 				for (NativeView v = View; v != null; v = v.Parent)
 					if (v.HasClickHandler || v is CompoundButton)
 						return v.PerformClick();
+					else if (v.Parent is AdapterView list)
+						return list.ClickRow(v);
 				return View.PerformClick();
 			}
 
@@ -123,6 +144,8 @@ namespace Device
 					search.SetQuery(iText, true);
 				else if (View is EditText edit)
 					edit.Text = iText;
+				else if (View is SeekBar seek && int.TryParse(iText, out int progress))
+					seek.Drag(progress);
 				else
 					return false;
 				return true;
@@ -133,10 +156,43 @@ namespace Device
 				return View is CompoundButton && View.PerformClick();
 			}
 
-			public override bool Item(int iRow)
+			public override bool Item(int iRow, string iView)
 			{
-				return View is AdapterView list && list.PerformItemClick(iRow);
+				if (!(View is AdapterView list))
+					return false;
+				if (iView == "")
+					return list.PerformItemClick(iRow);
+				NativeView part = list.Rows.ElementAtOrDefault(iRow) is NativeView row ? ScreenText.Walk(row).FirstOrDefault(v => v.IdName == iView || (v as TextView)?.Text == iView) : null;
+				return part != null && new NativeTarget { View = part }.Tap();
 			}
+
+			public override bool Scroll()
+			{
+				(View as AbsListView)?.ScrollToEnd();
+				return View is AbsListView;
+			}
+
+			public override bool Pull()
+			{
+				(View as PullToRefresharp.Android.Widget.ListView)?.PullToRefresh();
+				return View is PullToRefresharp.Android.Widget.ListView;
+			}
+		}
+
+		// What a tap on the HUD or on a tab does.
+		class ActionTarget : Target
+		{
+			public Action Action;
+
+			public override bool Tap()
+			{
+				Action();
+				return true;
+			}
+
+			public override bool Type(string iText) => false;
+			public override bool Check() => false;
+			public override bool Item(int iRow, string iView) => false;
 		}
 
 		class FormsTarget : Target
@@ -197,8 +253,10 @@ namespace Device
 				return true;
 			}
 
-			public override bool Item(int iRow)
+			public override bool Item(int iRow, string iView)
 			{
+				if (iView != "")
+					return false;
 				if (Element is ListView list)
 					return new RowTarget { List = list, Row = iRow }.Tap();
 				if (Element is SelectableItemsView items && items.ItemsSource != null)
@@ -232,7 +290,7 @@ namespace Device
 
 			public override bool Type(string iText) => false;
 			public override bool Check() => false;
-			public override bool Item(int iRow) => false;
+			public override bool Item(int iRow, string iView) => false;
 		}
 	}
 }

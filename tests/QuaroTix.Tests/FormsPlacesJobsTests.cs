@@ -26,7 +26,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void SweepingAndParking_ListTheSavedPlaces()
 		{
-			string sweeping = Open("Street sweeping");
+			string sweeping = Open("Spazzamento strade");
 			Assert.Contains("SweepingServicePage", sweeping);
 			Assert.Contains("[0] Home | Sweeping on 16/12/2026", sweeping);
 			Assert.Contains("WebView \"Street sweeping  Via Roma is swept", m_Phone.Phone.Do("tap Home"));
@@ -34,7 +34,7 @@ namespace QuaroTix.Tests
 			Assert.Contains("PoiOptionSelectionPopupPage", m_Phone.Phone.Do("tap Office"));
 			Assert.Contains("PoiDetailPage \"Office\"", m_Phone.Phone.Do("tap Modifica posizione"));
 
-			string parking = Open("Car parking");
+			string parking = Open("Memo sosta");
 			Assert.Contains("CarsParkingListPage", parking);
 			Assert.Contains("[1] Car - market | Piazza Grande 1, Valmora", parking);
 		}
@@ -42,7 +42,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Barcode_TypedByHand_ShowsTheProduct()
 		{
-			Open("Scan a barcode");
+			Open("Scansiona un barcode");
 			m_Phone.Phone.Do("tap Digita un Barcode");
 			m_Phone.Phone.Do("type Entry 8001234567890");
 			string product = m_Phone.Phone.Do("tap Conferma");
@@ -55,7 +55,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Barcode_TooShort_ShowsTheFormatError()
 		{
-			Open("Scan a barcode");
+			Open("Scansiona un barcode");
 			m_Phone.Phone.Do("tap Digita un Barcode");
 			m_Phone.Phone.Do("type Entry 123");
 			string page = m_Phone.Phone.Do("tap Conferma");
@@ -68,8 +68,8 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Symbols_FromTheDictionary_ListTheServersSymbols()
 		{
-			Open("Waste dictionary");
-			string symbols = m_Phone.Phone.Do("menu Symbols");
+			Open("Dizionario dei rifiuti");
+			string symbols = m_Phone.Phone.Do("menu Simboli");
 
 			Assert.Contains("DictonarySymbolsListPage", symbols);
 			Assert.Contains("[1] PET 1 - Polyethylene terephthalate | Drink bottles.", symbols);
@@ -92,7 +92,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void ParkedCar_IsAddedFromTheMap_ThenRenamed()
 		{
-			Open("Car parking");
+			Open("Memo sosta");
 			string form = m_Phone.Steps("tap Aggiungi auto", "tap Aggiungi auto");
 			Assert.Contains("AddPoiPage", form);
 			Assert.Contains("Label \"" + Norratia.Forms.Strings.AddressNotFound + "\"", form);
@@ -109,7 +109,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void PointsOfInterest_AreFiltered_AndAPinShowsItsPlace()
 		{
-			string map = Open("Bins near you");
+			string map = Open("Contenitori vicino a te");
 			Assert.Contains("Bin - Via Roma (45.1041 9.2032)", map);
 			Assert.Contains("Clothes bank - Church square (45.1012 9.2065)", map);
 
@@ -124,7 +124,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void UnknownBarcode_LeadsToASuggestion_ThatIsSent()
 		{
-			Open("Scan a barcode");
+			Open("Scansiona un barcode");
 			string notFound = m_Phone.Steps("tap Digita un Barcode", "type Entry 4006381333931", "tap Conferma");
 			Assert.Contains("dialog \"" + Norratia.Forms.Strings.BarCodeScanningNotFoundAlertTitle + "\"", notFound);
 
@@ -140,12 +140,12 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Booking_OfASignedInUser_IsKept()
 		{
-			Assert.DoesNotContain("Book a collection", m_Phone.Home());
-			string account = m_Phone.Steps("tap My contracts", "tap txtCity", "item FullList 0", "type txtUsername mario.rossetti", "type txtPassword Recycle1!", "tap BtnAccess");
+			Assert.DoesNotContain("Prenota una raccolta", m_Phone.Home());
+			string account = m_Phone.Steps("tap I miei contratti", "tap txtCity", "item FullList 0", "type txtUsername mario.rossetti", "type txtPassword Recycle1!", "tap BtnAccess");
 			Assert.Contains("QuanefenHomeActivity", account);
 
 			m_Phone.Home();
-			string form = m_Phone.Steps("tap Book a collection", "item SLListView 0", "tap Prenota");
+			string form = m_Phone.Steps("tap Prenota una raccolta", "item SLListView 0", "tap Prenota");
 			Assert.Contains("BookingGarbageTypePage", form);
 			Assert.Contains("Entry \"Mario\"", form);
 			Assert.Contains("Label \"" + Norratia.Forms.Strings.PhoneNumberValidationError + "\"", form);
@@ -156,8 +156,8 @@ namespace QuaroTix.Tests
 
 			// The booking saved the profile from the Forms side: the account still signs in by itself.
 			m_Phone.Home();
-			Assert.Contains("QuanefenHomeActivity", m_Phone.Phone.Do("tap My contracts"));
-			m_Phone.Steps("menu Sign out", "dialog Accept");
+			Assert.Contains("QuanefenHomeActivity", m_Phone.Phone.Do("tap I miei contratti"));
+			m_Phone.Steps("menu Esci", "dialog Accetta");
 		}
 	}
 }

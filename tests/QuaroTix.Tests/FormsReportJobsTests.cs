@@ -21,7 +21,7 @@ namespace QuaroTix.Tests
 		public void MyReports_ListTheServersReports_AndOneOpensItsDetail()
 		{
 			m_Phone.Home();
-			string list = m_Phone.Phone.Do("tap My reports");
+			string list = m_Phone.Phone.Do("tap Le mie segnalazioni");
 			Assert.Contains("MySegnalationsListPage", list);
 			Assert.Contains("] " + Norratia.Forms.Strings.WarningsTitle + " | Recupero eseguito | 2026-11-24 08:12", list);
 			Assert.Contains("] " + Norratia.Forms.Strings.BulkyTitle + " | Ricevuta dallo staff | ", list);
@@ -36,7 +36,7 @@ namespace QuaroTix.Tests
 		public void NewReport_WithoutTypeAndDescription_ShowsBothChecks()
 		{
 			m_Phone.Home();
-			string form = m_Phone.Phone.Do("tap Report a problem");
+			string form = m_Phone.Phone.Do("tap Segnala un problema");
 			Assert.Contains("NewReportDescriptionAndTypePage", form);
 			Assert.DoesNotContain(Norratia.Forms.Strings.ReportTypeError, form);
 
@@ -49,7 +49,7 @@ namespace QuaroTix.Tests
 		public void CallServices_ShowTheServicesTheServerActivates()
 		{
 			m_Phone.Home();
-			string services = m_Phone.Phone.Do("tap Special collections");
+			string services = m_Phone.Phone.Do("tap Servizi a chiamata");
 
 			Assert.Contains("CallServiceSelectionPage", services);
 			Assert.Contains("Button \"" + Norratia.Forms.Strings.BulkyTitle + "\"", services);
@@ -82,7 +82,7 @@ namespace QuaroTix.Tests
 		public void NewReport_ThroughItsPages_IsSentAndListed()
 		{
 			m_Phone.Home();
-			string personal = m_Phone.Steps("tap Report a problem", "item Picker 0", "type Editor Bin left open in the square", "tap PROCEDI");
+			string personal = m_Phone.Steps("tap Segnala un problema", "item Picker 0", "type Editor Bin left open in the square", "tap PROCEDI");
 			Assert.Contains("NewReportPersonalDataPage", personal);
 
 			string address = m_Phone.Steps("type Nome Mario", "type Cognome Rossetti", "type Telefono 3331234567", "type Email mario.rossetti@example.org", "tap PROCEDI");
@@ -103,7 +103,7 @@ namespace QuaroTix.Tests
 			m_Phone.Phone.Do("dialog Chiudi");
 
 			m_Phone.Home();
-			string reports = m_Phone.Phone.Do("tap My reports");
+			string reports = m_Phone.Phone.Do("tap Le mie segnalazioni");
 			Assert.Contains("] " + Norratia.Forms.Strings.WarningsTitle + " | Nuova | ", reports);
 		}
 
@@ -111,7 +111,7 @@ namespace QuaroTix.Tests
 		public void ReportFeedback_IsSent_ThenRead()
 		{
 			m_Phone.Home();
-			string popup = m_Phone.Steps("tap My reports", "tap Recupero eseguito", "tap Inserisci un Feedback", "tap INVIA");
+			string popup = m_Phone.Steps("tap Le mie segnalazioni", "tap Recupero eseguito", "tap Inserisci un Feedback", "tap INVIA");
 			Assert.Contains("AddSegnalationFeedbackPopupPage", popup);
 			Assert.Contains("Label \"" + Norratia.Forms.Strings.AddFeedbackValidationError + "\"", popup);
 
@@ -125,7 +125,7 @@ namespace QuaroTix.Tests
 		public void PruningRequest_KeepsToItsLimits_AndIsSent()
 		{
 			m_Phone.Home();
-			string limits = m_Phone.Steps("tap Special collections", "tap " + Norratia.Forms.Strings.PruningTitle, "type Numero fascine 9", "tap PROCEDI");
+			string limits = m_Phone.Steps("tap Servizi a chiamata", "tap " + Norratia.Forms.Strings.PruningTitle, "type Numero fascine 9", "tap PROCEDI");
 			Assert.Contains("Label \"Puoi selezionare massimo 5 fascine\"", limits);
 
 			m_Phone.Steps("type Numero fascine 4", "type Numero sacchi 2", "tap PROCEDI", "type Nome Mario", "type Cognome Rossetti", "type Telefono 3331234567",
@@ -143,11 +143,11 @@ namespace QuaroTix.Tests
 		public void BulkyRequest_OffersTheWallFirst()
 		{
 			m_Phone.Home();
-			m_Phone.Phone.Do("tap Special collections");
+			m_Phone.Phone.Do("tap Servizi a chiamata");
 			Assert.Contains("NewReportPersonalDataPage", m_Phone.Steps("tap " + Norratia.Forms.Strings.BulkyTitle, "dialog " + Norratia.Forms.Strings.OpenWallAlertCancelButton));
 
 			m_Phone.Home();
-			m_Phone.Phone.Do("tap Special collections");
+			m_Phone.Phone.Do("tap Servizi a chiamata");
 			Assert.Contains("== WallActivity", m_Phone.Steps("tap " + Norratia.Forms.Strings.BulkyTitle, "dialog " + Norratia.Forms.Strings.OpenWallAlertConfirmButton));
 		}
 	}

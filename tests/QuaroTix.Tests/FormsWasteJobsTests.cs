@@ -24,7 +24,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void WasteTypes_ListTheServersTypes_AndOneOpensItsDetail()
 		{
-			string list = Open("Waste types");
+			string list = Open("Tipologie di rifiuto");
 
 			Assert.Contains("SLListView ListView (7 rows)", list);
 			Assert.Contains("[0] Organic waste", list);
@@ -40,7 +40,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Calendar_ShowsTheCollectionDays_AndADaysCollections()
 		{
-			string calendar = Open("Collection calendar");
+			string calendar = Open("Calendario raccolte");
 
 			Assert.Contains("CalendarPage", calendar);
 			Assert.Contains("| Organic waste, Residual waste", calendar);
@@ -54,7 +54,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void CollectionCentres_NearestFirst_AndOnesDetail()
 		{
-			string centres = Open("Collection centres");
+			string centres = Open("Centri di raccolta");
 
 			Assert.Contains("GarbageCentersListContentPage", centres);
 			Assert.Contains("[0] Valmora recycling centre | 1.1 km", centres);
@@ -68,7 +68,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Documents_ListTheServersDocuments()
 		{
-			string documents = Open("Useful documents");
+			string documents = Open("Documenti utili");
 
 			Assert.Contains("DocumentsListPage", documents);
 			Assert.Contains("[1] Sorting guide | What goes in which bin.", documents);
@@ -77,9 +77,9 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void EnvironmentalResults_ShowTheYearsTotal_ThePreviousYear_AndAPlant()
 		{
-			string results = Open("Environmental results");
+			string results = Open("Risultati ambientali");
 			Assert.Contains("MRDashboardPage", results);
-			Assert.Contains("Label \"507.30 t\"", results);
+			Assert.Contains("Label \"507,30 t\"", results);
 
 			string previous = m_Phone.Phone.Do("tap <");
 			Assert.Contains("Label \"2025\"", previous);
@@ -93,7 +93,7 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void WasteType_ListsItsDates_PlacesAndStreetBins()
 		{
-			Open("Waste types");
+			Open("Tipologie di rifiuto");
 			m_Phone.Phone.Do("item SLListView 2");
 			Assert.Contains("[1] 18/12/2026", m_Phone.Phone.Do("tap Programmazione raccolte"));
 			m_Phone.Phone.Do("back");

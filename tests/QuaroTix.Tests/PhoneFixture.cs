@@ -22,8 +22,8 @@ namespace QuaroTix.Tests
 			if (m_ConfigurationScreens == null)
 			{
 				m_ConfigurationScreens = new List<string> { Phone.Screen() };
-				foreach (string step in new[] { "tap Town", "type SearchEntry Valm", "item ListView 0", "tap NextButton", "item SelectCategoriesListView 1",
-					"check checkPrivacy1", "check checkPrivacy2", "tap Confirm", "dialog Confirm", "tap PROCEDI", "tap PROCEDI", "tap PROCEDI", "tap Chiudi" })
+				foreach (string step in new[] { "tap Comune", "type SearchEntry Valm", "item ListView 0", "tap NextButton", "item SelectCategoriesListView 1",
+					"check checkPrivacy1", "check checkPrivacy2", "tap Conferma", "dialog Conferma", "tap PROCEDI", "tap PROCEDI", "tap PROCEDI", "tap Chiudi" })
 					m_ConfigurationScreens.Add(Phone.Do(step));
 			}
 			return m_ConfigurationScreens;

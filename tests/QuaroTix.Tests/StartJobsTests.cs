@@ -52,11 +52,11 @@ namespace QuaroTix.Tests
 			Assert.Contains("txtDate TextView \"Centro\"", home);
 			Assert.Contains("txtGarbageType TextView \"Shops and offices\"", home);
 			Assert.Contains("txtPicksTitle TextView", home);
-			Assert.Contains("\"Waste dictionary\"", home);
-			Assert.Contains("\"My reports\"", home);
+			Assert.Contains("\"Dizionario dei rifiuti\"", home);
+			Assert.Contains("\"Le mie segnalazioni\"", home);
 			Assert.Contains("EcoAdvice_Bar_TextView", home);
 
-			Assert.Contains("XamarinFormsShowerActivity > GarbageTypesListContentPage", m_Phone.Phone.Do("tap Waste types"));
+			Assert.Contains("XamarinFormsShowerActivity > GarbageTypesListContentPage", m_Phone.Phone.Do("tap Tipologie di rifiuto"));
 			Assert.StartsWith("== HomeMainActivity", m_Phone.Phone.Do("back"));
 		}
 
@@ -81,9 +81,9 @@ namespace QuaroTix.Tests
 		public void Help_ShowsItsPage()
 		{
 			m_Phone.Home();
-			string help = m_Phone.Phone.Do("tap Help");
+			string help = m_Phone.Phone.Do("tap Aiuto");
 
-			Assert.Contains("WebViewPage \"Help\"", help);
+			Assert.Contains("WebViewPage \"Aiuto\"", help);
 			Assert.Contains("WebView \"Help  Write to help@valmora.example.org", help);
 		}
 	}

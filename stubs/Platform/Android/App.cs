@@ -203,7 +203,7 @@ namespace Android.App
 
 		public static IReadOnlyList<Activity> Activities => s_Stack.ToList();
 		public static Activity Top => s_Stack.LastOrDefault(a => !a.m_Finishing) ?? s_Stack.LastOrDefault();
-		// Intents no activity of the app handles (browser, dialer, mail, media scanner...), oldest first.
+		// Intents no activity of the app handles (browser, dialer, mail, camera...), oldest first.
 		public static IReadOnlyList<Intent> ExternalIntents => s_External.ToList();
 
 		// Starts the class marked [Activity(MainLauncher = true)] in the app assembly.
@@ -468,7 +468,8 @@ namespace Android.App
 		public TBuilder SetSingleChoiceItems(string[] items, int checkedItem, EventHandler<DialogClickEventArgs> h) =>
 			Step(d => { d.m_Items = items; d.m_Checked = checkedItem; d.m_ItemHandler = h; d.m_SingleChoice = true; });
 		public TBuilder SetSingleChoiceItems(IListAdapter adapter, int checkedItem, EventHandler<DialogClickEventArgs> h) =>
-			SetSingleChoiceItems(Enumerable.Range(0, adapter.Count).Select(i => adapter.GetItem(i)?.ToString()).ToArray(), checkedItem, h);
+			// Each row as the adapter makes it: the text its view shows.
+			SetSingleChoiceItems(Enumerable.Range(0, adapter.Count).Select(i => (adapter.GetView(i, null, null)?.FindView(v => !string.IsNullOrEmpty((v as TextView)?.Text)) as TextView)?.Text ?? adapter.GetItem(i)?.ToString()).ToArray(), checkedItem, h);
 		public TDialog Create() { var d = m_Create(m_Context); foreach (var s in m_Steps) s(d); return d; }
 		public TDialog Show() { var d = Create(); d.Show(); return d; }
 	}

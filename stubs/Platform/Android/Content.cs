@@ -35,7 +35,7 @@ namespace Android.Content
 			return new Java.IO.File(dir);
 		}
 		public virtual object GetSystemService(string name) => Application.GetService(name);
-		public virtual void SendBroadcast(Intent intent) => ActivityStack.RecordExternal(intent);
+		public virtual void SendBroadcast(Intent intent) { }
 		public virtual void StartActivity(Intent intent) => ActivityStack.Launch(intent, null, -1);
 		public void StartActivity(Type type) => StartActivity(new Intent(this, type));
 		public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);

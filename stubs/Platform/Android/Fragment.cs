@@ -138,7 +138,7 @@ namespace Android.App
 		public Intent Intent => Activity?.Intent;
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			ListView = new ListView(Activity) { Id = Android.Resource.Id.List };
+			ListView = new ListView(Activity) { Id = Android.Resource.Id.List, IdName = "list" };
 			ListView.Adapter = m_Adapter;
 			ListView.ItemClick += (s, e) => OnListItemClick(ListView, e.View, e.Position, e.Id);
 			return ListView;

@@ -151,6 +151,8 @@ namespace Android.Content.Res
 		public void UpdateConfiguration(Configuration config, DisplayMetrics metrics)
 		{
 			if (config != null && config != Configuration) { Configuration.Locale = config.Locale; Configuration.ScreenLayout = config.ScreenLayout; }
+			// The app's language becomes the default locale.
+			if (config?.Locale != null) Java.Util.Locale.Default = config.Locale;
 		}
 
 		public string GetString(int id)

@@ -64,7 +64,19 @@ namespace Java.Util
 	public class Locale : Java.Lang.Object
 	{
 		public Locale(string language, string country = "") { m_Value = country == "" ? language : language + "_" + country; }
-		public static Locale Default { get; set; } = FromCulture(System.Globalization.CultureInfo.CurrentCulture);
+		static Locale s_Default = FromCulture(System.Globalization.CultureInfo.CurrentCulture);
+		// The device's locale; .NET's current culture follows it, as on Mono.Android.
+		public static Locale Default
+		{
+			get => s_Default;
+			set
+			{
+				s_Default = value;
+				var culture = System.Globalization.CultureInfo.GetCultureInfo(value.ToString().Replace('_', '-'));
+				System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture;
+				System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = culture;
+			}
+		}
 		static Locale FromCulture(System.Globalization.CultureInfo c) => c.Name.Contains("-")
 			? new Locale(c.TwoLetterISOLanguageName, c.Name.Substring(c.Name.IndexOf('-') + 1)) : new Locale("en", "GB");
 		public string Language => ToString().Split('_')[0];

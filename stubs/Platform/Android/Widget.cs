@@ -161,8 +161,10 @@ namespace Android.Widget
 		public override int Progress
 		{
 			get => base.Progress;
-			set { base.Progress = value; ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, value, true)); }
+			set { base.Progress = value; ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, value, false)); }
 		}
+		// A user's drag to a value: the change comes from the user.
+		public void Drag(int progress) { base.Progress = progress; ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(this, progress, true)); }
 		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
 		public class ProgressChangedEventArgs : EventArgs
 		{
@@ -344,7 +346,15 @@ namespace Android.Widget
 			if (position < 0 || position >= rows.Count) return false;
 			var clickable = rows[position].FindView(v => v.HasClickHandler && v.IsShown);
 			if (clickable != null) return clickable.PerformClick();
-			ItemClick?.Invoke(this, new ItemClickEventArgs(this, rows[position], position, m_Adapter.GetItemId(position)));
+			return ClickRow(rows[position]);
+		}
+
+		// A tap on a row where no view of it listens for clicks: the list's ItemClick.
+		public bool ClickRow(View row)
+		{
+			int position = Rows.ToList().IndexOf(row);
+			if (position < 0) return false;
+			ItemClick?.Invoke(this, new ItemClickEventArgs(this, row, position, m_Adapter.GetItemId(position)));
 			return true;
 		}
 
@@ -435,7 +445,7 @@ namespace Android.Widget
 		{
 			m_Query = query ?? "";
 			QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(m_Query));
-			if (submit) QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(m_Query));
+			if (submit && m_Query != "") QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(m_Query));
 		}
 		public class QueryTextChangeEventArgs : EventArgs { public QueryTextChangeEventArgs(string t) { NewText = t; } public string NewText { get; } public bool Handled { get; set; } }
 		public class QueryTextSubmitEventArgs : EventArgs { public QueryTextSubmitEventArgs(string t) { Query = t; } public string Query { get; } public string NewText => Query; public bool Handled { get; set; } }

@@ -204,10 +204,13 @@ namespace Xamarin.Forms.Platform.Android
 		protected override void OnResume() { base.OnResume(); if (FormsApplication != null && m_Paused) FormsApplication.SendResume(); m_Paused = false; }
 		protected override void OnStop() { base.OnStop(); m_Paused = true; FormsApplication?.SendSleep(); }
 		bool m_Paused;
-		// Back goes to the Forms page first (a NavigationPage pops); unhandled, the activity ends.
+		// Back goes to the top modal page first (unhandled, it is popped), then to the Forms page (a
+		// NavigationPage pops); unhandled, the activity ends.
 		public override void OnBackPressed()
 		{
 			var page = FormsApplication?.MainPage;
+			var modal = page?.Navigation.ModalStack.LastOrDefault();
+			if (modal != null) { if (!modal.SendBackButtonPressed()) page.Navigation.PopModalAsync(); return; }
 			if (page != null && page.SendBackButtonPressed()) return;
 			base.OnBackPressed();
 		}

@@ -1,5 +1,6 @@
-// Stand-in for Xam.Plugin.ExternalMaps: navigation to a place is handed to the phone's maps app,
-// which here only keeps the last destination asked for.
+// Stand-in for Xam.Plugin.ExternalMaps: navigation to a place is handed to the phone's maps app
+// (an intent with a geo: URI, which the activity stack records as a hand-over to another app).
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace Plugin.ExternalMaps.Abstractions
@@ -19,16 +20,14 @@ namespace Plugin.ExternalMaps
 	public static class CrossExternalMaps
 	{
 		public static IExternalMaps Current { get; } = new ExternalMapsImplementation();
-
-		/// <summary>The last place navigated to: its name, latitude and longitude.</summary>
-		public static (string Name, double Latitude, double Longitude)? LastDestination { get; internal set; }
 	}
 
 	class ExternalMapsImplementation : IExternalMaps
 	{
 		public Task<bool> NavigateTo(string name, double latitude, double longitude, NavigationType navigationType = NavigationType.Default)
 		{
-			CrossExternalMaps.LastDestination = (name, latitude, longitude);
+			string place = latitude.ToString(CultureInfo.InvariantCulture) + "," + longitude.ToString(CultureInfo.InvariantCulture);
+			Android.App.Application.Context.StartActivity(new Android.Content.Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse("geo:" + place + "?q=" + place + "(" + System.Uri.EscapeDataString(name ?? "") + ")")));
 			return Task.FromResult(true);
 		}
 	}
