@@ -71,6 +71,13 @@ namespace Server
 				ctx.Response.StatusCode = 500;
 				reply = req.Route.StartsWith("v9/api/") ? Json.Parsed(null, "SERVER_ERROR") : Json.Fail(500, e.Message);
 			}
+			if (reply is byte[] file)
+			{
+				// A document: its bytes as they are.
+				ctx.Response.ContentType = "application/pdf";
+				await ctx.Response.Body.WriteAsync(file);
+				return;
+			}
 			ctx.Response.ContentType = "application/json; charset=utf-8";
 			await ctx.Response.WriteAsync(JsonSerializer.Serialize(reply, Json.Options));
 		}

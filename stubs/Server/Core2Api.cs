@@ -165,7 +165,8 @@ namespace Server
 					payments = i.Objs("instalments").Select(p =>
 					{
 						var due = DateTime.Parse(p.S("expiry"), CultureInfo.InvariantCulture);
-						string state = p.B("paid") ? "2" : due < State.Today ? "1" : due <= State.Today.AddDays(30) ? "0" : "3";
+						// The app's four codes: 2 paid, 3 forced collection (as the data marks it), 1 expired, 0 not yet due.
+						string state = p.B("paid") ? "2" : p.B("forced") ? "3" : due < State.Today ? "1" : "0";
 						return new { payment_number = (++n).ToString(), amount = p.D("amount").ToString("0.00", CultureInfo.InvariantCulture) + " €", expiry = State.Date(due), paid = p.B("paid") ? "1" : "0", state, payment_id = p.S("payment_id"), can_pay = !p.B("paid") };
 					}).ToList(),
 				});

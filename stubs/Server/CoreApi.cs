@@ -100,7 +100,7 @@ namespace Server
 				s.Arr("wallReservations").Add(new JsonObject { ["Id"] = ids.Max() + 1, ["idPost"] = w.I("Id"), ["Buyer"] = q.S("buyer"), ["Email"] = q.S("email"), ["Phone"] = q.S("phone"), ["BookingTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm") });
 				return Parsed();
 			};
-			r[V + "walls/mine"] = q => Parsed(Req.Page(s.Arr("wallItems").OfType<JsonObject>().Where(w => w.B("Mine")).OrderByDescending(w => w.S("Inserted")), q.I("page"), Limit(q)).Select(w => new
+			r[V + "walls/mine"] = q => Parsed(Req.Page(s.Arr("wallItems").OfType<JsonObject>().Where(w => w.B("Mine") && !w.B("Cashed")).OrderByDescending(w => w.S("Inserted")), q.I("page"), Limit(q)).Select(w => new
 			{
 				Id = w.I("Id"), Img = w.S("Img"), Title = w.S("Title"), CategoryName = Category(s, w), Town = w.S("Town"), Address = w.S("Address"), InsertTime = w.S("Inserted"), VoidListItem = false,
 				Status = w.I("Status"), ExpireTime = w.S("Expire"), Reservations = Reservations(s, w.I("Id")).Count(), isExpired = string.Compare(w.S("Expire"), State.Today.ToString("yyyy-MM-dd")) < 0,
@@ -114,7 +114,7 @@ namespace Server
 					s.Arr("wallItems").Remove(w);
 					return Parsed();
 				};
-			// "Cashed": the owner marks the post as given away, so it leaves the public list.
+			// "Cashed": the owner marks the post as given away, so it leaves the public list and the owner's.
 			r[V + "walls/cash"] = q =>
 			{
 				var w = Wall(s, q.I("id"));
@@ -126,12 +126,13 @@ namespace Server
 			{
 				Id = x.I("Id"), Buyer = x.S("Buyer"), Email = x.S("Email"), Phone = x.S("Phone"), BookingTime = x.S("BookingTime"), VoidListItem = false,
 			}).ToList());
+			// The app sends a reservation's id under "idPost": the message goes to that reservation's buyer.
 			r[V + "walls/email"] = q =>
 			{
-				var w = Wall(s, q.I("idPost", q.I("id")));
+				var x = s.Arr("wallReservations").OfType<JsonObject>().FirstOrDefault(v => v.I("Id") == q.I("idPost", q.I("id")));
 				string text = q.S("emailText") ?? q.S("text");
-				if (w == null || string.IsNullOrWhiteSpace(text)) return Parsed(null, "ERROR");
-				s.Keep("wallEmails", new JsonObject { ["idPost"] = w.I("Id"), ["to"] = w.S("Email"), ["text"] = text });
+				if (x == null || string.IsNullOrWhiteSpace(text)) return Parsed(null, "ERROR");
+				s.Keep("wallEmails", new JsonObject { ["idPost"] = x.I("idPost"), ["idReservation"] = x.I("Id"), ["to"] = x.S("Email"), ["text"] = text });
 				return Parsed();
 			};
 		}

@@ -41,11 +41,11 @@ namespace Server
 						Days = g.Ints("Days"), BDays = State.WeekBools(g), Weeks = g.Ints("Weeks"), HourFrom = g.S("HourFrom"), HourTo = g.S("HourTo"),
 						DayBefore = g.B("DayBefore"), RetractFrom = g.S("RetractFrom"), AlternateWeeks = g.B("AlternateWeeks"), ActiveThisWeek = State.ActiveWeek(g, State.Today),
 					} },
-					Warning = new { Descr = g.A("Warning").Count > 0 ? "Please note" : "", WarnList = Copy(g["Warning"]) },
+					Warning = g.A("Warning").Count > 0 ? new { Descr = string.Join("\n", g.A("Warning").Select(Text)), WarnList = Copy(g["Warning"]) } : null,
 					DateList = next.Select(State.Date).ToList(),
 					DatePlace = next.Count > 0 && place != null ? new { Date = State.Date(next[0]), Place = place.S("Title"), Latitude = place.D("Latitude"), Longitude = place.D("Longitude") } : null,
 					StreetGarbageBins = Bins(s, q, g.I("Id")).Take(3).ToList(),
-					BookingRequestDetails = Booking(s, q, g) is var b ? new { b.Status, b.MinutesLeft, Date = b.Date.ToString("yyyy-MM-ddTHH:mm:ss"), HoursLeft = b.MinutesLeft / 60 } : null,
+					BookingRequestDetails = g.B("Bookable") && Booking(s, q, g) is var b ? new { b.Status, b.MinutesLeft, Date = b.Date.ToString("yyyy-MM-ddTHH:mm:ss"), HoursLeft = b.MinutesLeft / 60 } : null,
 					IsABookableGarbageType = g.B("Bookable"),
 				});
 			};
@@ -60,8 +60,8 @@ namespace Server
 				var g = s.GarbageType(q.I("GarbageId"));
 				if (g == null) return Fail(NOT_FOUND);
 				// The collection moves round the centres, one per collection day.
-				var centres = s.D.Objs("centres").ToList();
-				return Ok(Req.Page(Dates(g, 366).Select((d, i) => new { Date = State.Date(d), Place = centres[i % centres.Count].S("Title"), Latitude = centres[i % centres.Count].D("Latitude"), Longitude = centres[i % centres.Count].D("Longitude") }), q.I("page")).ToList());
+				var centres = InTown(s, q, "centres").ToList();
+				return Ok(Req.Page(Dates(g, centres.Count > 0 ? 366 : 0).Select((d, i) => new { Date = State.Date(d), Place = centres[i % centres.Count].S("Title"), Latitude = centres[i % centres.Count].D("Latitude"), Longitude = centres[i % centres.Count].D("Longitude") }), q.I("page")).ToList());
 			};
 
 			// ---- calendars ----
@@ -100,7 +100,7 @@ namespace Server
 			};
 
 			// ---- centres, points of interest ----
-			r[W + "wastecenters"] = q => Ok(Req.Page(s.D.Objs("centres").OrderBy(c => Metres(q, c)), q.I("page")).Select(c => Centre(q, c)).ToList());
+			r[W + "wastecenters"] = q => Ok(Req.Page(InTown(s, q, "centres").OrderBy(c => Metres(q, c)), q.I("page")).Select(c => Centre(q, c)).ToList());
 			r[W + "wastecenters/get"] = q =>
 			{
 				var c = s.D.Objs("centres").FirstOrDefault(x => x.S("CenterId") == q.S("CenterId"));
@@ -109,7 +109,7 @@ namespace Server
 			r[W + "pois/map"] = q =>
 			{
 				string type = q.S("PoiType") ?? "all";
-				var pois = s.D.Objs("pois").Where(p => type == "all" || p.S("PoiType") == type).Select(Poi).ToList();
+				var pois = InTown(s, q, "pois").Where(p => type == "all" || p.S("PoiType") == type).Select(Poi).ToList();
 				return Ok(new { Pois = pois, PoiTypes = type == "all" ? s.D.Objs("poiTypes").Select(t => new { PoiType = t.S("PoiType"), Title = t.S("Title"), Icon = t.S("Icon"), Description = "", IsSelected = false }).ToList<object>() : new List<object>() });
 			};
 			// A tap on a cluster (no PoiType): the points within a kilometre of it; on one pin (with
@@ -118,7 +118,7 @@ namespace Server
 			{
 				string type = q.S("PoiType");
 				double radius = type == null ? 1000 : 50;
-				return Ok(s.D.Objs("pois").Where(p => type == null || type == "all" || p.S("PoiType") == type)
+				return Ok(InTown(s, q, "pois").Where(p => type == null || type == "all" || p.S("PoiType") == type)
 					.Select(p => (p, m: State.Metres(q.D("Latitude"), q.D("Longitude"), p.D("Latitude"), p.D("Longitude"))))
 					.Where(x => double.IsNaN(x.m) || x.m <= radius).OrderBy(x => x.m).Select(x => Poi(x.p)).ToList());
 			};
@@ -153,6 +153,9 @@ namespace Server
 				return Ok(new { Label = t?.S("Name") ?? q.S("SelectedTown"), IsRiciclarioTown = t != null && t.B("Supported") });
 			};
 			r[W + "Documents"] = q => Ok(Req.Page(s.D.Objs("documents"), q.I("page")).Select(d => new { Id = d.S("Id"), Title = d.S("Title"), Description = d.S("Description"), Url = q.BaseUrl + "/documents/" + d.S("File") }).ToList());
+			// Each listed document at its URL: a one-page PDF of its title and description.
+			foreach (var doc in s.D.Objs("documents"))
+				r["documents/" + doc.S("File")] = q => Pdf(doc.S("Title"), doc.S("Description"));
 
 			// ---- bookings ----
 			r[W + "BookingGarbages"] = q =>
@@ -161,7 +164,7 @@ namespace Server
 				{
 					GarbageId = x.g.I("Id"), Icon = x.g.S("Kind"), Name = x.g.S("Name"),
 					NextTime = x.b.Status == "BookingAlreadyRequired" ? "Booked for " + State.Date(x.b.Date) : x.b.Status == "BookingAvailableSoon" ? "Bookable from " + State.Date(x.b.Date) : x.g.B("Bookable") ? "Bookable now" : NextText(x.g),
-					BookingAvailable = x.b.Status == "BookingAvailableNow", IsReserved = x.b.Status == "BookingAlreadyRequired",
+					BookingAvailable = x.b.Status is "BookingAvailableNow" or "BookingAlreadyRequired", IsReserved = x.b.Status == "BookingAlreadyRequired",
 				}).ToList();
 				return Ok(new[] { new { BookingGarbageTypeList = items.Where(i => i.BookingAvailable || i.IsReserved).ToList() }, new { BookingGarbageTypeList = items.Where(i => !i.BookingAvailable && !i.IsReserved).ToList() } });
 			};
@@ -170,8 +173,7 @@ namespace Server
 				var g = s.GarbageType(q.I("GarbageId"));
 				if (g == null) return Fail(NOT_FOUND);
 				if (Booking(s, q, g).Status != "BookingAvailableNow") return Fail(PARAM_NOT_FOUND, "Not bookable now");
-				var date = State.Today.AddDays(1);
-				while (State.Weekday(date) > 4) date = date.AddDays(1);
+				var date = PickUpDay(g);
 				s.Arr("bookings").Add(new JsonObject
 				{
 					["deviceId"] = q.DeviceId, ["GarbageId"] = g.I("Id"), ["Date"] = date.ToString("yyyy-MM-dd"), ["Name"] = q.S("UserName"), ["Surname"] = q.S("UserSecondName"),
@@ -191,7 +193,7 @@ namespace Server
 					// Bulky and pruning requests have no type page, so they send no kind.
 					if (type == null && (kind == "disservice" || kind == "other")) return Fail(PARAM_NOT_FOUND, "Unknown kind");
 					if (string.IsNullOrWhiteSpace(q.S("Address")) && double.IsNaN(q.D("Latitude"))) return Fail(PARAM_NOT_FOUND, "Missing position");
-					var c = new JsonObject { ["IdCommunication"] = s.NewId(), ["ListType"] = kind == "disservice" ? "warnings" : kind == "other" ? "extraordinary" : kind, ["IdState"] = "0", ["Kind"] = kind, ["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["RecoveryCode"] = "", ["RecoveryTime"] = "", ["deviceId"] = q.DeviceId };
+					var c = new JsonObject { ["IdCommunication"] = s.NewId(), ["ListType"] = kind == "disservice" ? "warnings" : kind == "other" ? "extraordinary" : kind, ["IdState"] = "0", ["Kind"] = kind, ["Date"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm"), ["deviceId"] = q.DeviceId };
 					foreach (var k in new[] { "IdKind", "Description", "Address", "Latitude", "Longitude", "Name", "Surname", "Phone", "Email", "UserCode", "Bags", "Bundles", "Images", "ImageDescriptions", "QuanefenUserId" })
 						c[k] = Copy(q.N(k));
 					s.Arr("communications").Add(c);
@@ -337,6 +339,30 @@ namespace Server
 		public static string KindLabel(State s, JsonObject iReport) =>
 			s.D["reportForms"][iReport.S("Kind")]?.Objs("Types").FirstOrDefault(t => t.S("Id") == iReport.S("IdKind"))?.S("Label") ?? "";
 
+		/// <summary>A one-page PDF showing the lines, one under the other.</summary>
+		static byte[] Pdf(params string[] iLines)
+		{
+			string text = "BT /F1 14 Tf 50 780 Td " + string.Join(" 0 -22 Td ", iLines.Select(l => "(" + l.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj")) + " ET";
+			var objects = new[]
+			{
+				"<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+				"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+				"<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+			};
+			var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+			var offsets = new List<int>();
+			for (int i = 0; i < objects.Length; i++)
+			{
+				offsets.Add(pdf.Length);
+				pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+			}
+			int xref = pdf.Length;
+			pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+			foreach (int o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
+			pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+			return System.Text.Encoding.Latin1.GetBytes(pdf.ToString());
+		}
+
 		static string Fmt(double iValue) => iValue.ToString("0.00", CultureInfo.InvariantCulture);
 
 		/// <summary>The next iCount collection dates of a type from today.</summary>
@@ -363,7 +389,18 @@ namespace Server
 			if (mine != null) return ("BookingAlreadyRequired", DateTime.Parse(mine.S("Date"), CultureInfo.InvariantCulture), 0);
 			if (!g.B("Bookable")) return ("BookingNotAvailable", State.Today, 0);
 			int wait = g.I("BookingWaitDays");
-			return wait > 0 ? ("BookingAvailableSoon", State.Today.AddDays(wait), (int)(State.Today.AddDays(wait) - DateTime.Now).TotalMinutes) : ("BookingAvailableNow", State.Today, 0);
+			return wait > 0 ? ("BookingAvailableSoon", State.Today.AddDays(wait), (int)(State.Today.AddDays(wait) - DateTime.Now).TotalMinutes) : ("BookingAvailableNow", State.Today, (int)(Closing(g, PickUpDay(g)) - DateTime.Now).TotalMinutes);
+		}
+
+		/// <summary>When bookings for a pick-up day close: at the type's BookingCloseHour the day before.</summary>
+		static DateTime Closing(JsonObject g, DateTime iPickUp) => iPickUp.AddDays(-1).AddHours(g.I("BookingCloseHour"));
+
+		/// <summary>The pick-up a booking made now gets: the first weekday from tomorrow whose bookings are still open.</summary>
+		static DateTime PickUpDay(JsonObject g)
+		{
+			var date = State.Today.AddDays(1);
+			while (State.Weekday(date) > 4 || DateTime.Now >= Closing(g, date)) date = date.AddDays(1);
+			return date;
 		}
 
 		static object CalendarDay(State s, DateTime d)
@@ -380,7 +417,7 @@ namespace Server
 		static double Metres(Req q, JsonObject iPlace) =>
 			State.Metres(q.D("Latitude"), q.D("Longitude"), iPlace.D("Latitude"), iPlace.D("Longitude")) is double m && !double.IsNaN(m) ? m : 0;
 
-		static JsonObject NearestCentre(State s, Req q) => s.D.Objs("centres").OrderBy(c => Metres(q, c)).FirstOrDefault();
+		static JsonObject NearestCentre(State s, Req q) => InTown(s, q, "centres").OrderBy(c => Metres(q, c)).FirstOrDefault();
 
 		static JsonObject Centre(Req q, JsonObject c)
 		{
@@ -394,9 +431,17 @@ namespace Server
 			PoiType = p.S("PoiType"), Longitude = p.D("Longitude"), Latitude = p.D("Latitude"), Icon = p.S("PoiType"), Description = p.S("Description") + " - " + p.S("Address"), Title = p.S("Title"), GarbageTypeId = p.S("GarbageTypeId"),
 		};
 
+		/// <summary>The places of a data list (pois, centres) in the town the request's device chose; all of them when it names no known town.</summary>
+		static IEnumerable<JsonObject> InTown(State s, Req q, string iList)
+		{
+			var c = s.Device(q);
+			string town = s.Zone(c.S("idZone")).town?.S("Id") ?? s.Town(c.S("idTown"))?.S("Id");
+			return s.D.Objs(iList).Where(p => town == null || p.S("idTown") == town);
+		}
+
 		/// <summary>Street bins of a garbage type, nearest first.</summary>
 		static IEnumerable<object> Bins(State s, Req q, int iGarbageId) =>
-			s.D.Objs("pois").Where(p => p.S("PoiType") == "bins" && p.I("GarbageTypeId") == iGarbageId)
+			InTown(s, q, "pois").Where(p => p.S("PoiType") == "bins" && p.I("GarbageTypeId") == iGarbageId)
 				.Select(p => (p, m: State.Metres(q.D("Latitude"), q.D("Longitude"), p.D("Latitude"), p.D("Longitude"))))
 				.OrderBy(x => Metres(q, x.p))
 				.Select(x => (object)new { IconCode = "bin", Address = x.p.S("Address"), Description = x.p.S("Description"), Distance = State.Distance(x.m), Latitude = x.p.D("Latitude"), Longitude = x.p.D("Longitude") });

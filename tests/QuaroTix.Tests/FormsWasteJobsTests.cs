@@ -58,7 +58,7 @@ namespace QuaroTix.Tests
 
 			Assert.Contains("GarbageCentersListContentPage", centres);
 			Assert.Contains("[0] Valmora recycling centre | 1.1 km", centres);
-			Assert.Contains("[2] Castelbrio eco point", centres);
+			Assert.DoesNotContain("Castelbrio eco point", centres);
 
 			string centre = m_Phone.Phone.Do("item SLListView 0");
 			Assert.Contains("GarbageCenterDetailContentPage", centre);
@@ -97,7 +97,7 @@ namespace QuaroTix.Tests
 			m_Phone.Phone.Do("item SLListView 2");
 			Assert.Contains("[1] 18/12/2026", m_Phone.Phone.Do("tap Programmazione raccolte"));
 			m_Phone.Phone.Do("back");
-			Assert.Contains("[1] 18/12/2026 | Castelbrio eco point", m_Phone.Phone.Do("tap Prossime raccolte"));
+			Assert.Contains("[1] 18/12/2026 | Valmora recycling centre", m_Phone.Phone.Do("tap Prossime raccolte"));
 			m_Phone.Phone.Do("back");
 			Assert.Contains("[0] Via Roma 22, Valmora | 242 m", m_Phone.Phone.Do("tap Mostra Tutti"));
 		}
