@@ -410,6 +410,10 @@ namespace QuaroTix
                             break;
                     }
 
+                    // Only a successful reply carries data to fill the labels and picks with.
+                    if (result.Status != Core_2.ResponseResult.RESPONDSTATUS.RS_SUCCESS)
+                        return;
+
                     // Labels may only be changed on the UI thread. This lambda runs on a worker
                     // thread of the resume chain.
                     RunOnUiThread(() =>
