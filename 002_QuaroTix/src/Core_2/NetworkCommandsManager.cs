@@ -83,7 +83,9 @@ namespace Core_2
 		{
 			if (m_dCommands.ContainsKey(iType))
 			{
-				return m_dCommands[iType].Execute(iArgs, ref iUserInfoModel);
+				// A command reuses its one request object, so it serves one call at a time.
+				lock (m_dCommands[iType])
+					return m_dCommands[iType].Execute(iArgs, ref iUserInfoModel);
 			}
 			else
 			{
