@@ -72,11 +72,12 @@ namespace QuaroTix
 							// the same list that the adapter already reads.
 							if (m_bFirstTime) {
 								if (lrResponseResult.IsEmpty) {
-									// An empty first page replaces the whole layout, so
-									// m_lListView no longer belongs to what is on screen.
+									// An empty first page replaces the whole layout; a first
+									// page with rows lays the list out again below.
 									SetListEmptyView();
 								} else {
 									m_bFirstTime = false;
+									InitUIContent();
 									m_lListInformation = new List<AutoDistributorInformation>();
 									m_lListInformation.AddRange (lrResponseResult.data.containers);
 									m_baBaseAdapter = new QuanefenAutoDistributorListAdapter (this, m_lListInformation);

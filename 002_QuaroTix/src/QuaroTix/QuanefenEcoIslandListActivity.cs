@@ -84,6 +84,8 @@ namespace QuaroTix
 								else
 								{
 									m_bFirstTime = false;
+									// The list's layout again, in case an empty page replaced it.
+									InitUIContent();
 									m_lListInformation = new List<EcoIslandInformation>();
 									m_lListInformation.AddRange(aResult.data.deliveries);
 									m_baBaseAdapter = new QuanefenEcoIslandListAdapter(this, m_lListInformation);

@@ -93,6 +93,8 @@ namespace QuaroTix
 								else
 								{
 									m_bFirstTime = false;
+									// The list's layout again, in case an empty page replaced it.
+									InitUIContent();
 									m_lListInformation = new List<GarbageInformation>();
 									m_lListInformation.AddRange(aResult.data.takings);
 									m_baBaseAdapter = new QuanefenGarbageAdapter(this, m_lListInformation);

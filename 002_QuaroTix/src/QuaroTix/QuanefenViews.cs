@@ -581,6 +581,8 @@ namespace QuaroTix
                             else
                             {
                                 m_bFirstTime = false;
+                                // The list's layout again, in case an empty page replaced it.
+                                InitUIContent();
 
                                 m_lListInformation = new List<ToolForRentInformation>();
                                 m_lListInformation.AddRange(rr.data.tools);
