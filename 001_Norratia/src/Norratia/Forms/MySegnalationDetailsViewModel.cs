@@ -91,6 +91,18 @@ namespace Norratia.Forms
             private set;
         }
 
+        public bool LotsNumberVisible
+        {
+            get;
+            private set;
+        }
+
+        public bool BundleNumberVisible
+        {
+            get;
+            private set;
+        }
+
         public string FeedbackButtonImageResources
         {
             get;
@@ -206,6 +218,9 @@ namespace Norratia.Forms
             this.UserPhoneVisible = (this.SegnalationDetail.Sender.Phone != null);
             this.UserEmailVisible = (this.SegnalationDetail.Sender.Email != null);
             this.BookingGarbageVisibile = (this.SegnalationDetail.BookingGarbage != null);
+            // Bags and bundles show only on a report that counts some.
+            this.LotsNumberVisible = !string.IsNullOrEmpty(this.SegnalationDetail.LotsNumber) && (this.SegnalationDetail.LotsNumber != "0");
+            this.BundleNumberVisible = !string.IsNullOrEmpty(this.SegnalationDetail.BundleNumber) && (this.SegnalationDetail.BundleNumber != "0");
 
             // An existing feedback can only be viewed; otherwise the button offers to add one.
             if (this.SegnalationDetail.Feedback != null)
@@ -233,11 +248,16 @@ namespace Norratia.Forms
             this.OnPropertyChanged("RecoveryTimeText");
             this.OnPropertyChanged("RecoveryCodeVisible");
             this.OnPropertyChanged("RecoveryTimeVisible");
+            this.OnPropertyChanged("CommunicationTypeVisible");
+            this.OnPropertyChanged("UserPhoneVisible");
+            this.OnPropertyChanged("UserEmailVisible");
             this.OnPropertyChanged("SenderCompleteNameText");
             this.OnPropertyChanged("SegnalationDetail");
             this.OnPropertyChanged("FeedbackButtonImageResources");
             this.OnPropertyChanged("FeedbackButtonText");
             this.OnPropertyChanged("BookingGarbageVisibile");
+            this.OnPropertyChanged("LotsNumberVisible");
+            this.OnPropertyChanged("BundleNumberVisible");
         }
 
         private async Task PerformFeedbackButtonPress()
