@@ -42,7 +42,7 @@ namespace Norratia.Forms
 			base.PerformRequestResult(iResponseResult);
 
 			GarbagesCalendarDayData lDay = (iResponseResult as CalendarDayResponseResult).data;
-			PageTitle = lDay.DayName + " " + lDay.DayNumber;
+			PageTitle = lDay.DayName + " " + lDay.DayNumber + "/" + m_Date.Substring(5, 2);
 			OnPropertyChanged("PageTitle");
 
 			ItemsList.Clear();

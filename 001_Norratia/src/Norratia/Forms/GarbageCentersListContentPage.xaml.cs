@@ -36,7 +36,7 @@ namespace Norratia.Forms
 		public GarbageCentersListModelView(ContentPage iContentPage, IMainFormsPageHelper iMainFormsPageHelper, ListView iListView)
 			: base(iContentPage, iMainFormsPageHelper, iListView)
 		{
-			PageTitle = Strings.GarbageCenterNearest;
+			PageTitle = Strings.GarbagesListPageTitle;
 			AddToolbarCloseButton();
 		}
 

@@ -21,6 +21,7 @@ namespace Norratia.Forms
 
         public SettingsPushNotificationsViewModel(ContentPage iContentPage, IMainFormsPageHelper iMainFormsPageHelper) : base(iContentPage, iMainFormsPageHelper)
         {
+            PageTitle = Strings.SettingsPushNotificationsPageTitle;
             PushNotificationSettingsOpacity = 1;
             AddToolbarCloseButton();
         }

@@ -30,6 +30,7 @@ namespace Norratia.Forms
 		{
 			m_MainFormsPageHelper = iMainFormsPageHelper;
 			m_SurveyModel = iSurveyModel;
+			Title = m_SurveyModel.Title;
 
 			// UpdateUI runs before the commands exist, so no command can fire while the first
 			// question is being loaded.
