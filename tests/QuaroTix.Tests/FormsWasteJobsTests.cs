@@ -83,7 +83,7 @@ namespace QuaroTix.Tests
 
 			string previous = m_Phone.Phone.Do("tap <");
 			Assert.Contains("Label \"2025\"", previous);
-			Assert.Contains("Label \"514.00 t\"", previous);
+			Assert.Contains("Label \"514,00 t\"", previous);
 
 			string plant = m_Phone.Phone.Do("tap Residual waste");
 			Assert.Contains("MRGarbageTypeDetailsPage \"Residual waste\"", plant);
