@@ -389,7 +389,7 @@ namespace Server
 			if (mine != null) return ("BookingAlreadyRequired", DateTime.Parse(mine.S("Date"), CultureInfo.InvariantCulture), 0);
 			if (!g.B("Bookable")) return ("BookingNotAvailable", State.Today, 0);
 			int wait = g.I("BookingWaitDays");
-			return wait > 0 ? ("BookingAvailableSoon", State.Today.AddDays(wait), (int)(State.Today.AddDays(wait) - DateTime.Now).TotalMinutes) : ("BookingAvailableNow", State.Today, (int)(Closing(g, PickUpDay(g)) - DateTime.Now).TotalMinutes);
+			return wait > 0 ? ("BookingAvailableSoon", State.Today.AddDays(wait), (int)(State.Today.AddDays(wait) - DateTime.Now).TotalMinutes) : ("BookingAvailableNow", PickUpDay(g), (int)(Closing(g, PickUpDay(g)) - DateTime.Now).TotalMinutes);
 		}
 
 		/// <summary>When bookings for a pick-up day close: at the type's BookingCloseHour the day before.</summary>
