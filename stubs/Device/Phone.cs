@@ -45,7 +45,8 @@ namespace Device
 			Directory.CreateDirectory(Path.Combine(phone.DataFolder, "Documents"));
 			Application.DataDirectory = phone.DataFolder;
 			// An Italian phone: the device's locale, the profile's default language.
-			Java.Util.Locale.Default = Android.Content.Res.Resources.System.Configuration.Locale = new Java.Util.Locale("it", "IT");
+			Android.Content.Res.Resources.System.Configuration.Locale = new Java.Util.Locale("it", "IT");
+			Android.Content.Res.Resources.System.UpdateConfiguration(Android.Content.Res.Resources.System.Configuration, null);
 			MainQueue.BecomeMainThread();
 			ActivityStack.StartLauncher(typeof(QuaroTix.MainActivity).Assembly);
 			phone.Idle();

@@ -44,7 +44,8 @@ namespace QuaroTix.Tests
 		/// </summary>
 		public static void StopBackend()
 		{
-			s_Server.StopAsync().Wait();
+			// Off the test's synchronization context, as the phone stops its own.
+			System.Threading.Tasks.Task.Run(() => s_Server.StopAsync()).Wait();
 		}
 
 		/// <summary>

@@ -108,7 +108,7 @@ namespace Android.Content.Res
 		// A value of values[-lang]/*.xml: kind "string", "color", "dimen", "bool", "integer".
 		internal static string Value(string kind, string name)
 		{
-			var lang = Resources.System.Configuration.Locale?.Language;
+			var lang = Resources.System.Locale?.Language;
 			return Values(kind, "values-" + lang).TryGetValue(name, out var v) || Values(kind, "values").TryGetValue(name, out v) ? v : null;
 		}
 
@@ -148,11 +148,13 @@ namespace Android.Content.Res
 		public static Resources System { get; } = new Resources();
 		public Configuration Configuration { get; } = new Configuration();
 		public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics();
+		// The locale the values are read in: the configuration's, once UpdateConfiguration applies it.
+		internal Java.Util.Locale Locale { get; private set; } = Java.Util.Locale.Default;
 		public void UpdateConfiguration(Configuration config, DisplayMetrics metrics)
 		{
 			if (config != null && config != Configuration) { Configuration.Locale = config.Locale; Configuration.ScreenLayout = config.ScreenLayout; }
 			// The app's language becomes the default locale.
-			if (config?.Locale != null) Java.Util.Locale.Default = config.Locale;
+			if (config?.Locale != null) Java.Util.Locale.Default = Locale = config.Locale;
 		}
 
 		public string GetString(int id)
