@@ -44,9 +44,9 @@ namespace Server
 			};
 			r[W + "users/resetpass"] = q =>
 				s.Users.Any(u => string.Equals(u.S("username"), q.S("username"), StringComparison.OrdinalIgnoreCase) && string.Equals(u.S("email"), q.S("email"), StringComparison.OrdinalIgnoreCase))
-					? Ok() : Fail(NOT_FOUND);
+					? Mail(s, q, "password") : Fail(NOT_FOUND);
 			r[W + "users/usernamerecovery"] = q =>
-				s.Users.Any(u => string.Equals(u.S("email"), q.S("email"), StringComparison.OrdinalIgnoreCase)) ? Ok() : Fail(NOT_FOUND);
+				s.Users.Any(u => string.Equals(u.S("email"), q.S("email"), StringComparison.OrdinalIgnoreCase)) ? Mail(s, q, "username") : Fail(NOT_FOUND);
 			r[W + "users/updatepass"] = q => Account(s, q, (u, c, contracts) =>
 			{
 				if (!State.PasswordMatches(u, q.S("oldpsw"))) return Fail(NOT_FOUND, "Old password is wrong");
@@ -300,6 +300,13 @@ namespace Server
 		{
 			var all = s.Consumer(iUser.S("id_consumer")).Objs("contracts").Select(c => c.S("contract_id")).ToList();
 			return all.Contains(q.S("contract_id") ?? "") ? new List<string> { q.S("contract_id") } : all;
+		}
+
+		/// <summary>A recovery e-mail goes to the address asked for; the stand-in keeps it.</summary>
+		static object Mail(State s, Req q, string iAbout)
+		{
+			s.Keep("recoveryEmails", new JsonObject { ["to"] = q.S("email"), ["about"] = iAbout });
+			return Ok();
 		}
 
 		static IEnumerable<JsonObject> Rows(State s, string iKind, List<string> iContracts) => s.Arr(iKind).OfType<JsonObject>().Where(x => iContracts.Contains(x.S("contract_id")));
