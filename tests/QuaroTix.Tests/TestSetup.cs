@@ -44,7 +44,8 @@ namespace QuaroTix.Tests
 		/// </summary>
 		public static void StopBackend()
 		{
-			s_Server.StopAsync().Wait();
+			// Off the phone's main thread, whose queue nobody runs while this waits.
+			System.Threading.Tasks.Task.Run(() => s_Server.StopAsync()).Wait();
 		}
 
 		/// <summary>
