@@ -34,6 +34,8 @@ namespace QuaroTix.Tests
 			Assert.Contains("TutorialCarouselItemPage", screens[9]);
 			Assert.Contains("Button \"Chiudi\"", screens[12]);
 			Assert.StartsWith("== HomeMainActivity", screens.Last());
+			// The first home shows the first eco advice (they are shown one after another, once each).
+			Assert.Contains("EcoAdvice_Bar_TextView", screens.Last());
 
 			// The next start reads the saved configuration and opens home directly.
 			string profile = File.ReadAllText(Path.Combine(TestSetup.DataFolder, "Documents", "userinfo.xml"));
@@ -54,7 +56,6 @@ namespace QuaroTix.Tests
 			Assert.Contains("txtPicksTitle TextView", home);
 			Assert.Contains("\"Dizionario dei rifiuti\"", home);
 			Assert.Contains("\"Le mie segnalazioni\"", home);
-			Assert.Contains("EcoAdvice_Bar_TextView", home);
 
 			Assert.Contains("XamarinFormsShowerActivity > GarbageTypesListContentPage", m_Phone.Phone.Do("tap Tipologie di rifiuto"));
 			Assert.StartsWith("== HomeMainActivity", m_Phone.Phone.Do("back"));

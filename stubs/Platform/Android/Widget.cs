@@ -304,7 +304,8 @@ namespace Android.Widget
 		internal IAdapter RawAdapter
 		{
 			get => m_Adapter;
-			set { BaseAdapter.Unwatch(m_Adapter, MarkDirty); m_Adapter = value; BaseAdapter.Watch(value, MarkDirty); MarkDirty(); }
+			// A new adapter makes its own rows: none of the old ones is handed to it for reuse.
+			set { BaseAdapter.Unwatch(m_Adapter, MarkDirty); m_Adapter = value; BaseAdapter.Watch(value, MarkDirty); MarkDirty(); foreach (var r in m_Rows) r.Parent = null; m_Rows.Clear(); }
 		}
 		void MarkDirty() => m_Dirty = true;
 		public View EmptyView { get; set; }
