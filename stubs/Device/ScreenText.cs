@@ -52,8 +52,9 @@ namespace Device
 				if (items.Any())
 					text.AppendLine("  menu: " + string.Join(" | ", items));
 			}
-			if (top != null && Tabs().Any())
-				text.AppendLine("  tabs: " + string.Join(" | ", Tabs().Select(t => t.Selected ? "[" + t.Text + "]" : t.Text)));
+			List<(string Text, bool Selected, Action Select)> tabs = top == null ? null : Tabs().ToList();
+			if (tabs?.Count > 0)
+				text.AppendLine("  tabs: " + string.Join(" | ", tabs.Select(t => t.Selected ? "[" + t.Text + "]" : t.Text)));
 			foreach (Dialog dialog in Android.App.Screen.Dialogs)
 			{
 				text.AppendLine("-- dialog" + Quote(dialog.Title) + Quote(dialog.Message) + (dialog.Choices.Count > 0 ? " [" + string.Join(" | ", dialog.Choices) + "]" : ""));
