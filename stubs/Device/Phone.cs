@@ -168,8 +168,16 @@ namespace Device
 						return "no scanner open";
 					scanner.RaiseScanResult(new ZXing.Result(iRest, null, null, ZXing.BarcodeFormat.EAN_13));
 					return null;
+				case "mylocation":
+					// The native map's my-location button shows while its my-location layer is on.
+					Android.Gms.Maps.GoogleMap shown = Android.Gms.Maps.GoogleMap.Shown;
+					if (shown == null || !shown.MyLocationEnabled || !shown.UiSettings.MyLocationButtonEnabled)
+						return "no my-location button shown";
+					shown.PressMyLocationButton();
+					return null;
 				case "gps":
 				case "map":
+				case "drag":
 					string[] point = iRest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 					if (point.Length != 2 || !double.TryParse(point[0], NumberStyles.Float, CultureInfo.InvariantCulture, out double lat)
 						|| !double.TryParse(point[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double lon))
@@ -178,6 +186,15 @@ namespace Device
 					{
 						Android.Locations.LocationManager.SetPosition(lat, lon);
 						Plugin.Geolocator.CrossGeolocator.Position = new Plugin.Geolocator.Abstractions.Position(lat, lon);
+						return null;
+					}
+					if (iVerb == "drag")
+					{
+						// The native map's draggable marker, dropped at the point.
+						Android.Gms.Maps.Model.Marker marker = Android.Gms.Maps.GoogleMap.Shown?.Markers.LastOrDefault(m => m.Draggable);
+						if (marker == null)
+							return "no marker to drag";
+						Android.Gms.Maps.GoogleMap.Shown.Drag(marker, lat, lon);
 						return null;
 					}
 					return Targets.MapTap(lat, lon) ? null : "no map shown";

@@ -118,6 +118,8 @@ namespace Device
 				CompoundButton c => (c.Checked ? "[x]" : "[ ]") + Quote(c.Text),
 				EditText e => Quote(e.Text) + (string.IsNullOrEmpty(e.Text) && !string.IsNullOrEmpty(e.Hint) ? " (" + e.Hint + ")" : ""),
 				Android.Webkit.WebView w => Quote(w.HtmlText ?? w.Url),
+				// A native map shows its markers.
+				Android.Gms.Maps.MapView m => Quote(string.Join(", ", m.Map.Markers.Select(k => k.Position))),
 				TextView t => Quote(t.Text),
 				SeekBar s => " [" + s.Progress + "]",
 				_ => null
@@ -271,10 +273,16 @@ namespace Device
 			string name = Names.Of(iElement);
 			if (iElement is ListView list)
 			{
-				IReadOnlyList<Cell> rows = Rows(list);
-				iText.AppendLine("  " + (name ?? "") + " ListView (" + rows.Count + " rows)");
-				for (int i = 0; i < rows.Count; i++)
-					iText.AppendLine("    [" + i + "] " + CellText(rows[i]));
+				iText.AppendLine("  " + (name ?? "") + " ListView (" + Rows(list).Count + " rows)");
+				// A grouped list shows each group's heading before its rows.
+				int i = 0;
+				foreach (Cell header in ((ITemplatedItemsView<Cell>)list).TemplatedItems)
+				{
+					if (list.IsGroupingEnabled)
+						iText.AppendLine("    # " + CellText(header));
+					foreach (Cell cell in list.IsGroupingEnabled ? GroupCells(list, header) : new[] { header })
+						iText.AppendLine("    [" + i++ + "] " + CellText(cell));
+				}
 				return;
 			}
 			string text = Text(iElement);

@@ -253,6 +253,16 @@ namespace Device
 				return true;
 			}
 
+			// A Forms list's rows come into view down to the last one (a paging list then asks for its next page).
+			public override bool Scroll()
+			{
+				if (!(Element is ListView list))
+					return false;
+				foreach (Cell cell in ScreenText.Rows(list))
+					list.SendCellAppearing(cell);
+				return true;
+			}
+
 			public override bool Item(int iRow, string iView)
 			{
 				if (iView != "")

@@ -267,11 +267,17 @@ namespace Server
 			r[W + "FavouriteAddresses/add"] = q =>
 			{
 				if (string.IsNullOrWhiteSpace(q.S("Title")) || string.IsNullOrWhiteSpace(q.S("Address"))) return Fail(PARAM_NOT_FOUND);
+				// A sweeping address (not a parked car) gets its next sweeping day, and a news about it.
+				DateTime sweeping = Enumerable.Range(0, 7).Select(d => State.Today.AddDays(d)).First(d => s.D.Ints("sweepingDays").Contains(State.Weekday(d)));
+				string news = q.I("Type") == 0 ? "" : s.NewId();
+				if (news != "")
+					s.Arr("contents").Add(new JsonObject { ["type"] = "0", ["id"] = news, ["html"] = "<h1>Street sweeping</h1><p>" + System.Net.WebUtility.HtmlEncode(q.S("Address"))
+						+ " is swept on " + sweeping.ToString("dddd d MMMM", CultureInfo.InvariantCulture) + ".</p>" });
 				s.Arr("addresses").Add(new JsonObject
 				{
 					["Id"] = s.NewId(), ["Title"] = q.S("Title"), ["Description"] = q.S("Description") ?? "", ["Address"] = q.S("Address"),
 					["Latitude"] = q.D("Latitude") is double la && !double.IsNaN(la) ? la : 0, ["Longitude"] = q.D("Longitude") is double lo && !double.IsNaN(lo) ? lo : 0,
-					["Type"] = q.I("Type"), ["IDNews"] = "",
+					["Type"] = q.I("Type"), ["IDNews"] = news, ["NextEvent"] = news == "" ? null : "Sweeping on " + sweeping.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture),
 				});
 				return Ok(Addresses(s));
 			};

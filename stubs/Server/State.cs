@@ -137,8 +137,11 @@ namespace Server
 		/// <summary>0 = Monday ... 6 = Sunday.</summary>
 		public static int Weekday(DateTime iDate) => ((int)iDate.DayOfWeek + 6) % 7;
 
-		/// <summary>Whether a garbage type is active in the week of iDate (alternate-week types: even ISO weeks).</summary>
-		public static bool ActiveWeek(JsonObject iType, DateTime iDate) => !iType.B("AlternateWeeks") || ISOWeek.GetWeekOfYear(iDate) % 2 == 0;
+		/// <summary>
+		/// Whether a garbage type is active in the week of iDate (alternate-week types: every other week, counted from
+		/// Monday 5 January 2026, the first of 2026's even ISO weeks, so no week is skipped across a 53-week year).
+		/// </summary>
+		public static bool ActiveWeek(JsonObject iType, DateTime iDate) => !iType.B("AlternateWeeks") || Math.Floor((iDate.Date - new DateTime(2026, 1, 5)).TotalDays / 7) % 2 == 0;
 
 		/// <summary>Whether a garbage type is collected on a date: its weekdays, its weeks of the month (0 = first), alternate weeks.</summary>
 		public static bool Collected(JsonObject iType, DateTime iDate)

@@ -95,8 +95,11 @@ namespace QuaroTix.Tests
 			SignIn();
 			string changed = m_Phone.Steps("tap Cambia password", "type editTextOldPasswordValue Recycle1!", "type editTextNewPasswordValue Compost22!",
 				"type editTextNewPasswordConfirmValue Compost22!", "tap buttonChangePasswordSend");
-			// Signed out, the login form keeps the town and the username.
-			string oldOne = m_Phone.Steps("dialog OK", "menu Esci", "dialog Accetta", "type txtPassword Recycle1!", "tap BtnAccess");
+			m_Phone.Phone.Do("dialog OK");
+			// The account's next automatic login sends the new password.
+			m_Phone.Home();
+			string again = m_Phone.Phone.Do("tap I miei contratti");
+			string oldOne = m_Phone.Steps("menu Esci", "dialog Accetta", "tap txtCity", "item FullList 0", "type txtUsername mario.rossetti", "type txtPassword Recycle1!", "tap BtnAccess");
 			string newOne = m_Phone.Steps("type txtPassword Compost22!", "tap BtnAccess");
 
 			// The old password is put back (through the app's command, as the phone has just shown that path) before
@@ -108,6 +111,7 @@ namespace QuaroTix.Tests
 			ResponseResult l_PutBack = FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_CHANGEPASSWORD, l_Data);
 			Assert.Equal(ResponseResult.RESPONDSTATUS.RS_SUCCESS, l_PutBack.Status);
 			Assert.Contains("dialog \"La tua password è stata cambiata.\"", changed);
+			Assert.StartsWith("== QuanefenHomeActivity", again);
 			Assert.StartsWith("== QuanefenActivity", oldOne);
 			Assert.Contains("TxtSectionUsernameError TextView \"Nome utente o password errati.\"", oldOne);
 			Assert.StartsWith("== QuanefenHomeActivity", newOne);
@@ -149,6 +153,7 @@ namespace QuaroTix.Tests
 			Assert.Contains("[1] Fattura n. 2026/1203 | 20/11/2026 | C1001 | Non pagata |", toPay);
 			Assert.DoesNotContain("2026/0451", toPay);
 			Assert.DoesNotContain("2026/0979", toPay);
+			Assert.Contains("FullList ListView (2 rows)", m_Phone.Phone.Do("scroll FullList"));
 
 			// A paid instalment has no pay link; an open one is expired or due by its date.
 			string instalments = m_Phone.Phone.Do("item FullList 0 Mostra le rate");
@@ -188,6 +193,11 @@ namespace QuaroTix.Tests
 			Assert.Contains("FullList ListView (3 rows)", pickups);
 			Assert.Contains("[0] Residual waste | Rossetti Mario (C1001)", pickups);
 			Assert.Contains("[2] Organic waste | Rossetti Mario (C1001) \nVia Roma 10 | 10/12/2026 | TB-000145 | 1", pickups);
+			// After a scroll, another contract lists its own rows from its first page, and so does the first one again.
+			string garage = m_Phone.Steps("scroll FullList", "menu Contratti", "item FullList 1 activeContractClickableArea");
+			Assert.Contains("FullList ListView (1 rows)", garage);
+			Assert.Contains("| 07/12/2026 | TB-000877 | 2", garage);
+			Assert.Contains("FullList ListView (3 rows)", m_Phone.Steps("menu Contratti", "item FullList 0 activeContractClickableArea"));
 
 			string tools = m_Phone.Steps("back", "tap Attrezzature a noleggio");
 			Assert.Contains("[0] Brown organic bin 25 l | Rossetti Mario\nVia Roma 10 | 02/03/2025 | TB-000145 | C1001", tools);

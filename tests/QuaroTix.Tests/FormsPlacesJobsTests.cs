@@ -34,6 +34,14 @@ namespace QuaroTix.Tests
 			Assert.Contains("PoiOptionSelectionPopupPage", m_Phone.Phone.Do("tap Office"));
 			Assert.Contains("PoiDetailPage \"Office\"", m_Phone.Phone.Do("tap Modifica posizione"));
 
+			// An added address gets its next sweeping day (the backend's streets are swept on Wednesday).
+			System.DateTime wednesday = System.DateTime.Today;
+			while (wednesday.DayOfWeek != System.DayOfWeek.Wednesday)
+				wednesday = wednesday.AddDays(1);
+			Open("Spazzamento strade");
+			string added = m_Phone.Steps("tap Aggiungi indirizzo", "type Nome Gym", "tap Usa questa Posizione", "map 45.104 9.2031", "tap Conferma", "dialog Ok", "wait 2", "tap Aggiungi indirizzo");
+			Assert.Contains("] Gym | Sweeping on " + wednesday.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), added);
+
 			string parking = Open("Memo sosta");
 			Assert.Contains("CarsParkingListPage", parking);
 			Assert.Contains("[1] Car - market | Piazza Grande 1, Valmora", parking);

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace QuaroTix.Tests
@@ -140,11 +141,17 @@ namespace QuaroTix.Tests
 		}
 
 		[Fact]
-		public void BulkyRequest_OffersTheWallFirst()
+		public void BulkyRequest_OffersTheWallFirst_AndIsSentWithItsDescription()
 		{
 			m_Phone.Home();
 			m_Phone.Phone.Do("tap Servizi a chiamata");
 			Assert.Contains("NewReportPersonalDataPage", m_Phone.Steps("tap " + Norratia.Forms.Strings.BulkyTitle, "dialog " + Norratia.Forms.Strings.OpenWallAlertCancelButton));
+			m_Phone.Steps("type Nome Mario", "type Cognome Rossetti", "type Telefono 3331234567", "type Codice utenza U-1001", "tap PROCEDI",
+				"tap Seleziona l'indirizzo dalla mappa", "tap Conferma", "dialog Ok", "wait 2", "tap PROCEDI", "tap Aggiungi una foto", "dialog 0",
+				"type Entry Armadio vecchio, due ante", "tap TermsAndConditionCheck", "tap INVIA", "dialog INVIA", "dialog Chiudi");
+			System.Text.Json.Nodes.JsonNode sent = TestSetup.BackendState()["D"]["communications"].AsArray().Last();
+			Assert.Equal("bulky", (string)sent["Kind"]);
+			Assert.Equal("[\"Armadio vecchio, due ante\"]", sent["ImageDescriptions"].ToJsonString());
 
 			m_Phone.Home();
 			m_Phone.Phone.Do("tap Servizi a chiamata");

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace QuaroTix.Tests
@@ -46,6 +47,11 @@ namespace QuaroTix.Tests
 			Assert.Contains("| Organic waste, Residual waste", calendar);
 			Assert.Contains("| Paper and card", calendar);
 
+			// Paper is collected every other Wednesday: its days are two weeks apart, also across the year's end.
+			int[] paper = calendar.Split('\n').Where(l => l.StartsWith("    [")).Select((l, i) => (l, i)).Where(r => r.l.Contains("Paper and card")).Select(r => r.i).ToArray();
+			Assert.True(paper.Length > 2);
+			Assert.All(paper.Skip(1).Zip(paper, (b, a) => b - a), gap => Assert.Equal(14, gap));
+
 			string day = m_Phone.Phone.Do("tap Paper and card");
 			Assert.Contains("CalendarDayPage", day);
 			Assert.Contains("[0] Paper and card | From 20:00", day);
@@ -80,6 +86,10 @@ namespace QuaroTix.Tests
 			string results = Open("Risultati ambientali");
 			Assert.Contains("MRDashboardPage", results);
 			Assert.Contains("Label \"507,30 t\"", results);
+			// The monthly chart scrolls into view: the other chart's button is the one to press now.
+			string monthly = m_Phone.Phone.Do("tap Andamento mensile");
+			Assert.Contains("Button \"Andamento mensile\" (disabled)", monthly);
+			Assert.Contains("Button \"Quantità di rifiuti per tipologia\"\n", monthly);
 
 			string previous = m_Phone.Phone.Do("tap <");
 			Assert.Contains("Label \"2025\"", previous);
@@ -96,6 +106,8 @@ namespace QuaroTix.Tests
 			Open("Tipologie di rifiuto");
 			m_Phone.Phone.Do("item SLListView 2");
 			Assert.Contains("[1] 18/12/2026", m_Phone.Phone.Do("tap Programmazione raccolte"));
+			// The dates' next page comes as the list is scrolled to its end.
+			Assert.Contains("SLListView ListView (20 rows)", m_Phone.Phone.Do("scroll SLListView"));
 			m_Phone.Phone.Do("back");
 			Assert.Contains("[1] 18/12/2026 | Valmora recycling centre", m_Phone.Phone.Do("tap Prossime raccolte"));
 			m_Phone.Phone.Do("back");

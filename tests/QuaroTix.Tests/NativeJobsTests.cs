@@ -67,6 +67,8 @@ namespace QuaroTix.Tests
 			string second = m_Phone.Phone.Do("scroll remindersnewspull_listview");
 			Assert.Contains("remindersnewspull_listview ListView (12 rows)", second);
 			Assert.Contains("[11] Plastic and cans tomorrow | Put the yellow bag out tonight. | 2026-11-02 18:00", second);
+			// A search after the scroll lists its matches from the first page.
+			Assert.Contains("remindersnewspull_listview ListView (8 rows)", m_Phone.Phone.Do("type Cerca tonight"));
 
 			string news = m_Phone.Phone.Do("tap News");
 			Assert.Contains("tabs: Promemoria | [News]", news);

@@ -19,6 +19,9 @@ namespace QuaroTix.Tests
 		[Fact]
 		public void Settings_ShowTheConfiguration_TurnTheLanguage_AndResetIt()
 		{
+			// A push opened before the change leaves the next start to reach home.
+			m_Phone.Home();
+			m_Phone.Phone.Do("push {\"title\":\"New opening hours\",\"additionalData\":{\"type\":4,\"idContent\":2}}");
 			m_Phone.Home();
 			Assert.Contains("txt_ActeualData TextView \"Valmora - Centro - Shops and offices", m_Phone.Phone.Do("tap imgHomeSetting"));
 
@@ -29,11 +32,15 @@ namespace QuaroTix.Tests
 			Assert.Contains("GarbageTypesListContentPage \"" + Norratia.Forms.Strings.GarbageTypeListPageTitle + "\"", m_Phone.Phone.Do("tap Abfallarten"));
 			Assert.Contains("\"Dizionario dei rifiuti\"", m_Phone.Steps("back", "tap imgHomeSetting", "tap txt_LanguageSelected", "dialog 0", "dialog Auswählen"));
 
-			// A reset leads to a new configuration, which home then shows.
-			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "tap NextButton");
-			Assert.Contains("txtGarbageType TextView \"Households\"", m_Phone.Phone.Do("item SelectCategoriesListView 0"));
-			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "tap NextButton");
-			Assert.Contains("txtGarbageType TextView \"Shops and offices\"", m_Phone.Phone.Do("item SelectCategoriesListView 1"));
+			// A reset leads to a new configuration, which home then shows; the map's marker dragged picks the zone.
+			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "drag 45.121 9.198", "tap NextButton");
+			string households = m_Phone.Phone.Do("item SelectCategoriesListView 0");
+			Assert.Contains("txtDate TextView \"Borgo Nord\"", households);
+			Assert.Contains("txtGarbageType TextView \"Households\"", households);
+			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "drag 45.102 9.204", "tap NextButton");
+			string shops = m_Phone.Phone.Do("item SelectCategoriesListView 1");
+			Assert.Contains("txtDate TextView \"Centro\"", shops);
+			Assert.Contains("txtGarbageType TextView \"Shops and offices\"", shops);
 		}
 
 		[Fact]

@@ -51,6 +51,13 @@ namespace Core_2
 			this.FillResponseCodeStatus <ChangePasswordResponseResult>(rep, ref ret);
 			m_rrResponseResult = (ResponseResult) ret;
 
+			// A successful change keeps the encrypted new password, as a login does, for the
+			// automatic login to send.
+			if (ret.Status == ResponseResult.RESPONDSTATUS.RS_SUCCESS) {
+				iUserInfoModel.Password = passwordCypher;
+				iUserInfoModel.SaveOnDisk ();
+			}
+
 			return ret;
 		}
 

@@ -93,9 +93,9 @@ namespace QuaroTix
             m_tTask = m_tTask.ContinueWith (t => {
                 InformationData e = new InformationData();
                 e.AddParam(ParamsInfo.PK_NOTIFICATION_TYPE, m_iType);
-                // The page number is read when the continuation runs, not when this method is
-                // called, so changes made in between are the ones sent.
-                e.AddParam(ParamsInfo.PK_NOT_PAGECOUNT, m_iPageCount);
+                // A new search asks for the first page; a search's next page reads the page number
+                // when the continuation runs, not when this method is called.
+                e.AddParam(ParamsInfo.PK_NOT_PAGECOUNT, iPaging ? m_iPageCount : 0);
                 e.AddParam(ParamsInfo.PK_NEWSREMINDER_SEARCH_QUERY, iSearchText);
 
                 ReminderNewsListResponseResult rr = (ReminderNewsListResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_SEARCHREMINDERNEWSLIST, e);

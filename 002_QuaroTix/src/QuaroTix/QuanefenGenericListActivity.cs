@@ -139,13 +139,16 @@ namespace QuaroTix
 				GetAndFillInformations ();
 			} else if (requestCode == ParamsInfo.PK_CONTRACT_SELECT) {
 				if (resultCode == Result.Ok) {
-					// Both contract results reset only m_bFirstTime. The page count and the end
-					// flag keep their old values.
+					// Another contract's list starts over from its first page.
+					m_iPageCount = 0;
+					m_bNoMoreElem = false;
 					m_bFirstTime = true;
 					GetAndFillInformations ();
 				}
 			}else if (requestCode == ParamsInfo.PK_CONTRACT_MUST_SELECT) {
 				if (resultCode == Result.Ok) {
+					m_iPageCount = 0;
+					m_bNoMoreElem = false;
 					m_bFirstTime = true;
 					GetAndFillInformations ();
 				} else if (resultCode == Result.Canceled) {

@@ -149,8 +149,6 @@ namespace QuaroTix
 
 		protected override void GetAndFillInformations()
 		{
-			// InitUIContent runs before each page request, not only on the first one.
-			InitUIContent();
 			AndHUD.Shared.ShowToast(this, Resources.GetString(Resource.String.loadingInformation), MaskType.Black);
 			// Api Thread
 			m_tTask = m_tTask.ContinueWith(delegate
@@ -176,6 +174,8 @@ namespace QuaroTix
 								else
 								{
 									m_bFirstTime = false;
+									// The list's layout again, in case an empty page replaced it.
+									InitUIContent();
 									m_lListInformation = new List<PaymentInformation>();
 									m_lListInformation.AddRange(aResult.data.invoices);
 									// The adapter is told whether the list holds partially paid

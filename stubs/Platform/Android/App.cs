@@ -337,8 +337,14 @@ namespace Android.App
 			});
 		}
 
-		internal static void GrantPermissions(Activity a, string[] permissions, int requestCode) =>
+		// The user allows what the app asks for; until then a permission is not granted, as on a new phone.
+		static readonly HashSet<string> s_Granted = new HashSet<string>();
+		internal static bool IsGranted(string permission) { lock (s_Granted) return s_Granted.Contains(permission); }
+		internal static void GrantPermissions(Activity a, string[] permissions, int requestCode)
+		{
+			lock (s_Granted) s_Granted.UnionWith(permissions);
 			MainQueue.Post(() => a.OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()));
+		}
 	}
 
 	// What is on the screen over the activities: dialogs (oldest first), toasts, the HUD.

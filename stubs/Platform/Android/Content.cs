@@ -27,7 +27,7 @@ namespace Android.Content
 		public string GetString(int resId) => Resources.GetString(resId);
 		public string GetString(int resId, params Java.Lang.Object[] args) => Resources.GetString(resId, args);
 		public string GetText(int resId) => GetString(resId);
-		public virtual Permission CheckSelfPermission(string permission) => Permission.Granted;
+		public virtual Permission CheckSelfPermission(string permission) => ActivityStack.IsGranted(permission) ? Permission.Granted : Permission.Denied;
 		public virtual Java.IO.File GetExternalFilesDir(string type)
 		{
 			var dir = Path.Combine(Application.DataDirectory, "external", type ?? "");
@@ -177,7 +177,7 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-	public enum Permission { Granted = 0 }
+	public enum Permission { Denied = -1, Granted = 0 }
 	public enum ScreenOrientation { Portrait = 1 }
 	[Flags] public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400 }
 	public enum LaunchMode { Multiple = 0, SingleTop = 1 }

@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms.Platform.Android: Forms.Init sets Device.PlatformServices (the main
 // queue, timers, the loaded assemblies for DependencyService) and Device.Info;
-// FormsAppCompatActivity.LoadApplication makes the app current and its MainPage what the phone shows;
+// FormsAppCompatActivity.LoadApplication makes the app current and its MainPage what the phone shows
+// (laid out at the screen's size; a ScrollView scrolls where it is asked and raises Scrolled);
 // the renderers the app derives from (their native control is a plain view).
 using System;
 using System.ComponentModel;
@@ -172,7 +173,21 @@ namespace Xamarin.Forms.Platform.Android
 			application.ModalPopped += (o, e) => MainQueue.Post(ShowTopPage);
 			application.DescendantAdded += (o, e) => MainQueue.Post(ShowTopPage);
 			application.DescendantRemoved += (o, e) => MainQueue.Post(ShowTopPage);
+			application.DescendantAdded += (o, e) => Realize(e.Element);
 			ShowTopPage();
+		}
+		// As the scroll view renderer does: a scroll asked for moves the view there, raises Scrolled and ends.
+		static void Realize(Element element)
+		{
+			if (element is Xamarin.Forms.ScrollView scroll) { scroll.ScrollToRequested -= ScrollTo; scroll.ScrollToRequested += ScrollTo; }
+			foreach (var child in ((IElementController)element).LogicalChildren) Realize(child);
+		}
+		static void ScrollTo(object sender, ScrollToRequestedEventArgs e)
+		{
+			var scroll = (Xamarin.Forms.ScrollView)sender;
+			var to = e.Mode == ScrollToMode.Element ? scroll.GetScrollPositionForElement((VisualElement)e.Element, e.Position) : new Point(e.ScrollX, e.ScrollY);
+			((IScrollViewController)scroll).SetScrolledPosition(to.X, to.Y);
+			((IScrollViewController)scroll).SendScrollFinished();
 		}
 		Page m_ShownPage;
 		void ShowTopPage()
@@ -185,6 +200,7 @@ namespace Xamarin.Forms.Platform.Android
 			m_ShownPage?.SendDisappearing();
 			m_ShownPage = pages.Last();
 			// The screen's size in device units, as the renderer lays the page out.
+			if (pages[0] != null) Realize(pages[0]);
 			var metrics = Resources.DisplayMetrics;
 			pages[0]?.Layout(new Rectangle(0, 0, metrics.WidthPixels / metrics.Density, metrics.HeightPixels / metrics.Density));
 			foreach (var page in pages)

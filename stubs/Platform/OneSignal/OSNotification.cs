@@ -1,6 +1,7 @@
 // Stand-in for the OneSignal SDK (Com.OneSignal, Com.OneSignal.Abstractions): a push as the phone
 // delivers it, with its additionalData and title; OneSignal.Deliver hands it to the handlers the app
-// registered with StartInit(...).HandleNotificationReceived/Opened(...).EndInit().
+// registered with StartInit(...).HandleNotificationReceived/Opened(...).EndInit(); an opened one then
+// starts the app's launcher activity.
 using System;
 using System.Collections.Generic;
 
@@ -62,14 +63,17 @@ namespace Com.OneSignal
 		public void IdsAvailable(IdsAvailableCallback callback) => Android.OS.MainQueue.Post(() => callback(PlayerId, PushToken));
 
 		// A push arrives (on the main queue): the received handler hears it; when opened (the user
-		// taps it) the opened handler too.
+		// taps it) the opened handler too, and the app's launcher activity starts after it, as the SDK
+		// does by default. The launcher is asked for first, so what the handler starts comes over it.
 		public static void Deliver(OSNotification notification, bool opened)
 		{
 			var b = s_Builder ?? throw new InvalidOperationException("OneSignal was not initialised (StartInit...EndInit)");
 			Android.OS.MainQueue.Post(() =>
 			{
 				b.m_Received?.Invoke(notification);
-				if (opened) b.m_Opened?.Invoke(new OSNotificationOpenedResult { notification = notification });
+				if (!opened || b.m_Opened == null) return;
+				Android.App.ActivityStack.StartLauncher(b.m_Opened.Method.DeclaringType.Assembly);
+				b.m_Opened(new OSNotificationOpenedResult { notification = notification });
 			});
 		}
 	}

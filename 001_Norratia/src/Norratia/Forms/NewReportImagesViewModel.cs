@@ -255,20 +255,17 @@ namespace Norratia.Forms
 					// Empty descriptions are skipped, so the position of a description in the list
 					// need not match the image slot it was typed under.
 					ReportsModel.ImageDescriptionsList.Clear();
-					if (ReportType == NEW_REPORT_TYPE.DISSERVICE)
-					{
-						if (!string.IsNullOrEmpty(ImageDescription1))
-							ReportsModel.ImageDescriptionsList.Add(ImageDescription1);
+					if (!string.IsNullOrEmpty(ImageDescription1))
+						ReportsModel.ImageDescriptionsList.Add(ImageDescription1);
 
-						if (!string.IsNullOrEmpty(ImageDescription2))
-							ReportsModel.ImageDescriptionsList.Add(ImageDescription2);
+					if (!string.IsNullOrEmpty(ImageDescription2))
+						ReportsModel.ImageDescriptionsList.Add(ImageDescription2);
 
-						if (!string.IsNullOrEmpty(ImageDescription3))
-							ReportsModel.ImageDescriptionsList.Add(ImageDescription3);
+					if (!string.IsNullOrEmpty(ImageDescription3))
+						ReportsModel.ImageDescriptionsList.Add(ImageDescription3);
 
-						if (!string.IsNullOrEmpty(ImageDescription4))
-							ReportsModel.ImageDescriptionsList.Add(ImageDescription4);
-					}
+					if (!string.IsNullOrEmpty(ImageDescription4))
+						ReportsModel.ImageDescriptionsList.Add(ImageDescription4);
 					
 					var lInformation = new InformationData();
 
