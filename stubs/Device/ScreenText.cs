@@ -221,7 +221,15 @@ namespace Device
 		/// </summary>
 		public static IReadOnlyList<Cell> Rows(ListView iList)
 		{
-			return ((ITemplatedItemsView<Cell>)iList).TemplatedItems.SelectMany(c => iList.IsGroupingEnabled ? GroupCells(iList, c) : new[] { c }).ToList();
+			return Groups(iList).SelectMany(g => g.Cells).ToList();
+		}
+
+		/// <summary>
+		/// A ListView's cells by group: each group's heading and its cells; a list without groups is one cell a group, with no heading.
+		/// </summary>
+		static IEnumerable<(Cell Heading, IEnumerable<Cell> Cells)> Groups(ListView iList)
+		{
+			return ((ITemplatedItemsView<Cell>)iList).TemplatedItems.Select(c => iList.IsGroupingEnabled ? (c, GroupCells(iList, c)) : ((Cell)null, (IEnumerable<Cell>)new[] { c }));
 		}
 
 		static IEnumerable<Cell> GroupCells(ListView iList, Cell iHeader)
@@ -276,11 +284,11 @@ namespace Device
 				iText.AppendLine("  " + (name ?? "") + " ListView (" + Rows(list).Count + " rows)");
 				// A grouped list shows each group's heading before its rows.
 				int i = 0;
-				foreach (Cell header in ((ITemplatedItemsView<Cell>)list).TemplatedItems)
+				foreach ((Cell heading, IEnumerable<Cell> cells) in Groups(list))
 				{
-					if (list.IsGroupingEnabled)
-						iText.AppendLine("    # " + CellText(header));
-					foreach (Cell cell in list.IsGroupingEnabled ? GroupCells(list, header) : new[] { header })
+					if (heading != null)
+						iText.AppendLine("    # " + CellText(heading));
+					foreach (Cell cell in cells)
 						iText.AppendLine("    [" + i++ + "] " + CellText(cell));
 				}
 				return;

@@ -99,15 +99,22 @@ namespace QuaroTix
 
 		void RefreshMyContent (object sender, EventArgs e)
 		{
-			// Resetting the paging state makes the next load rebuild from page 0. The refresh
-			// indicator is cleared straight away, before the queued load has finished.
+			// The refresh indicator is cleared straight away, before the queued load has finished.
 			RunOnUiThread(() => { 
-				m_iPageCount = 0;
-				m_bNoMoreElem = false;
-				m_bFirstTime = true;
-				GetAndFillInformations();
+				RestartPaging();
 				m_lListView.OnRefreshCompleted();
 			});
+		}
+
+		/// <summary>
+		/// Resetting the paging state makes the next load rebuild from page 0.
+		/// </summary>
+		void RestartPaging()
+		{
+			m_iPageCount = 0;
+			m_bNoMoreElem = false;
+			m_bFirstTime = true;
+			GetAndFillInformations();
 		}
 
 		protected override void OnDestroy ()
@@ -140,17 +147,11 @@ namespace QuaroTix
 			} else if (requestCode == ParamsInfo.PK_CONTRACT_SELECT) {
 				if (resultCode == Result.Ok) {
 					// Another contract's list starts over from its first page.
-					m_iPageCount = 0;
-					m_bNoMoreElem = false;
-					m_bFirstTime = true;
-					GetAndFillInformations ();
+					RestartPaging ();
 				}
 			}else if (requestCode == ParamsInfo.PK_CONTRACT_MUST_SELECT) {
 				if (resultCode == Result.Ok) {
-					m_iPageCount = 0;
-					m_bNoMoreElem = false;
-					m_bFirstTime = true;
-					GetAndFillInformations ();
+					RestartPaging ();
 				} else if (resultCode == Result.Canceled) {
 					// Without a contract this list cannot load, so Cancel leaves the screen.
 					Finish ();

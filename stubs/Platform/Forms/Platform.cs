@@ -171,16 +171,21 @@ namespace Xamarin.Forms.Platform.Android
 			// As the page renderers do: the page shown gets Appearing, the one it hides Disappearing.
 			application.ModalPushed += (o, e) => MainQueue.Post(ShowTopPage);
 			application.ModalPopped += (o, e) => MainQueue.Post(ShowTopPage);
-			application.DescendantAdded += (o, e) => MainQueue.Post(ShowTopPage);
+			// Each element added later is heard once on its own (the event comes for every descendant).
+			application.DescendantAdded += (o, e) => { Realize(e.Element); MainQueue.Post(ShowTopPage); };
 			application.DescendantRemoved += (o, e) => MainQueue.Post(ShowTopPage);
-			application.DescendantAdded += (o, e) => Realize(e.Element);
 			ShowTopPage();
 		}
 		// As the scroll view renderer does: a scroll asked for moves the view there, raises Scrolled and ends.
 		static void Realize(Element element)
 		{
 			if (element is Xamarin.Forms.ScrollView scroll) { scroll.ScrollToRequested -= ScrollTo; scroll.ScrollToRequested += ScrollTo; }
-			foreach (var child in ((IElementController)element).LogicalChildren) Realize(child);
+		}
+		// The shown page's tree, from before this activity heard additions (MainPage, modal pages).
+		static void RealizeTree(Element element)
+		{
+			Realize(element);
+			foreach (var child in ((IElementController)element).LogicalChildren) RealizeTree(child);
 		}
 		static void ScrollTo(object sender, ScrollToRequestedEventArgs e)
 		{
@@ -200,7 +205,7 @@ namespace Xamarin.Forms.Platform.Android
 			m_ShownPage?.SendDisappearing();
 			m_ShownPage = pages.Last();
 			// The screen's size in device units, as the renderer lays the page out.
-			if (pages[0] != null) Realize(pages[0]);
+			if (pages[0] != null) RealizeTree(pages[0]);
 			var metrics = Resources.DisplayMetrics;
 			pages[0]?.Layout(new Rectangle(0, 0, metrics.WidthPixels / metrics.Density, metrics.HeightPixels / metrics.Density));
 			foreach (var page in pages)
