@@ -173,6 +173,8 @@ namespace QuaroTix.Tests
 			string contracts = m_Phone.Phone.Do("tap Distributori automatici");
 			Assert.StartsWith("== QuanefenActiveContractsActivity", contracts);
 			Assert.Contains("[1] Garage - Via Piave 3 | Non-residential tariff", contracts);
+			// The contracts come in one reply: a scroll to the list's end leaves the two.
+			Assert.Contains("FullList ListView (2 rows)", m_Phone.Phone.Do("scroll FullList"));
 
 			// The garage's contract has no distributor pick-ups, the home's has two.
 			string empty = m_Phone.Phone.Do("item FullList 1 activeContractClickableArea");

@@ -671,8 +671,8 @@ namespace QuaroTix
         }
 
         /// <summary>
-        /// Loads the active contracts with the same first-load, append and end-of-list rules as the
-        /// tools list.
+        /// Loads the active contracts with the tools list's first-load rule; the one reply holds them
+        /// all and ends the paging.
         /// </summary>
         protected override void GetAndFillInformations()
         {
@@ -710,11 +710,8 @@ namespace QuaroTix
 
                         }
 
-                        // An empty contracts response marks that there are no more items.
-                        if (rr.data.contracts.Count == 0)
-                        {
-                            m_bNoMoreElem = true;
-                        }
+                        // The request has no page: one reply holds all the contracts, so no further page is asked for.
+                        m_bNoMoreElem = true;
 
                         m_baBaseAdapter?.NotifyDataSetChanged();
                     }
