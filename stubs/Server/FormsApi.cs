@@ -318,7 +318,7 @@ namespace Server
 			r[W + "AchivedResults/summary"] = q => Results(s, q);
 			r[W + "AchivedResults/storagefacility"] = q =>
 			{
-				var years = s.D.Ints("resultsYears");
+				var years = State.ResultsYears;
 				int year = q.I("Year", years.Last()), at = years.IndexOf(year);
 				var g = s.GarbageType(q.I("GarbageId"));
 				if (g == null || at < 0) return Fail(NOT_FOUND);
@@ -465,7 +465,7 @@ namespace Server
 		/// <summary>Tons, CO2 saved and share sorted for a year, from each type's yearly tons.</summary>
 		static object Results(State s, Req q)
 		{
-			var years = s.D.Ints("resultsYears");
+			var years = State.ResultsYears;
 			int year = q.I("Year", years.Last()), at = years.IndexOf(year);
 			if (at < 0) return Fail(NOT_FOUND, "No results for " + year);
 			var types = s.GarbageTypes.Select(g => (g, t: g.A("Tons")[at].GetValue<double>(), co2: s.D["co2PerTon"].D(g.S("Id")))).ToList();

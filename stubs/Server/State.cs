@@ -71,6 +71,9 @@ namespace Server
 		/// <summary>Today as the server sees it (local date).</summary>
 		public static DateTime Today => DateTime.Today;
 
+		/// <summary>The years with environmental results: the one before today's and today's (each type's Tons in that order).</summary>
+		public static List<int> ResultsYears => new List<int> { Today.Year - 1, Today.Year };
+
 		public static string Date(DateTime iDate) => iDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
 		// ---- towns, zones, categories, garbage types ----

@@ -61,6 +61,9 @@ namespace QuaroTix.Tests
 		public void Survey_FromItsNotification_IsAnsweredAndSent()
 		{
 			m_Phone.Home();
+			// The survey is open for this test: it expires a month from today.
+			TestSetup.StopBackend();
+			TestSetup.StartBackend(iState => iState["D"]["surveys"][0]["ExpiryDate"] = System.DateTime.Today.AddMonths(1).ToString("yyyy-MM-dd"));
 			string landing = m_Phone.Phone.Do("push {\"title\":\"Survey\",\"additionalData\":{\"type\":8,\"idContent\":1,\"idNotification\":1}}");
 			Assert.Contains("SurveyLandingPage", landing);
 			Assert.Contains("Label \"The new calendar\"", landing);

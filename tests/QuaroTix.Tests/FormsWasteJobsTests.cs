@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -92,7 +94,7 @@ namespace QuaroTix.Tests
 			Assert.Contains("Button \"Quantità di rifiuti per tipologia\"\n", monthly);
 
 			string previous = m_Phone.Phone.Do("tap <");
-			Assert.Contains("Label \"2025\"", previous);
+			Assert.Contains("Label \"" + (DateTime.Today.Year - 1) + "\"", previous);
 			Assert.Contains("Label \"514,00 t\"", previous);
 
 			string plant = m_Phone.Phone.Do("tap Residual waste");
@@ -105,11 +107,14 @@ namespace QuaroTix.Tests
 		{
 			Open("Tipologie di rifiuto");
 			m_Phone.Phone.Do("item SLListView 2");
-			Assert.Contains("[1] 18/12/2026", m_Phone.Phone.Do("tap Programmazione raccolte"));
+			// Plastic and cans are collected on Tuesday and Friday: the second row is the second of those days from today.
+			string second = Enumerable.Range(0, 7).Select(d => DateTime.Today.AddDays(d)).Where(d => d.DayOfWeek == DayOfWeek.Tuesday || d.DayOfWeek == DayOfWeek.Friday)
+				.ElementAt(1).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+			Assert.Contains("[1] " + second, m_Phone.Phone.Do("tap Programmazione raccolte"));
 			// The dates' next page comes as the list is scrolled to its end.
 			Assert.Contains("SLListView ListView (20 rows)", m_Phone.Phone.Do("scroll SLListView"));
 			m_Phone.Phone.Do("back");
-			Assert.Contains("[1] 18/12/2026 | Valmora recycling centre", m_Phone.Phone.Do("tap Prossime raccolte"));
+			Assert.Contains("[1] " + second + " | Valmora recycling centre", m_Phone.Phone.Do("tap Prossime raccolte"));
 			m_Phone.Phone.Do("back");
 			Assert.Contains("[0] Via Roma 22, Valmora | 242 m", m_Phone.Phone.Do("tap Mostra Tutti"));
 		}
