@@ -200,24 +200,25 @@ namespace Norratia.Forms
 
         async protected override void PerformErrorRequestResult<T>(T iResponseResult)
         {
+            // The control the lookup came from is restored whatever the error.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                if (this.m_ManualBarcode)
+                {
+                    ShowBarcodeEntry = true;
+                    OnPropertyChanged("ShowBarcodeEntry");
+                }
+                else
+                {
+                    ShowScanButton = true;
+                    OnPropertyChanged("ShowScanButton");
+                }
+            });
+
             // errCode "1" gets the not-found alert with a suggestion option. Every other error
             // goes to the base handling.
             if ((iResponseResult as CoreForms.ResponseResult).errCode == "1")
             {
-                Device.BeginInvokeOnMainThread(() =>
-                {
-                    if (this.m_ManualBarcode)
-                    {
-                        ShowBarcodeEntry = true;
-                        OnPropertyChanged("ShowBarcodeEntry");
-                    }
-                    else
-                    {
-                        ShowScanButton = true;
-                        OnPropertyChanged("ShowScanButton");
-                    }
-                });
-
                 // DisplayAlert returns true when the suggestion button is chosen.
                 if (await m_ContentPage.DisplayAlert(Strings.BarCodeScanningNotFoundAlertTitle, Strings.BarCodeScanningNotFoundAlertMessage, Strings.BarcodeSuggestionButton, Strings.Cancell))
                 {
