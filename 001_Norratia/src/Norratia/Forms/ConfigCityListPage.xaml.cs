@@ -196,6 +196,7 @@ namespace Norratia.Forms
             }
             else if (iEventArgs.NewTextValue.Length == 0)
             {
+                m_citySearchingCancellationToken.Cancel();
                 ResetList();
             }
         }
