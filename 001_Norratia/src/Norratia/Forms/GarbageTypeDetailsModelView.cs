@@ -322,10 +322,15 @@ namespace Norratia.Forms
 
 		/// <summary>
 		/// The command is always executable whatever the button colour. Only these two statuses
-		/// react, and other statuses do nothing. BookingRequestDetails must not be null here.
+		/// react, and other statuses do nothing. Without booking details it does nothing.
 		/// </summary>
 		private async void BookingButtonHandleAction(object obj)
 		{
+			if (GarbageTypeDetails.BookingRequestDetails == null)
+			{
+				return;
+			}
+
 			if (GarbageTypeDetails.BookingRequestDetails.Status == "BookingAvailableNow")
             {
 				GarbageBookingItemModel garbageBookingItem = new GarbageBookingItemModel
