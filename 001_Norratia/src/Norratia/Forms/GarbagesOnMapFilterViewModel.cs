@@ -80,6 +80,8 @@ namespace Norratia.Forms
 
     public async void OnItemSelectHandleAction(POIsItemListModel iItemSelected)
     {
+      if (iItemSelected == null)
+        return;
       SelectedType = iItemSelected;
       // Clears every flag before marking the chosen item, so at most one type is selected at a
       // time.
