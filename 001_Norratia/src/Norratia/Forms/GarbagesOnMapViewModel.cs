@@ -54,10 +54,11 @@ namespace Norratia.Forms
         async protected override void OnClusterTapOnMap(object iSender, Position iPosition)
         {
 			CoreForms.InformationData _Info = new CoreForms.InformationData();
-			// Only the tapped position is sent, without the active type filter, unlike the cluster
-			// item tap below.
+			// The tapped position is sent with the active type filter, like the cluster item tap
+			// below.
 			_Info.AddParam(CoreForms.ParamsInfo.PK_LATITUDE, iPosition.Latitude);
 			_Info.AddParam(CoreForms.ParamsInfo.PK_LONGITUDE, iPosition.Longitude);
+			_Info.AddParam(CoreForms.ParamsInfo.PK_POI_TYPE, m_ActivePoiTypeFilter);
 
             var _Response = await CoreForms.FrontController.Instance.Execute<ClusterPOIListResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_GET_CLUSTER_POIS, _Info);
 
