@@ -86,10 +86,10 @@ namespace Norratia.Forms
 			ShowPointsChartButtonCommand = new Command(ShowPointsChartButtonActionHandle);
 			OpenGarbageTypePageDetailsCommand = new Command<string>(OpenGarbageDetailsPageActionHandle);
 
-			// This starts at the current year with no previous year available. These initial
+			// This starts at the current year with no next year available. These initial
 			// states hold only until the first response calls UpdateUI.
-			SetPrevYearButtonEnabled (false);
-			SetNextYearButtonEnabled (true);
+			SetPrevYearButtonEnabled (true);
+			SetNextYearButtonEnabled (false);
 
 			SetShowPieChartsButtonEnabled (false);
 			SetShowPointshartsButtonEnabled (true);
