@@ -135,7 +135,7 @@ namespace Norratia.Forms
 		void NextButtonActionHandle(object obj)
 		{
 			// At the last plant this does nothing, so repeated taps cannot run past the end.
-			if (m_SelectedStorageFacility < m_StorageFacilitySummaries.Count - 1) {
+			if (m_StorageFacilitySummaries != null && m_SelectedStorageFacility < m_StorageFacilitySummaries.Count - 1) {
 				m_SelectedStorageFacility ++;
 				UpdateUI ();
 			}
