@@ -55,13 +55,17 @@ namespace Norratia.Forms
 
         /// <summary>
         /// Geocodes the typed city name and moves the marker to the first result; an empty result
-        /// list makes the index throw.
+        /// list, or a failed lookup, leaves the marker where it is.
         /// </summary>
         async void SearchCommandHandleAction(object obj)
         {
             var info = new CoreForms.InformationData();
             info.AddParam(CoreForms.ParamsInfo.PK_CONFIG_CITY_NAME, SearchAreaText);
             var ret = await CoreForms.FrontController.Instance.Execute<GoogleCityDetailsResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS, info);
+            if (ret == null || ret.results.Count == 0)
+            {
+                return;
+            }
 
             var lat = ret.results[0].geometry.location.lat;
             var lng = ret.results[0].geometry.location.lng;
