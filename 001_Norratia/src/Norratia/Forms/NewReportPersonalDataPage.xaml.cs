@@ -103,15 +103,19 @@ namespace Norratia.Forms
                     SetPage1Indicator(true);
                     break;
                 case NEW_REPORT_TYPE.PRUNING:
-                    HeaderTitle = FormConfigData.TitleText;
                     // A pruning form with no bag or bundle limits shows this as the first page.
                     // Otherwise a quantity page comes before it.
                     if(FormConfigData.MaxBags == 0 && FormConfigData.MaxBundles == 0)
                     {
+                        HeaderTitle = FormConfigData.TitleText;
+                        HeaderSubtitle = FormConfigData.SubtitleText;
+                        HeaderSubtitleIsVisible = true;
                         SetPage1Indicator(true);
                     }
                     else
                     {
+                        HeaderTitle = Strings.ReportsPagePersonalDataTitle;
+                        HeaderSubtitleIsVisible = false;
                         SetPage2Indicator(false);
                     }
                     break;
