@@ -208,6 +208,7 @@ namespace Norratia.Forms
                 this.m_ArgsToSend.AddParam(ParamsInfo.PK_PAGECOUNT, 0);
             }
 
+            this.m_IsPagingOver = false;
             this.ItemsList.Clear();
 
             this.PerformGetAndFillInformation<D>(this.m_KeyRequest, this.m_ArgsToSend, true);
