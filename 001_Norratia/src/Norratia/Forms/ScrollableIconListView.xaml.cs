@@ -29,8 +29,10 @@ namespace Norratia.Forms
                         var itemModels = newValue as ObservableCollection<SLScrollableItemModel>;
 
 
-                        // One icon template per model, added in collection order. Nothing is
-                        // removed first, so children from an earlier assignment remain.
+                        // One icon template per model, added in collection order. Children
+                        // from an earlier assignment are removed first.
+                        stackLayout.Children.Clear();
+
                         if (itemModels.Count > 0)
                         {
                             foreach (var itemModel in itemModels)
