@@ -162,7 +162,7 @@ namespace Norratia.Forms
 				GoogleCityDetailsResponseResult responseGoogle = await CoreForms.FrontController.Instance.Execute<GoogleCityDetailsResponseResult> (CoreForms.CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS, informationData);
 				this.m_ProgressHUD.DismissHUD ();
 
-				if (responseGoogle.results.Count > 0) {
+				if (responseGoogle != null && responseGoogle.results.Count > 0) {
 					double lat = responseGoogle.results [0].geometry.location.lat;
 					double lng = responseGoogle.results [0].geometry.location.lng;
 
