@@ -30,6 +30,7 @@ namespace Norratia.Forms
 		public void NextPage()
 		{
 			// With four pages the index stops at 3, so on the last page this does nothing.
+			m_CurrentPage = this.Children.IndexOf(this.CurrentPage);
 			if (m_CurrentPage < this.Children.Count - 1)
 			{
 				m_CurrentPage++;
@@ -40,6 +41,7 @@ namespace Norratia.Forms
 		public void PrevPage()
 		{
 			// On the first page this does nothing.
+			m_CurrentPage = this.Children.IndexOf(this.CurrentPage);
 			if (m_CurrentPage > 0)
 			{
 				m_CurrentPage--;
