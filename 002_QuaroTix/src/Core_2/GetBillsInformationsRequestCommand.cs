@@ -38,7 +38,7 @@ namespace Core_2
 			m_rrResponseResult = (BillsInformationsResponseResult)l_rrResponseResult;
 			
 			//Fill specific information
-			if (l_rResponse.Data != null)
+			if (l_rResponse.Data != null && l_rResponse.Data.data != null && l_rResponse.Data.data.buttons != null)
 			{
 				// Rebuilt on each call so buttons do not accumulate; order of the adds sets the
 				// order of the home buttons.
