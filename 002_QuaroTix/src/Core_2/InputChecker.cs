@@ -1,5 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
+using System.Globalization;
 using Android.Util;
 
 namespace Core_2
@@ -90,8 +91,8 @@ namespace Core_2
         }
 
         /// <summary>
-        /// Years before 1900 are rejected. The parse string is built as month/day/year, so the
-        /// result depends on the current culture's date format.
+        /// Years before 1900 are rejected. The parse string is built as month/day/year and is
+        /// parsed with the invariant culture, whatever the current culture's date format.
         /// </summary>
         public static bool CheckDate(string i_sDay, string i_sMonth, string i_sYear)
         {
@@ -105,7 +106,7 @@ namespace Core_2
                 return false;
             }
             DateTime bd;
-            bool ret = DateTime.TryParse(i_sMonth + "/" + i_sDay + "/" + i_sYear, out bd);
+            bool ret = DateTime.TryParse(i_sMonth + "/" + i_sDay + "/" + i_sYear, CultureInfo.InvariantCulture, DateTimeStyles.None, out bd);
             return ret;
         }
 
