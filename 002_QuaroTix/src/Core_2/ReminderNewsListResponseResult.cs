@@ -64,9 +64,8 @@ namespace Core_2
 		public bool IsEmpty
 		{
 			get {
-				// This reads data without a null check, so it throws when the reply has no data
-				// block.
-				return ((this.data.NotificationsList == null) || (this.data.NotificationsList.Count == 0));
+				// A reply with no data block counts as empty.
+				return ((this.data == null) || (this.data.NotificationsList == null) || (this.data.NotificationsList.Count == 0));
 			}
 		}
 		public ReminderNewsListResponseData data {
