@@ -65,9 +65,9 @@ namespace QuaroTix
 
         protected GradientDrawable DrawBox(string i_Color)
         {
-            // Colour and size are set on the drawable fetched from resources, so each box changes
-            // that object directly.
-            GradientDrawable box = (GradientDrawable)Resources.GetDrawable(Resource.Drawable.calendar_box_round);
+            // Colour and size are set on a mutated copy of the drawable fetched from resources, so
+            // each box keeps its own state.
+            GradientDrawable box = (GradientDrawable)Resources.GetDrawable(Resource.Drawable.calendar_box_round).Mutate();
 
             box.SetColor(Color.ParseColor(i_Color));
             box.SetStroke(m_BoxCornerWidth, Color.ParseColor(i_Color));
