@@ -137,8 +137,13 @@ namespace QuaroTix
                 CalendarParsed calendarParsed = FrontController.Instance._RestClientManager.GetCalendar();
                 // The request runs on a background thread; views may only be changed on the UI
                 // thread.
-                Activity.RunOnUiThread(() =>
+                var activity = Activity;
+                if (activity == null)
+                    return;
+                activity.RunOnUiThread(() =>
                 {
+                    if (Activity == null)
+                        return;
                     switch (calendarParsed.Status)
                     {
                         case Core.Parsed.RequestStatus.SUCCESS:
