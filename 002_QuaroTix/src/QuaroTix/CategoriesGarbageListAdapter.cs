@@ -88,12 +88,11 @@ namespace QuaroTix
                 iConvertView.Tag = catHolder;
                 m_aItemGarbageCategoryHolder.Add(catHolder);
 
-                // The lambda captures the item of the position the row was first inflated for, so
-                // after recycling a tap may select that earlier item rather than the one now
-                // shown.
+                // The lambda reads the position stored on the clickable area at the latest bind, so
+                // a tap selects the item the row now shows.
                 catHolder.ClickableArea.Click += (object sender, EventArgs e) =>
                 {
-                    SelectedItem = item;
+                    SelectedItem = m_lListItems[(int)catHolder.ClickableArea.Tag];
                     CleanAllCheck();
                     catHolder.ImgCheck.Visibility = ViewStates.Visible;
                     (m_aContext as CategoriesSelectListActivity).OnListItemClick();
@@ -112,6 +111,7 @@ namespace QuaroTix
             }
 
             catHolder.CategoryName.Text = item.Name;
+            catHolder.ClickableArea.Tag = iPosition;
 
             // When the stored category id is "1", the first row is taken as selected and becomes
             // the active category for later binds.
