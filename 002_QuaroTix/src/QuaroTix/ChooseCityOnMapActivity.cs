@@ -165,6 +165,10 @@ namespace QuaroTix
                 {
                     AndroidX.Core.App.ActivityCompat.RequestPermissions(this, new string[] { Android.Manifest.Permission.AccessFineLocation, Android.Manifest.Permission.AccessCoarseLocation }, m_MapRequestPermissionsCode);
                 }
+                else
+                {
+                    m_gMap.MyLocationEnabled = true;
+                }
             }
             catch (Exception) { }
 		}		
@@ -186,7 +190,7 @@ namespace QuaroTix
         }
 
         /// <summary>
-        /// The address is reverse-geocoded on the UI thread. The coordinates are returned even when
+        /// The address is reverse-geocoded in the background. The coordinates are returned even when
         /// no address is found, and the address extra is then left out.
         /// </summary>
         private void PerformSendBackResult()
@@ -194,20 +198,27 @@ namespace QuaroTix
             InformationData iData = new InformationData();
             iData.AddParam(ParamsInfo.PK_CONFIG_LAT, m_mLastPosition.Latitude);
             iData.AddParam(ParamsInfo.PK_CONFIG_LONG, m_mLastPosition.Longitude);
-            GoogleCityDetailsResponseResult gcrrr = (GoogleCityDetailsResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS, iData);
-
-            Intent iIntent = new Intent(this, typeof(FragmentShowerWrapperActivity));
-
-            iIntent.PutExtra(ParamsInfo.PK_CONFIG_LONG, m_mLastPosition.Longitude);
-            iIntent.PutExtra(ParamsInfo.PK_CONFIG_LAT, m_mLastPosition.Latitude);
-
-            if (gcrrr.results.Count > 0)
+            m_tTask = m_tTask.ContinueWith((t) =>
             {
-                iIntent.PutExtra(ParamsInfo.PK_USERADDRESS, gcrrr.results[0].formatted_address);
-            }
+                GoogleCityDetailsResponseResult gcrrr = (GoogleCityDetailsResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS, iData);
 
-            SetResult(Result.Ok, iIntent);
-            Finish();
+                RunOnUiThread(() =>
+                {
+
+                    Intent iIntent = new Intent(this, typeof(FragmentShowerWrapperActivity));
+
+                    iIntent.PutExtra(ParamsInfo.PK_CONFIG_LONG, m_mLastPosition.Longitude);
+                    iIntent.PutExtra(ParamsInfo.PK_CONFIG_LAT, m_mLastPosition.Latitude);
+
+                    if (gcrrr.results != null && gcrrr.results.Count > 0)
+                    {
+                        iIntent.PutExtra(ParamsInfo.PK_USERADDRESS, gcrrr.results[0].formatted_address);
+                    }
+
+                    SetResult(Result.Ok, iIntent);
+                    Finish();
+                });
+            });
         }
 
         private void PerformButtonNextClick()
@@ -222,8 +233,7 @@ namespace QuaroTix
                         iData.AddParam(ParamsInfo.PK_CONFIG_LAT, m_mLastPosition.Latitude);
                         iData.AddParam(ParamsInfo.PK_CONFIG_LONG, m_mLastPosition.Longitude);
                         // Only non-generic flows query the service zone. A generic flow goes
-                        // straight to the terms screen with coordinates only and does not dismiss
-                        // the loading HUD.
+                        // straight to the terms screen with coordinates only.
                         if (Intent.GetBooleanExtra(ParamsInfo.PK_CONFIG_GENERIC, false) == false)
                         {
                             CityZonesResponseResult ozcsirr = (CityZonesResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_GETCITYZONE, iData);
@@ -278,6 +288,7 @@ namespace QuaroTix
                             lbBundle.PutBoolean(ParamsInfo.PK_CONFIG_GENERIC, true);
 
                             liIntent.PutExtra(ParamsInfo.PK_BUNDLETOFILL, lbBundle);
+                            RunOnUiThread(() => AndHUD.Shared.Dismiss(this));
                             StartActivity(liIntent);
                         }
                     });
@@ -311,11 +322,24 @@ namespace QuaroTix
         private void PerformChangeLocationFromAddress(String iAddress)
         {
 			AndHUD.Shared.Show(this, Resources.GetString(Resource.String.loading), -1, MaskType.Black, null, null, true);
-			// The continuation runs off the UI thread but marshals all its work, including the
-			// blocking geocode call, back onto the UI thread, because it touches m_gMap and
-			// dialogs, which need that thread.
+			// The continuation runs the blocking geocode call off the UI thread, then marshals the
+			// rest of its work back onto the UI thread, because it touches m_gMap and dialogs,
+			// which need that thread.
 			m_tTask = m_tTask.ContinueWith((t) =>
 					{
+						GoogleCityDetailsResponseResult oLatLong = null;
+						if (String.IsNullOrEmpty(iAddress) == false)
+						{
+							try
+							{
+								InformationData iData = new InformationData();
+								iData.AddParam(ParamsInfo.PK_CONFIG_ADDRESS, iAddress);
+								oLatLong = (GoogleCityDetailsResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS, iData);
+							}
+							catch (Exception)
+							{
+							}
+						}
 
 						RunOnUiThread(() =>
 									  {
@@ -326,9 +350,7 @@ namespace QuaroTix
 									 	{
 									 		try
 									 		{
-												InformationData iData = new InformationData();
-												iData.AddParam(ParamsInfo.PK_CONFIG_ADDRESS, iAddress);
-												GoogleCityDetailsResponseResult oLatLong = (GoogleCityDetailsResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_GET_GOOGLE_CITY_DETAILS, iData);
+												// oLatLong was fetched off the UI thread above.
 
 												// When the address is exactly the configured town
 												// name, the stored town coordinates are used instead
@@ -463,6 +485,8 @@ namespace QuaroTix
 		/// </summary>
 		private void PutMarkerOnMyPosition()
 		{
+			if (m_gMap.MyLocation == null)
+				return;
 			m_mLastPosition.Latitude = m_gMap.MyLocation.Latitude;
 			m_mLastPosition.Longitude = m_gMap.MyLocation.Longitude;
 
@@ -525,6 +549,8 @@ namespace QuaroTix
 		{
 			if (m_bResumeGPS) {
 				m_bResumeGPS = false;
+				m_lmLocationMgr.RemoveUpdates(this);
+				RunOnUiThread (() => AndHUD.Shared.Dismiss(this));
 				if (m_bPreCompiledSet == false)
 				{
 					if(FrontController.Instance.GenericTown)
