@@ -110,7 +110,7 @@ namespace QuaroTix
 						// Each call reads the circle_flag drawable from resources, then recolours
 						// it with the entry's BoxColorSharp; Color.ParseColor throws if that
 						// string is not a valid colour.
-						GradientDrawable shape =  (GradientDrawable) Resources.GetDrawable (Resource.Drawable.circle_flag);
+						GradientDrawable shape =  (GradientDrawable) Resources.GetDrawable (Resource.Drawable.circle_flag).Mutate ();
 						shape.SetColor(Color.ParseColor(entry.BoxColorSharp));
 						shape.SetStroke (5, Color.ParseColor(entry.BoxColorSharp));
 						shape.SetSize (35, 35);
