@@ -174,14 +174,16 @@ namespace QuaroTix
 		}
 
 		/// <summary>
-		/// Stops both timers, but DisposeAnimation then restarts the delay timer, so rotation can
-		/// go on after this call.
+		/// Hides the bar, then stops both timers after DisposeAnimation, so rotation ends with
+		/// this call.
 		/// </summary>
 		public void OnDestroyView ()
 		{
-			m_EcoAdviceTimer.Stop ();					
-			m_EcoAdviceHidingTime.Stop ();
 			DisposeAnimation ();
+			m_Context.RunOnUiThread (() => {
+				m_EcoAdviceTimer.Stop ();					
+				m_EcoAdviceHidingTime.Stop ();
+			});
 		}
 
 		private void SetNextEcoAdviceView ()
