@@ -45,8 +45,11 @@ namespace QuaroTix
             // constants.
             Int32 iFragmentType = Intent.GetIntExtra(ParamsInfo.PK_ACTIVITY_TO_OPEN, 0);
 
-            // This also runs on recreation, so a new fragment is added again each time rather than
-            // reusing an existing one.
+            // This also runs on recreation, so a fragment restored by the framework is removed
+            // first and a new one is added in its place.
+            Android.App.Fragment restoredFrag = FragmentManager.FindFragmentByTag("frag");
+            if (restoredFrag != null)
+                FragmentManager.BeginTransaction().Remove(restoredFrag).Commit();
             ShowFragment(iFragmentType);
         }
 

@@ -162,6 +162,7 @@ namespace Android.App
 		internal FragmentManager(Activity host) { m_Host = host; }
 		public FragmentTransaction BeginTransaction() => new FragmentTransaction(m_Host);
 		public Fragment FindFragmentById(int id) => FragmentTransactionCore.Find(m_Host, id) as Fragment;
+		public Fragment FindFragmentByTag(string tag) => m_Host.m_Fragments.LastOrDefault(f => f.Tag == tag) as Fragment;
 	}
 
 	public class FragmentTransaction : FragmentTransactionCore
