@@ -438,17 +438,22 @@ namespace QuaroTix
                 }
                 // No match gives a one-item list holding the placeholder, so the list shows one
                 // "no result" row instead of going blank.
+                bool kNoResult;
                 if(nFilteredList.Count == 0)
                 {
-                    m_Adapter.NoFilterRisult = true;
+                    kNoResult = true;
                     nFilteredList.Add(Garbage.CreateVoidGarbage());
                 }
                 else
                 {
-                    m_Adapter.NoFilterRisult = false;
+                    kNoResult = false;
                 }
-                m_Adapter.MatchItems = nFilteredList;
-                m_Adapter.Indexes();
+                m_Adapter.Context.RunOnUiThread(() =>
+                {
+                    m_Adapter.NoFilterRisult = kNoResult;
+                    m_Adapter.MatchItems = nFilteredList;
+                    m_Adapter.Indexes();
+                });
                 Console.WriteLine("resultCount:" + nFilteredList.Count.ToString());
             }
             return nFiltered;
