@@ -20,59 +20,51 @@ namespace QuaroTix
         /// <summary>
         /// Case-insensitive substring match on Name over the full list. The adapter's match list is
         /// replaced by an action posted to the UI thread; the returned FilterResults stay empty. A
-        /// null, empty or "{}" constraint leaves the current matches unchanged.
+        /// null, empty or "{}" constraint matches the full list.
         /// </summary>
         protected override Filter.FilterResults PerformFiltering(ICharSequence i_Constraint)
         {
             FilterResults result = new FilterResults();
 
-            if (i_Constraint != null && i_Constraint.ToString() != "{}")
+            string constraint = (i_Constraint != null && i_Constraint.ToString() != "{}") ? i_Constraint.ToString() : string.Empty;
+
+            constraint = constraint.ToLower();
+
+            List<Garbage> matchList = new List<Garbage>();
+            foreach (var item in m_Adapter.Items)
             {
-                string constraint = i_Constraint.ToString();
-
-                if (!string.IsNullOrEmpty(constraint))
+                if (item.Name.ToLower().IndexOf(constraint) >= 0)
                 {
-                    constraint = constraint.ToLower();
-
-                    List<Garbage> matchList = new List<Garbage>();
-                    foreach (var item in m_Adapter.Items)
-                    {
-                        if (item.Name.ToLower().IndexOf(constraint) >= 0)
-                        {
-                            matchList.Add(item);
-                        }
-                    }
-
-
-                    // notify on UI thread
-
-                    m_Adapter.Context.RunOnUiThread(() =>
-                    {
-                        
-                        // An empty match becomes one placeholder item, so the list shows a "no
-                        // result" row instead of nothing.
-                        if (matchList.Count == 0)
-                        {
-                            m_Adapter.NoFilterRisult = true;
-                            matchList.Add(Garbage.CreateVoidGarbage());
-                        }
-                        else
-                        {
-                            m_Adapter.NoFilterRisult = false;
-                        }
-
-                        m_Adapter.MatchItems = matchList;
-
-                        // The section index must follow the new MatchItems; Indexes skips the
-                        // rebuild while the placeholder is shown.
-                        m_Adapter.Indexes();
-
-                        Console.WriteLine("resultCount:" + matchList.Count.ToString());
-                    });
-
-                   
+                    matchList.Add(item);
                 }
             }
+
+
+            // notify on UI thread
+
+            m_Adapter.Context.RunOnUiThread(() =>
+            {
+                
+                // An empty match becomes one placeholder item, so the list shows a "no
+                // result" row instead of nothing.
+                if (matchList.Count == 0)
+                {
+                    m_Adapter.NoFilterRisult = true;
+                    matchList.Add(Garbage.CreateVoidGarbage());
+                }
+                else
+                {
+                    m_Adapter.NoFilterRisult = false;
+                }
+
+                m_Adapter.MatchItems = matchList;
+
+                // The section index must follow the new MatchItems; Indexes skips the
+                // rebuild while the placeholder is shown.
+                m_Adapter.Indexes();
+
+                Console.WriteLine("resultCount:" + matchList.Count.ToString());
+            });
 
             return result;
         }
