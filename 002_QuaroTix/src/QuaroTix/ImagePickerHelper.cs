@@ -132,8 +132,11 @@ namespace QuaroTix
                 {
                     Android.Net.Uri currentImageUri = data.Data;
                     String path = GetPathToImage(currentImageUri);
-                    PickedImage.m_Bitmap[m_PickerId] = LoadAndResizeBitmap(path, Core.Config.WALL_MAX_IMAGE_WIDTH, Core.Config.WALL_MAX_IMAGE_HEIGHT);
-                    picked = true;
+                    if (path != null)
+                    {
+                        PickedImage.m_Bitmap[m_PickerId] = LoadAndResizeBitmap(path, Core.Config.WALL_MAX_IMAGE_WIDTH, Core.Config.WALL_MAX_IMAGE_HEIGHT);
+                        picked = true;
+                    }
                 }
                 else if (requestCode == CameraImageId)
                 {
@@ -244,7 +247,8 @@ namespace QuaroTix
                     MemoryStream memStream = new MemoryStream();
                     bitmap.Compress(Bitmap.CompressFormat.Jpeg, 80, memStream);
                     byte[] imageArr = memStream.ToArray();
-                    bitmap.Dispose();
+                    if (!ReferenceEquals(bitmap, PickedImage.m_Bitmap[m_PickerId]))
+                        bitmap.Dispose();
                     bitmapBase64 = Android.Util.Base64.EncodeToString(imageArr, Android.Util.Base64Flags.Default);
                 }
             }
