@@ -40,7 +40,8 @@ namespace QuaroTix
 
 							 // Set before StartHomeActivity so that an OnCreate still running sees
 							 // the flag and does not start a second home activity.
-							 m_bOpenFromNot = true;
+							 if (!m_bAlreadyStarted)
+								 m_bOpenFromNot = true;
 							 Core_2.PushMessage _Push = Core_2.PushMessageFactory.CreatePushMessage(result.notification);
 
 							 // The notification ids are stored before the home activity is
