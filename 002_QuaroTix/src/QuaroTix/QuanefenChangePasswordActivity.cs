@@ -269,10 +269,10 @@ namespace QuaroTix
 
 
                                 // The server flags are applied in this order, and a later flag for
-                                // the same field wins; e.g. if new and confirm differ but the new
-                                // password is otherwise valid, the confirm hint is hidden again by
-                                // the confirmnewpassword_ok check below.
-                                if (!l_rsResult.password_different_ok)
+                                // the same field wins, except that the hints of a confirmation that
+                                // differs and of a new password equal to the old one are kept even
+                                // when the confirmnewpassword_ok or newpassword_ok check below passes.
+                                if (!l_rsResult.password_match_ok)
                                 {
                                     m_txtNewPasswordConfirm_Error.Visibility = Android.Views.ViewStates.Visible;
 
@@ -283,7 +283,7 @@ namespace QuaroTix
                                     m_txtNewPasswordConfirm_Error.Visibility = Android.Views.ViewStates.Invisible;
                                 }
 
-                                if (!l_rsResult.password_match_ok)
+                                if (!l_rsResult.password_different_ok)
                                 {
                                     m_txtNewPassword_Error.Visibility = Android.Views.ViewStates.Visible;
 
@@ -311,7 +311,7 @@ namespace QuaroTix
 
                                     m_txtNewPassword_Error.Text = this.Resources.GetString(Resource.String.txt_password_error);
                                 }
-                                else
+                                else if (l_rsResult.password_different_ok)
                                 {
                                     m_txtNewPassword_Error.Visibility = Android.Views.ViewStates.Invisible;
                                 }
@@ -322,7 +322,7 @@ namespace QuaroTix
 
                                     m_txtNewPasswordConfirm_Error.Text = this.Resources.GetString(Resource.String.txt_password_error);
                                 }
-                                else
+                                else if (l_rsResult.password_match_ok)
                                 {
                                     m_txtNewPasswordConfirm_Error.Visibility = Android.Views.ViewStates.Invisible;
                                 }
