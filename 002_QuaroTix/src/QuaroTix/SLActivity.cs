@@ -43,7 +43,7 @@ namespace QuaroTix
 			// Execute runs off the UI thread; the HUD and all results are handled back on the UI
 			// thread.
 			m_RequestTask = m_RequestTask.ContinueWith(t => {
-				ResponseResult Result = Core_2.FrontController.Instance.Execute(m_CommandRequest, m_InfoData);
+				ResponseResult Result = Core_2.FrontController.Instance.Execute(iKeyRequest, iArgs);
 
 				RunOnUiThread(() => {
 
