@@ -167,6 +167,11 @@ namespace QuaroTix
             NativeMap.SetOnCameraIdleListener(m_ClusteringMgr);
             m_MapIsReady = true;
             UpdateCenterMapPosition();
+            if (m_SLCustomMap != null && m_SLCustomMap.CustomPins != null)
+            {
+                UpdateMapPins(m_SLCustomMap.CustomPins);
+                m_PinsAlreadyMarked = true;
+            }
             NativeMap.MapClick += OnMapClick;
         }
 
