@@ -60,7 +60,9 @@ namespace QuaroTix
 		public void OpenDeviceLocationSettings ()
 		{
 			try{
-				Android.App.Application.Context.StartActivity(new Android.Content.Intent (Android.Provider.Settings.ActionLocationSourceSettings));
+				var intent = new Android.Content.Intent (Android.Provider.Settings.ActionLocationSourceSettings);
+				intent.AddFlags(ActivityFlags.NewTask);
+				Android.App.Application.Context.StartActivity(intent);
 			}
 			catch(Exception e){
 			}
