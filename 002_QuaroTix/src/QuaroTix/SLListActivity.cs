@@ -134,7 +134,7 @@ namespace QuaroTix
 			{
 				// Fires only when scrolling stops on the last row and more pages may exist;
 				// Adapter is null until the first non-empty page.
-				if (m_lListView.LastVisiblePosition == m_lListView.Adapter.Count - 1 && !m_bNoMoreElem)
+				if (m_lListView.Adapter != null && m_lListView.LastVisiblePosition == m_lListView.Adapter.Count - 1 && !m_bNoMoreElem)
 				{
 					m_iPageCount++;
 					if (m_InfoData == null)
