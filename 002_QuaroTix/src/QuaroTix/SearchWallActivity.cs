@@ -199,11 +199,13 @@ namespace QuaroTix
 						}
 						case  Parsed.RequestStatus.FAILED_CONNECTION:
 						{
+							ProgressHUD.Hide(this);
 							ConnectionErrorActivity.Show(this);
 							break;
 						}
 						default:
 						{
+							ProgressHUD.Hide(this);
 							ErrorDialog.ShowServerErrorDialog(this);
 							break;
 						}
@@ -232,6 +234,8 @@ namespace QuaroTix
 					m_CurrentPage = 0;
 					ProgressHUD.Show(this, false);
 				}
+
+				int requestedPage = m_CurrentPage;
 				
 				m_DownloadTask = m_DownloadTask.ContinueWith(t => 
 				{
@@ -241,11 +245,11 @@ namespace QuaroTix
 					// mode an empty query falls back to the unfiltered list.
 					if (m_WallMode == WallActivity.WALL_MODE.FULL || string.IsNullOrEmpty(this.m_QueryText))
 					{
-						parser = wallManager.LoadItems(m_CurrentPage);
+						parser = wallManager.LoadItems(requestedPage);
 					}
 					else
 					{
-						parser = wallManager.LoadItems(m_CurrentPage, this.m_QueryText);
+						parser = wallManager.LoadItems(requestedPage, this.m_QueryText);
 					}
 
 					this.RunOnUiThread(() =>
@@ -273,8 +277,7 @@ namespace QuaroTix
 									wallManager.SetupItems(parser.WallList);
 									FillFirstData();
 
-									// Ends the pull-to-refresh indicator. This happens only when a
-									// first-page load succeeds.
+									// Ends the pull-to-refresh indicator after a first-page load.
 									m_ListView.OnRefreshCompleted();
 								}
 
@@ -285,6 +288,18 @@ namespace QuaroTix
 							{
 								ErrorDialog.ShowServerErrorDialog(this);
 								break;
+							}
+						}
+
+						if (parser.Status != Parsed.RequestStatus.SUCCESS)
+						{
+							if (!i_NextPage)
+							{
+								m_ListView.OnRefreshCompleted();
+							}
+							else if (m_CurrentPage == requestedPage)
+							{
+								--m_CurrentPage;
 							}
 						}
 
