@@ -267,7 +267,7 @@ namespace QuaroTix
             string lBase64ImageString = "";
             // Encodes a copy of App.bitmap, so a rotate or cancel on the UI thread during the send
             // leaves the bitmap being compressed alone.
-            Bitmap lCloneBitmap = Bitmap.CreateBitmap(App.bitmap);
+            Bitmap lCloneBitmap = App.bitmap.Copy(Bitmap.Config.Argb8888, false);
             if (lCloneBitmap != null)
             {
                 MemoryStream lMemoryStream = new MemoryStream();

@@ -46,6 +46,7 @@ namespace Android.Graphics
 		public bool Compress(CompressFormat format, int quality, Stream stream) { stream.Write(s_BlankJpeg, 0, s_BlankJpeg.Length); return true; }
 		public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
 		public static Bitmap CreateBitmap(Bitmap source) => new Bitmap(source.Width, source.Height);
+		public Bitmap Copy(Config config, bool isMutable) => new Bitmap(Width, Height);
 		public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter) =>
 			m != null && m.Rotated ? new Bitmap(height, width) : new Bitmap(width, height);
 		internal static void WriteBlank(string path)
