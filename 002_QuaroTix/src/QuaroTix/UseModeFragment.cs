@@ -46,17 +46,18 @@ namespace QuaroTix
 
         private void LoadContentListAsync()
         {
-            ProgressHUD.Show(this.Activity, true);
+            var activity = this.Activity;
+            ProgressHUD.Show(activity, true);
             DownloadTask = DownloadTask.ContinueWith(t =>
             {
                 HtmlConentParsed parser = FrontController.Instance._RestClientManager.GetUseMode();
 
-                this.Activity.RunOnUiThread(() =>
+                activity.RunOnUiThread(() =>
                 {
                     switch (parser.Status)
                     {
                         case RequestStatus.REQUEST_ERROR:
-                            ConnectionErrorActivity.Show(this.Activity);
+                            ConnectionErrorActivity.Show(activity);
                             break;
                         case RequestStatus.SUCCESS:
                             // Only a SUCCESS response is cached; after an error the next view
@@ -66,14 +67,14 @@ namespace QuaroTix
                             UpdateContent();
                             break;
                         default:
-                            ErrorDialog.ShowServerErrorDialog(this.Activity);
+                            ErrorDialog.ShowServerErrorDialog(activity);
                             break;
                     }
                 });
 
                 // Runs on the worker thread straight after posting the result; it does not wait
                 // for the posted block to run.
-                ProgressHUD.Hide(this.Activity);
+                ProgressHUD.Hide(activity);
             });
         }
 
