@@ -226,6 +226,7 @@ namespace QuaroTix
                 var parser = FrontController.Instance._RestClientManager.GetWallCategoryList();
                 RunOnUiThread(() =>
                 {
+                    ProgressHUD.Hide(this);
                     switch (parser.Status)
                     {
                         case Parsed.RequestStatus.CONNECTION_ERROR:
@@ -272,17 +273,18 @@ namespace QuaroTix
                 }
 
 				
-                // The closure reads m_WallMode, m_QueryText and m_CurrentPage when the task runs,
-                // not when it is queued.
+                // The closure reads m_WallMode and m_QueryText when the task runs, not when it is
+                // queued. The page is taken when the task is queued.
+                int page = m_CurrentPage;
                 m_DownloadTask = m_DownloadTask.ContinueWith(t =>
                 {
 									WallItemListParsed parser;
 									// A search with an empty query falls back to the unfiltered
 									// load.
 									if (m_WallMode == WALL_MODE.FULL || string.IsNullOrEmpty (m_QueryText)) {
-										parser = wallManager.LoadItems (m_CurrentPage);
+										parser = wallManager.LoadItems (page);
 									} else {					
-										parser = wallManager.LoadItems (m_CurrentPage, m_QueryText);
+										parser = wallManager.LoadItems (page, m_QueryText);
 									}
 									RunOnUiThread (() => {
 										switch (parser.Status) {
@@ -315,6 +317,13 @@ namespace QuaroTix
                                     ErrorDialog.ShowServerErrorDialog(this);
                                     break;
                                 }
+                        }
+                        if (parser.Status != Parsed.RequestStatus.SUCCESS)
+                        {
+                            if (!i_NextPage)
+                                m_ListView.OnRefreshCompleted();
+                            else if (m_CurrentPage >= page)
+                                m_CurrentPage = page - 1;
                         }
                         // Runs for every status, so the HUD or toast is always dismissed.
                         ProgressHUD.Hide(this);
