@@ -54,7 +54,7 @@ namespace QuaroTix
             {
                 this.m_bIsVoid = false;
                 WallItemRowHolder holder;
-                if (view == null)
+                if (view == null || !(view.Tag is WallItemRowHolder))
                 {
                     view = m_Context.LayoutInflater.Inflate(Resource.Layout.wall_item_cell, null);
                     holder = new WallItemRowHolder();
@@ -67,7 +67,6 @@ namespace QuaroTix
                 {
                     holder = (WallItemRowHolder) view.Tag;
                 }
-                // holder ends up null when a recycled view carries no holder in its Tag.
                 if (holder != null)
                 {
                     holder.Title.Text = item.Title;
@@ -82,6 +81,7 @@ namespace QuaroTix
 
         public void AddItems(List<WallListItem> i_Items)
         {
+            if (i_Items.Count > 0) m_Items.RemoveAll(x => x.VoidListItem == true);
             m_Items.AddRange(i_Items);
             NotifyDataSetChanged();
         }
