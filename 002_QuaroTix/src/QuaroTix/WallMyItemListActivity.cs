@@ -151,9 +151,10 @@ namespace QuaroTix
 					ProgressHUD.Show( this, false );
                 }
 
+                int page = m_CurrentPage;
                 m_DownloadTask = m_DownloadTask.ContinueWith(t =>
                 {
-                    WallMyItemListParsed parser = manager.LoadMyItems(m_CurrentPage);
+                    WallMyItemListParsed parser = manager.LoadMyItems(page);
                     RunOnUiThread(() =>
                     {
                         switch (parser.Status)
@@ -171,8 +172,6 @@ namespace QuaroTix
                                 else
                                 {
                                     FillFirstData(parser.MyWallList);
-									// Only the first-page load ends the pull-to-refresh indicator.
-									m_ListView.OnRefreshCompleted();
                                 }
                                 break;
                             // ERROR opens the connection error screen. Every other non-success
@@ -185,6 +184,12 @@ namespace QuaroTix
                                 break;
                         }
 
+
+                        // Only the first-page load ends the pull-to-refresh indicator.
+                        if (!i_NextPage)
+                        {
+                            m_ListView.OnRefreshCompleted();
+                        }
 
                         // The progress indicator is hidden whatever the outcome.
                         ProgressHUD.Hide( this );
@@ -505,7 +510,7 @@ namespace QuaroTix
                 args.Pos = m_Pos;
 
                 // Raised only after the user confirms. The dialog closes afterwards.
-                OnRemoveItemEvent( this, args);
+                OnRemoveItemEvent?.Invoke( this, args);
                 Dismiss();
             } );
         }
@@ -521,7 +526,7 @@ namespace QuaroTix
                 args.Id = m_Id;
                 args.Pos = m_Pos;
 
-                OnCashItemEvent( this, args );
+                OnCashItemEvent?.Invoke( this, args );
                 Dismiss();
             });
         }
