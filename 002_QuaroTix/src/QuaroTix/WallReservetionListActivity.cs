@@ -215,6 +215,18 @@ namespace QuaroTix
                                 break;
                         }
 
+                        if (parser.Status != Core.Parsed.RequestStatus.SUCCESS)
+                        {
+                            if (i_NextPage)
+                            {
+                                --m_CurrentPage;
+                            }
+                            else
+                            {
+                                m_ListView.OnRefreshCompleted();
+                            }
+                        }
+
                         // Runs for every status, so the progress HUD never stays on after an
                         // error.
                         ProgressHUD.Hide(this);
