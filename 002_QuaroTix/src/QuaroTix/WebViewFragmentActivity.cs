@@ -47,6 +47,10 @@ namespace QuaroTix
             // Whatever type was passed, the terms fragment is the one added below.
             m_Type = WebViewType.TERMS_AND_CONDITIONS;
 
+            // A restored activity already holds its fragment.
+            if (bundle != null)
+                return;
+
             TermsAndConditionsFragment termsFragment = new TermsAndConditionsFragment(false);
 
             FragmentTransaction trans = FragmentManager.BeginTransaction();
