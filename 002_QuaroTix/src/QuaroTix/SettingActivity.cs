@@ -310,8 +310,8 @@ namespace QuaroTix
 				RunOnUiThread(() =>
 				{
 					string gotAddress = string.Empty;
-					// With no results the summary is left unchanged.
-					if (googleResponse.results.Count > 0)
+					// With no results, or a failed lookup, the summary is left unchanged.
+					if (googleResponse.results != null && googleResponse.results.Count > 0)
 					{
 						gotAddress = googleResponse.results[0].formatted_address;
 						actualDataTextView.Text = actualDataTextView.Text + "\n" + gotAddress;
