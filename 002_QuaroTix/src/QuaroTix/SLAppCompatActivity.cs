@@ -150,7 +150,7 @@ namespace QuaroTix
                 Core_2.ResponseResult lResult;
                 // Execute runs on a pool thread. All UI work below is posted back with
                 // RunOnUiThread.
-                lResult = Core_2.FrontController.Instance.Execute(m_CommandRequest, m_InfoData);
+                lResult = Core_2.FrontController.Instance.Execute(iKeyRequest, iArgs);
 
                 this.RunOnUiThread(
                     () => 
