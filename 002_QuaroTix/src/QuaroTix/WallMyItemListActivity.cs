@@ -185,10 +185,15 @@ namespace QuaroTix
                         }
 
 
-                        // Only the first-page load ends the pull-to-refresh indicator.
+                        // Only the first-page load ends the pull-to-refresh indicator. A failed
+                        // next page is asked for again on the next scroll.
                         if (!i_NextPage)
                         {
                             m_ListView.OnRefreshCompleted();
+                        }
+                        else if (parser.Status != Parsed.RequestStatus.SUCCESS && m_CurrentPage == page)
+                        {
+                            --m_CurrentPage;
                         }
 
                         // The progress indicator is hidden whatever the outcome.
