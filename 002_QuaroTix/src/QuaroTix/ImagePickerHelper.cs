@@ -179,8 +179,11 @@ namespace QuaroTix
 
                     Android.Net.Uri currentImageUri = data.Data;
                     String path = GetPathToImage(currentImageUri);
-                    PickedImage.m_Bitmap[m_PickerId] = LoadAndResizeBitmap(path, Core.Config.WALL_MAX_IMAGE_WIDTH, Core.Config.WALL_MAX_IMAGE_HEIGHT);
-                    picked = true;
+                    if (path != null)
+                    {
+                        PickedImage.m_Bitmap[m_PickerId] = LoadAndResizeBitmap(path, Core.Config.WALL_MAX_IMAGE_WIDTH, Core.Config.WALL_MAX_IMAGE_HEIGHT);
+                        picked = true;
+                    }
                 }
                 else if (requestCode > m_CameraIdOffSet)
                 {
