@@ -166,8 +166,7 @@ namespace QuaroTix
                 // Next page
                 if (i_NextPage)
                 {
-                    // Incremented before the request is queued. The queued request reads
-                    // m_CurrentPage when it runs, not when it is queued.
+                    // Incremented before the request is queued, which takes the page then.
                     ++m_CurrentPage;
                     this.ShowToast(this.GetString(Resource.String.txt_loading));
                 }
@@ -178,11 +177,12 @@ namespace QuaroTix
                     ProgressHUD.Show(this, false);
                 }
 
+                int page = m_CurrentPage;
                 // Loads Reservations list from framework
                 m_DownloadTask = m_DownloadTask.ContinueWith(t =>
                 {
                     // Runs off the UI thread. All view changes go through RunOnUiThread below.
-                    var parser = manager.LoadReservationList(m_CurrentPage, m_ItemId);
+                    var parser = manager.LoadReservationList(page, m_ItemId);
 
                     RunOnUiThread(() =>
                     {
@@ -219,7 +219,8 @@ namespace QuaroTix
                         {
                             if (i_NextPage)
                             {
-                                --m_CurrentPage;
+                                if (m_CurrentPage == page)
+                                    --m_CurrentPage;
                             }
                             else
                             {
