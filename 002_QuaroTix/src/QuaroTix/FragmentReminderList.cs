@@ -142,8 +142,8 @@ namespace QuaroTix
                                 m_lListInformation.AddRange(rr.data.NotificationsList);
                             }
 
-                            // An empty page stops paging on scroll; nothing shown here sets this
-                            // flag back to false, not even a refresh or a new search.
+                            // An empty page stops paging on scroll until a refresh sets this flag
+                            // back to false; a new search does not.
                             if (rr.data.NotificationsList.Count == 0)
                             {
                                 m_bNoMoreElem = true;
@@ -194,6 +194,7 @@ namespace QuaroTix
         {
             ((Activity)this.Activity).RunOnUiThread (new Action (() => {
                 m_iPageCount = 0;
+                m_bNoMoreElem = false;
 
                 m_bFirstTime = true;
 
@@ -213,8 +214,8 @@ namespace QuaroTix
             if (iScrollState == ScrollState.Idle)
             {
                 // Asks for the next page only when the scroll comes to rest with the last row in
-                // view; Adapter must already be set, or reading Count fails.
-                if (m_lListView.LastVisiblePosition == m_lListView.Adapter.Count-1)
+                // view; Adapter is not set until a first page with rows arrives.
+                if (m_lListView.Adapter != null && m_lListView.LastVisiblePosition == m_lListView.Adapter.Count-1)
                 {
                     if (!m_bNoMoreElem)
                     {
