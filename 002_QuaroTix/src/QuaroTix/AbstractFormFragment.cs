@@ -426,8 +426,13 @@ namespace QuaroTix
 
 				// The command result is read on the worker thread, and only the UI updates are
 				// marshalled back.
-				this.Activity.RunOnUiThread(() =>
+				var activity = Activity;
+				if (activity == null)
+					return;
+				activity.RunOnUiThread(() =>
 				{
+					if (Activity == null)
+						return;
 					if (result.Status == ResponseResult.RESPONDSTATUS.RS_SUCCESS)
 					{
 						string iTitle = "";

@@ -122,8 +122,13 @@ namespace QuaroTix
 		/// </summary>
 		private void UpdateUI()
 		{
-			Activity.RunOnUiThread((() =>
+			var activity = Activity;
+			if (activity == null)
+				return;
+			activity.RunOnUiThread((() =>
 			{
+				if (Activity == null)
+					return;
 				m_ContentWrapperLinearLayout.Visibility = ViewStates.Visible;
 
 				m_DescriptionTextView.Text = m_CompostInfo.Content;

@@ -223,7 +223,12 @@ namespace QuaroTix
 
 
 					// Do UI Stuff on the Main Thread
-					Activity.RunOnUiThread (new Action (()=> {
+					var activity = Activity;
+					if (activity == null)
+						return;
+					activity.RunOnUiThread (new Action (()=> {
+						if (Activity == null)
+							return;
 							ProgressHUD.Hide(Activity);
 
 						// Any status other than connection error or success is shown as a server
@@ -322,8 +327,13 @@ namespace QuaroTix
 
 
                     // Do UI Stuff on the Main Thread
-                    Activity.RunOnUiThread(new System.Action(() =>
+                    var activity = Activity;
+                    if (activity == null)
+                        return;
+                    activity.RunOnUiThread(new System.Action(() =>
                     {
+                        if (Activity == null)
+                            return;
 
                         ProgressHUD.Hide(Activity);
 

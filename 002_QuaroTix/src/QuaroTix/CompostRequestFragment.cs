@@ -47,8 +47,13 @@ namespace QuaroTix
 				
 				Parsed result = Core.FrontController.Instance._RestClientManager.SendCompostRequest(data);
 
-				this.Activity.RunOnUiThread(() =>
+				var activity = Activity;
+				if (activity == null)
+					return;
+				activity.RunOnUiThread(() =>
 				{
+					if (Activity == null)
+						return;
 					ProgressHUD.Hide(this.Activity);
 					switch (result.Status)
 					{

@@ -87,8 +87,13 @@ namespace QuaroTix
 			{
 				GameListParsed parser = FrontController.Instance._RestClientManager.GetGames();
 
-				this.Activity.RunOnUiThread(() =>
+				var activity = Activity;
+				if (activity == null)
+					return;
+				activity.RunOnUiThread(() =>
 				{
+					if (Activity == null)
+						return;
 					switch (parser.Status)
 					{
 						case Core.Parsed.RequestStatus.REQUEST_ERROR:

@@ -53,8 +53,13 @@ namespace QuaroTix
             {
                 HtmlConentParsed parser = FrontController.Instance._RestClientManager.GetConditions();
 
-                this.Activity.RunOnUiThread(() =>
+                var activity = Activity;
+                if (activity == null)
+                    return;
+                activity.RunOnUiThread(() =>
                 {
+                    if (Activity == null)
+                        return;
                     switch (parser.Status)
                     {
                         case RequestStatus.REQUEST_ERROR:
@@ -71,7 +76,7 @@ namespace QuaroTix
                 });
 
                 // Called from the worker thread, not from inside the posted UI block.
-                ProgressHUD.Hide(this.Activity);
+                ProgressHUD.Hide(activity);
             });
         }
 

@@ -56,8 +56,13 @@ namespace QuaroTix
                 // Runs off the UI thread. The result is handled through RunOnUiThread.
                 var parser = Core.FrontController.Instance.m_WallManager.SendWallEmail(m_Id, m_EmailEditText.Text);
 
-                Activity.RunOnUiThread(() =>
+                var activity = Activity;
+                if (activity == null)
+                    return;
+                activity.RunOnUiThread(() =>
                 {
+                    if (Activity == null)
+                        return;
                     // Hidden before the status is checked, so every outcome clears the HUD.
                     ProgressHUD.Hide(this.Activity);
                     switch (parser.Status)
