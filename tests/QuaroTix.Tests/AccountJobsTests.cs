@@ -93,8 +93,10 @@ namespace QuaroTix.Tests
 		public void ChangePassword_TheNewOneSignsIn_AndTheOldOneNoLonger()
 		{
 			SignIn();
-			string changed = m_Phone.Steps("tap Cambia password", "type editTextOldPasswordValue Recycle1!", "type editTextNewPasswordValue Compost22!",
-				"type editTextNewPasswordConfirmValue Compost22!", "tap buttonChangePasswordSend");
+			string mismatch = m_Phone.Steps("tap Cambia password", "type editTextOldPasswordValue Recycle1!", "type editTextNewPasswordValue Compost22!",
+				"type editTextNewPasswordConfirmValue Compost23!", "tap buttonChangePasswordSend");
+			Assert.Contains("editTextNewPasswordConfirmError TextView \"Le due nuove password non coincidono.\"", mismatch);
+			string changed = m_Phone.Steps("type editTextNewPasswordConfirmValue Compost22!", "tap buttonChangePasswordSend");
 			m_Phone.Phone.Do("dialog OK");
 			// The account's next automatic login sends the new password.
 			m_Phone.Home();

@@ -33,7 +33,7 @@ namespace QuaroTix.Tests
 		public void WasteDictionary_FindsAnItemAndItsTypes_AndAMissingWordIsSuggested()
 		{
 			m_Phone.Home();
-			m_Phone.Phone.Do("tap Dizionario dei rifiuti");
+			string all = Regex.Match(m_Phone.Phone.Do("tap Dizionario dei rifiuti"), "lst_garbagelist ListView \\(\\d+ rows\\)").Value;
 			string found = m_Phone.Phone.Do("type Cerca jar");
 			Assert.Contains("lst_garbagelist ListView (1 rows)", found);
 			Assert.Contains("[0] Jam jar | Remove the metal lid (plastic and cans).", found);
@@ -44,6 +44,8 @@ namespace QuaroTix.Tests
 			Assert.Contains("[1] Glass | ", types);
 
 			m_Phone.Phone.Do("back");
+			// An emptied search lists the whole dictionary again.
+			Assert.Contains(all, m_Phone.Phone.Do("type Cerca"));
 			Assert.Contains("[0] Non trovato | ", m_Phone.Phone.Do("type Cerca umbrella"));
 			Assert.Contains("\"umbrella non è nel dizionario. Vuoi suggerirlo?\"", m_Phone.Phone.Do("item lst_garbagelist 0"));
 			Assert.Contains("txtSuggestionText EditText \"umbrella\"", m_Phone.Phone.Do("dialog Suggerisci"));
@@ -67,6 +69,8 @@ namespace QuaroTix.Tests
 			string second = m_Phone.Phone.Do("scroll remindersnewspull_listview");
 			Assert.Contains("remindersnewspull_listview ListView (12 rows)", second);
 			Assert.Contains("[11] Plastic and cans tomorrow | Put the yellow bag out tonight. | 2026-11-02 18:00", second);
+			// Past the list's end, a pull lets the scroll page again.
+			Assert.Contains("remindersnewspull_listview ListView (12 rows)", m_Phone.Steps("scroll remindersnewspull_listview", "pull remindersnewspull_listview", "scroll remindersnewspull_listview"));
 			// A search after the scroll lists its matches from the first page.
 			Assert.Contains("remindersnewspull_listview ListView (8 rows)", m_Phone.Phone.Do("type Cerca tonight"));
 

@@ -32,12 +32,13 @@ namespace QuaroTix.Tests
 			Assert.Contains("GarbageTypesListContentPage \"" + Norratia.Forms.Strings.GarbageTypeListPageTitle + "\"", m_Phone.Phone.Do("tap Abfallarten"));
 			Assert.Contains("\"Dizionario dei rifiuti\"", m_Phone.Steps("back", "tap imgHomeSetting", "tap txt_LanguageSelected", "dialog 0", "dialog Auswählen"));
 
-			// A reset leads to a new configuration, which home then shows; the map's marker dragged picks the zone.
+			// A reset leads to a new configuration, which home then shows; the map's marker dragged, or moved to the phone's
+			// position (the location permission was granted at the first configuration), picks the zone.
 			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "drag 45.121 9.198", "tap NextButton");
 			string households = m_Phone.Phone.Do("item SelectCategoriesListView 0");
 			Assert.Contains("txtDate TextView \"Borgo Nord\"", households);
 			Assert.Contains("txtGarbageType TextView \"Households\"", households);
-			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "drag 45.102 9.204", "tap NextButton");
+			m_Phone.Steps("tap imgHomeSetting", "tap Cambia comune, zona e categoria", "tap Comune", "type SearchEntry Valm", "item ListView 0", "drag 45.121 9.198", "gps 45.102 9.204", "mylocation", "tap NextButton");
 			string shops = m_Phone.Phone.Do("item SelectCategoriesListView 1");
 			Assert.Contains("txtDate TextView \"Centro\"", shops);
 			Assert.Contains("txtGarbageType TextView \"Shops and offices\"", shops);
