@@ -37,7 +37,7 @@ namespace Core_2
 			// Status comes from the raw response, so it is set even when the body could not be
 			// read.
 			this.FillResponseCodeStatus <CityListResponseResult >(rep, ref ret);
-			m_rrResponseResult = (ResponseResult) ret;
+			m_rrResponseResult = ret;
 			 
 			return ret;
 		}

@@ -30,7 +30,7 @@ namespace Core_2
 			}
 
 			this.FillResponseCodeStatus <ResponseResult>(rep, ref ret);
-			m_rrResponseResult = (ResponseResult) ret;
+			m_rrResponseResult = ret;
 
 			return ret;
 		}

@@ -294,7 +294,7 @@ namespace QuaroTix {
             catHolder.NotificationID = item.IdNotification;
             catHolder.NotificationContentID = item.IdContent;
             catHolder.NotificationType = item.Type;
-            catHolder.NotificationNewsInformation = (NotificationNewsInformation)item;
+            catHolder.NotificationNewsInformation = item;
 
             // Type must hold an integer string. Otherwise int.Parse throws here and the row cannot
             // be drawn.
