@@ -558,10 +558,10 @@ namespace QuaroTix
 						m_mLastPosition = new LatLng (iLocation.Latitude, iLocation.Longitude);									
 					}else
 					{
-						double dDistance = iLocation.Latitude;
+						double dLatitude = iLocation.Latitude;
 						double dLongitude = iLocation.Longitude;
 
-						m_mLastPosition = new LatLng(dDistance,dLongitude);
+						m_mLastPosition = new LatLng(dLatitude,dLongitude);
 					}
 
 					if (m_mMarkerMyPosition != null)
