@@ -276,9 +276,6 @@ namespace QuaroTix
 								{
 									wallManager.SetupItems(parser.WallList);
 									FillFirstData();
-
-									// Ends the pull-to-refresh indicator after a first-page load.
-									m_ListView.OnRefreshCompleted();
 								}
 
 								break;
@@ -291,16 +288,15 @@ namespace QuaroTix
 							}
 						}
 
-						if (parser.Status != Parsed.RequestStatus.SUCCESS)
+						// A first-page load, whatever its status, ends the pull-to-refresh
+						// indicator; a failed next page is asked for again on the next scroll.
+						if (!i_NextPage)
 						{
-							if (!i_NextPage)
-							{
-								m_ListView.OnRefreshCompleted();
-							}
-							else if (m_CurrentPage == requestedPage)
-							{
-								--m_CurrentPage;
-							}
+							m_ListView.OnRefreshCompleted();
+						}
+						else if (parser.Status != Parsed.RequestStatus.SUCCESS && m_CurrentPage == requestedPage)
+						{
+							--m_CurrentPage;
 						}
 
 						// Hides the HUD for every status, matching the Show or ShowToast called

@@ -300,15 +300,13 @@ namespace QuaroTix
                                     if (i_NextPage)
                                     {                                  
                                         // A next page is appended to the current adapter. A first
-                                        // page replaces the manager's items and ends the
-                                        // pull-to-refresh indicator.
+                                        // page replaces the manager's items.
                                         FillNextData(parser.WallList);
                                     }
                                     else
                                     {
                                         wallManager.SetupItems(parser.WallList);
                                         FillFirstData();
-                                        m_ListView.OnRefreshCompleted();
                                     }
                                     break;
                                 }
@@ -318,13 +316,12 @@ namespace QuaroTix
                                     break;
                                 }
                         }
-                        if (parser.Status != Parsed.RequestStatus.SUCCESS)
-                        {
-                            if (!i_NextPage)
-                                m_ListView.OnRefreshCompleted();
-                            else if (m_CurrentPage >= page)
-                                m_CurrentPage = page - 1;
-                        }
+                        // A first-page load, whatever its status, ends the pull-to-refresh
+                        // indicator; a failed next page is asked for again on the next scroll.
+                        if (!i_NextPage)
+                            m_ListView.OnRefreshCompleted();
+                        else if (parser.Status != Parsed.RequestStatus.SUCCESS && m_CurrentPage >= page)
+                            m_CurrentPage = page - 1;
                         // Runs for every status, so the HUD or toast is always dismissed.
                         ProgressHUD.Hide(this);
                     });

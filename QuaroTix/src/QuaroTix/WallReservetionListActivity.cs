@@ -203,7 +203,6 @@ namespace QuaroTix
                                     // A new adapter replaces the list, dropping every page loaded
                                     // before.
                                     FillFirstData(parser.ReservationList);
-                                    m_ListView.OnRefreshCompleted();
                                 }
 
                                 break;
@@ -215,17 +214,15 @@ namespace QuaroTix
                                 break;
                         }
 
-                        if (parser.Status != Core.Parsed.RequestStatus.SUCCESS)
+                        // A first-page load, whatever its status, ends the pull-to-refresh
+                        // indicator; a failed next page is asked for again on the next scroll.
+                        if (!i_NextPage)
                         {
-                            if (i_NextPage)
-                            {
-                                if (m_CurrentPage == page)
-                                    --m_CurrentPage;
-                            }
-                            else
-                            {
-                                m_ListView.OnRefreshCompleted();
-                            }
+                            m_ListView.OnRefreshCompleted();
+                        }
+                        else if (parser.Status != Core.Parsed.RequestStatus.SUCCESS && m_CurrentPage == page)
+                        {
+                            --m_CurrentPage;
                         }
 
                         // Runs for every status, so the progress HUD never stays on after an
