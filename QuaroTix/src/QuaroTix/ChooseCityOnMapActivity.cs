@@ -575,11 +575,6 @@ namespace QuaroTix
                     m_mMarkerMyPosition = m_gMap.AddMarker (lOmp2);
                     m_mMarkerMyPosition.ShowInfoWindow();
 
-					RunOnUiThread (() => 
-					               	{
-									AndHUD.Shared.Dismiss(this);
-									 });
-					
 					UpdateMap ();
 				}
 			}
