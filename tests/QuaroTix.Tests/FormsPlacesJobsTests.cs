@@ -140,7 +140,7 @@ namespace QuaroTix.Tests
 			Assert.Contains("BarCodeSuggestionPage", form);
 			Assert.Contains("-- dialog", form);
 
-			string sent = m_Phone.Steps("dialog Ok", "type Editor Wooden pencils, box of 12", "tap Tocca per aggiungere un'immagine del prodotto", "dialog 0", "tap " + Norratia.Forms.Strings.BarcodeSuggestionButton);
+			string sent = m_Phone.Steps("dialog Ok", "type Editor Wooden pencils, box of 12", "tap Tocca per aggiungere un'immagine del prodotto", "dialog " + Norratia.Forms.Strings.AddPhotoFromCameraButtonText, "tap " + Norratia.Forms.Strings.BarcodeSuggestionButton);
 			Assert.Contains("dialog \"Suggerimento inviato\"", sent);
 			m_Phone.Phone.Do("dialog Ok");
 		}

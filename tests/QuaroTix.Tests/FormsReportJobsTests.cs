@@ -101,7 +101,7 @@ namespace QuaroTix.Tests
 			Assert.Contains("NewReportImagesPage", images);
 			Assert.Contains("Label \"" + Norratia.Forms.Strings.ReportImageError + "\"", images);
 
-			string confirm = m_Phone.Steps("tap Aggiungi una foto", "dialog 0", "type Entry The lid is broken", "tap INVIA");
+			string confirm = m_Phone.Steps("tap Aggiungi una foto", "dialog " + Norratia.Forms.Strings.AddPhotoFromCameraButtonText, "type Entry The lid is broken", "tap INVIA");
 			Assert.Contains("dialog \"" + Norratia.Forms.Strings.ReportSubmitConfirmTitle + "\"", confirm);
 			Assert.Contains("dialog \"" + Norratia.Forms.Strings.ReportSendedSuccessAlertTitle + "\"", m_Phone.Phone.Do("dialog INVIA"));
 			m_Phone.Phone.Do("dialog Chiudi");

@@ -85,6 +85,31 @@ namespace QuaroTix.Tests
 			Assert.Contains("Collections due on 25 December and 1 January move to the next day.", page);
 			m_Phone.Steps("back", "back");
 			Assert.Equal(unread - 1, NotificationCount(m_Phone.Home()));
+
+			// After the list's end, a new search pages again: three more reminders for tonight make eleven matches.
+			string[] added = { "316", "317", "318" };
+			TestSetup.StopBackend();
+			TestSetup.StartBackend(s =>
+			{
+				foreach (string id in added)
+					s["D"]["notifications"].AsArray().Add(new JsonObject { ["IdNotification"] = id, ["Type"] = "0", ["IdContent"] = "1", ["Url"] = "",
+						["Title"] = "Glass tomorrow", ["Description"] = "Put the glass out tonight.", ["DateHour"] = "2026-10-01 18:00" });
+			});
+			try
+			{
+				m_Phone.Steps("tap Notifiche", "scroll remindersnewspull_listview", "scroll remindersnewspull_listview");
+				Assert.Contains("remindersnewspull_listview ListView (11 rows)", m_Phone.Steps("type Cerca tonight", "scroll remindersnewspull_listview"));
+			}
+			finally
+			{
+				TestSetup.StopBackend();
+				TestSetup.StartBackend(s =>
+				{
+					JsonArray list = s["D"]["notifications"].AsArray();
+					foreach (JsonNode n in list.Where(n => added.Contains((string)n["IdNotification"])).ToList())
+						list.Remove(n);
+				});
+			}
 		}
 
 		[Fact]
@@ -103,8 +128,10 @@ namespace QuaroTix.Tests
 			Assert.Equal("A garden of 200 square metres", (string)request["description"]);
 
 			m_Phone.Steps("tap HUD", "back", "tap Compila il questionario sul compostaggio", "tap Scegli il periodo", "dialog 1", "dialog Accetta");
-			m_Phone.Steps("tap How often do you turn the heap?", "dialog 1", "dialog OK", "tap Do you use the compost?", "dialog 0", "dialog OK");
-			string answered = m_Phone.Steps("type EditText_name Mario", "type EditText_Surname Rossetti", "type EditText_Phone 3331234567", "check CheckBox_Privacy");
+			m_Phone.Steps("tap How often do you turn the heap?", "dialog 1", "dialog OK", "type EditText_name Mario", "type EditText_Surname Rossetti", "type EditText_Phone 3331234567", "check CheckBox_Privacy");
+			// A question whose dialog is cancelled is still unanswered; a cancelled change keeps the answer.
+			Assert.Contains("-- dialog \"Modulo incompleto\"", m_Phone.Steps("tap Do you use the compost?", "back", "tap Invia"));
+			string answered = m_Phone.Steps("dialog OK", "tap Do you use the compost?", "dialog 0", "dialog OK", "tap How often do you turn the heap?", "dialog 0", "back");
 			Assert.Contains("TextView_volumeValue TextView \"Summer (June-August)\"", answered);
 			Assert.Contains("CompostReport_QuestionElement_answer TextView \"Every month\"", answered);
 			Assert.Contains("-- HUD success \"Richiesta inviata.\"", m_Phone.Steps("tap Invia", "dialog Accetta"));

@@ -72,6 +72,16 @@ namespace QuaroTix.Tests
 			Assert.Contains("\"Prenota l'oggetto\" \"Kitchen table\"", next);
 			Assert.Contains("edit_name_book EditText \"Lucia\"", next);
 			Assert.Contains("edit_surname_book EditText \"Bianchi\"", next);
+			// A booking that cannot reach the backend opens the connection error screen.
+			TestSetup.StopBackend();
+			try
+			{
+				Assert.StartsWith("== ConnectionErrorActivity", m_Phone.Phone.Do("tap Invia"));
+			}
+			finally
+			{
+				TestSetup.StartBackend(null);
+			}
 			app.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_FILLUSERCONFIG, profile);
 		}
 
@@ -93,6 +103,9 @@ namespace QuaroTix.Tests
 			string mine = m_Phone.Steps("tap Bacheca del riuso", "menu I miei oggetti");
 			Assert.Contains("| Garden bench |", mine);
 			Assert.Contains("| Bird cage |", mine);
+			// The placeholder row of an item with no reservations opens nothing.
+			Assert.DoesNotContain("-- dialog", m_Phone.Steps("tap Garden bench", "tap Prenotazioni", "item wallReservationListView 0"));
+			m_Phone.Phone.Do("back");
 
 			string givenAway = m_Phone.Steps("tap Garden bench", "tap Regalato", "dialog Accetta");
 			Assert.Contains("L'oggetto è stato segnato come regalato.", givenAway);

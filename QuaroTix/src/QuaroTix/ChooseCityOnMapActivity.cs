@@ -37,10 +37,11 @@ namespace QuaroTix
         int                                     m_MapRequestPermissionsCode = 1008;
         bool 									m_bResumeGPS;
 		System.Threading.Tasks.Task						m_tTask;
+		System.Threading.Tasks.TaskCompletionSource<bool>	m_tcsMapReady = new System.Threading.Tasks.TaskCompletionSource<bool>(System.Threading.Tasks.TaskCreationOptions.RunContinuationsAsynchronously);
 
 		/// <summary>
 		/// Every background step in this screen is chained onto m_tTask with ContinueWith, so the
-		/// empty task started here only gives the chain a completed starting point and keeps
+		/// chain starts when the map is ready (OnMapReady completes m_tcsMapReady) and keeps
 		/// geocoding and zone lookups running one after another in call order.
 		/// </summary>
 		protected override void OnCreate (Bundle savedInstanceState)
@@ -48,10 +49,7 @@ namespace QuaroTix
 			base.OnCreate (savedInstanceState);
 			if (savedInstanceState != null)
 				AppActivityRestoreManager.InitApp(this,savedInstanceState);
-			m_tTask = System.Threading.Tasks.Task.Factory.StartNew(() =>
-				{
-
-				});
+			m_tTask = m_tcsMapReady.Task;
 				
 			SetContentView(Resource.Layout.ChooseCityOnMapActivity);
 			SupportActionBar.Hide();
@@ -370,10 +368,8 @@ namespace QuaroTix
 
 												m_mLastPosition = new LatLng(m_mLastPosition.Latitude,m_mLastPosition.Longitude);
                                                  
-                                                // This runs after GetMapAsync was requested in
-                                                // OnCreate, so m_gMap may still be null here; the
-                                                // resulting exception is also handled by the catch
-                                                // below.
+                                                // The chain starts only once OnMapReady has set
+                                                // m_gMap.
                                                 m_gMap.Clear();
                                                 // With preset coordinates no marker is added here,
                                                 // because UpdateMap adds the marker at the preset
@@ -505,6 +501,7 @@ namespace QuaroTix
 		public void OnMapReady (GoogleMap googleMap)
 		{
 			m_gMap = googleMap;	
+			m_tcsMapReady.TrySetResult(true);
 			googleMap.MarkerDragEnd += this.OnMarkerDragEnd;
 			m_gMap.UiSettings.MyLocationButtonEnabled = true;			
 

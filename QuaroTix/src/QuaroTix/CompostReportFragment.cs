@@ -121,24 +121,26 @@ namespace QuaroTix
                 return;
             }
 
-            // An unanswered question preselects the first answer. That choice counts as answered
-            // as soon as the dialog opens, even if the user cancels without pressing OK.
-            if ( m_AnswerSelectedKey [ i_Question.Id ] == -1 ) {
+            // An unanswered question preselects the first answer. The choice is kept only when OK
+            // is pressed, so a cancelled dialog leaves the question as it was.
+            int l_iChecked = m_AnswerSelectedKey [ i_Question.Id ];
+            if ( l_iChecked == -1 ) {
 
-                m_AnswerSelectedKey [ i_Question.Id ] = 0;
+                l_iChecked = 0;
             }
 
             m_AnswerDialogBuilder = new AlertDialog.Builder(Activity);
             m_AnswerDialogBuilder.SetTitle ( i_Question.Question );
-            m_AnswerDialogBuilder.SetSingleChoiceItems(new TypeListAdapter ( Activity, i_Question.Answers, TypeListAdapter.FORM_ANSWER_CEL_TYPE.THIN ), m_AnswerSelectedKey [ i_Question.Id ],
+            m_AnswerDialogBuilder.SetSingleChoiceItems(new TypeListAdapter ( Activity, i_Question.Answers, TypeListAdapter.FORM_ANSWER_CEL_TYPE.THIN ), l_iChecked,
                 delegate ( Object s, DialogClickEventArgs e ) {
 
-                    // Only the index is stored on tap. The shown text changes only when OK is
-                    // pressed.
-                    m_AnswerSelectedKey [ i_Question.Id ]   = e.Which;
+                    // Only the dialog's choice changes on tap. The answer and the shown text
+                    // change only when OK is pressed.
+                    l_iChecked   = e.Which;
             } );
             m_AnswerDialogBuilder.SetPositiveButton(Resource.String.ok, delegate ( Object s, DialogClickEventArgs e ) {
 
+                    m_AnswerSelectedKey [ i_Question.Id ]   = l_iChecked;
                     OnAnswerSet ( i_Question.Id );
             });
             m_AnswerDialogBuilder.Show();

@@ -90,12 +90,13 @@ namespace QuaroTix
             
             // Chaining onto m_tTask keeps a search from overtaking a fetch that is still running,
             // so pages come back in the order they were asked for.
+            // A new search asks for the first page; a search's next page takes the page number
+            // when this method is called, not when the continuation runs.
+            Int32 l_iPage = iPaging ? m_iPageCount : 0;
             m_tTask = m_tTask.ContinueWith (t => {
                 InformationData e = new InformationData();
                 e.AddParam(ParamsInfo.PK_NOTIFICATION_TYPE, m_iType);
-                // A new search asks for the first page; a search's next page reads the page number
-                // when the continuation runs, not when this method is called.
-                e.AddParam(ParamsInfo.PK_NOT_PAGECOUNT, iPaging ? m_iPageCount : 0);
+                e.AddParam(ParamsInfo.PK_NOT_PAGECOUNT, l_iPage);
                 e.AddParam(ParamsInfo.PK_NEWSREMINDER_SEARCH_QUERY, iSearchText);
 
                 ReminderNewsListResponseResult rr = (ReminderNewsListResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_SEARCHREMINDERNEWSLIST, e);
@@ -113,6 +114,7 @@ namespace QuaroTix
                                 m_bAlreadyLoaded = false;
                                 m_bFirstTime = true;
                                 m_iPageCount = 0;
+                                m_bNoMoreElem = false;
                                 if (m_lListInformation!=null)
                                     m_lListInformation.Clear();
                             }
@@ -142,8 +144,8 @@ namespace QuaroTix
                                 m_lListInformation.AddRange(rr.data.NotificationsList);
                             }
 
-                            // An empty page stops paging on scroll until a refresh sets this flag
-                            // back to false; a new search does not.
+                            // An empty page stops paging on scroll until a refresh or a new search
+                            // sets this flag back to false.
                             if (rr.data.NotificationsList.Count == 0)
                             {
                                 m_bNoMoreElem = true;
@@ -220,7 +222,7 @@ namespace QuaroTix
                     if (!m_bNoMoreElem)
                     {
                         // The page number goes up before the request is queued, and the request
-                        // reads it when it runs.
+                        // takes it when queued.
                         m_iPageCount++;
 
                         if (!m_bUsingSearch)
@@ -262,10 +264,11 @@ namespace QuaroTix
             
             // The HUD is shown only while the fragment is attached, but Dismiss is always called,
             // even if nothing was shown.
+            Int32 l_iPage = m_iPageCount;
             m_tTask = m_tTask.ContinueWith (t => {
                 InformationData e = new InformationData();
                 e.AddParam(ParamsInfo.PK_NOTIFICATION_TYPE, m_iType);
-                e.AddParam(ParamsInfo.PK_NOT_PAGECOUNT, m_iPageCount);
+                e.AddParam(ParamsInfo.PK_NOT_PAGECOUNT, l_iPage);
 
                 ReminderNewsListResponseResult rr = (ReminderNewsListResponseResult)FrontController.Instance.Execute(CommandType.COMMANDREQUEST.CR_ASYNC_GETREMINDERNEWSLIST, e);
 

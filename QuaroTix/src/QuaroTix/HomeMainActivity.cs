@@ -421,9 +421,13 @@ namespace QuaroTix
                             m_txtPicksTitle.Text = result.data.TodayGarbageTitle;
 
                             // The badge exists only once a notifications button has been placed,
-                            // so it may still be null here.
+                            // so it may still be null here. A count of zero hides it, as when the
+                            // button is placed.
                             if (m_txtNotCount != null)
+                            {
                                 m_txtNotCount.Text = result.data.NotificationsCount.ToString();
+                                m_txtNotCount.Visibility = result.data.NotificationsCount == 0 ? ViewStates.Invisible : ViewStates.Visible;
+                            }
                         });
 
                     // PerformFillTodayPicks posts to the UI thread itself, so calling it from this
@@ -839,10 +843,11 @@ namespace QuaroTix
                 }
 
                 // The notification id comes from the request. The help request made from the
-                // help-notice extra uses 0.
+                // help-notice extra uses 0. The call is queued on the startup chain, off the UI
+                // thread.
                 Core_2.InformationData informationData = new Core_2.InformationData();
                 informationData.AddParam(Core_2.ParamsInfo.PK_NOTIFICATION_ID, tmpNotID);
-                Core_2.FrontController.Instance.Execute(Core_2.CommandType.COMMANDREQUEST.CR_ASYNC_SETNOTASREAD, informationData);
+                m_tTask = m_tTask.ContinueWith((Task t) => Core_2.FrontController.Instance.Execute(Core_2.CommandType.COMMANDREQUEST.CR_ASYNC_SETNOTASREAD, informationData));
             }
         }
 

@@ -115,10 +115,11 @@ namespace QuaroTix
 					Core.Parsed _Parsed = Core.FrontController.Instance._RestClientManager.SendWallReservation(_SendWallReservationData);
 					RunOnUiThread ( () => {
 						ProgressHUD.Hide(this);
-						// INVALID_REQUEST opens the connection error screen; any status other than
-						// SUCCESS shows the server error dialog.
+						// A failed connection or INVALID_REQUEST opens the connection error screen;
+						// any status other than SUCCESS shows the server error dialog.
 						switch (_Parsed.Status)
 						{
+							case Core.Parsed.RequestStatus.CONNECTION_ERROR:
 							case Core.Parsed.RequestStatus.INVALID_REQUEST:
 								ConnectionErrorActivity.Show(this);
 								break;

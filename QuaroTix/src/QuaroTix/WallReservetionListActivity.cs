@@ -297,7 +297,9 @@ namespace QuaroTix
 
         private void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            OpenOptionsDialog(e.Position);
+            // The placeholder row of an empty list opens nothing.
+            if (!((WallReservationListAdapter)m_ListView.Adapter)[e.Position].VoidListItem)
+                OpenOptionsDialog(e.Position);
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)

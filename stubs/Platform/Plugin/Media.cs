@@ -75,8 +75,6 @@ namespace Plugin.Media
 		static MediaFile WriteBlank(string iDirectory, string iName)
 		{
 			string lName = string.IsNullOrEmpty(iName) ? Guid.NewGuid().ToString("N") + ".jpg" : iName;
-			foreach (char c in Path.GetInvalidFileNameChars())
-				lName = lName.Replace(c, '_');
 			string lFolder = Path.Combine(Path.GetTempPath(), "media", iDirectory ?? string.Empty);
 			Directory.CreateDirectory(lFolder);
 			string lPath = Path.Combine(lFolder, lName);

@@ -204,19 +204,12 @@ namespace Norratia.Forms
 
 
         /// <summary>
-        /// An edit deletes the old entry by Id and then adds it again as new. If the add then
-        /// fails, the old entry is already gone.
+        /// An edit adds the entry again as new, and the old entry is deleted by Id only once the
+        /// add has succeeded (in PerformRequestResult), so a failed add keeps the old one.
         /// </summary>
-        private async void PerformEditPoiAsync()
+        private void PerformEditPoiAsync()
         {
-            CoreForms.InformationData data = new CoreForms.InformationData();
-            data.AddParam(CoreForms.ParamsInfo.PK_MYCAR_ENTRY_ID, PoiModel.Id);
-            CoreForms.ResponseResult responseResult = await CoreForms.FrontController.Instance.Execute<CoreForms.ResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_SET_DELETE_POI_ADDRESS, data);
-
-            if (responseResult.success == true)
-                PerformAddPoiAsync();
-            else
-                PerformErrorRequestResult(responseResult);
+            PerformAddPoiAsync();
         }
 
 
@@ -228,6 +221,11 @@ namespace Norratia.Forms
             // closed the way it was opened.
             if(m_IsEditMode)
             {
+                CoreForms.InformationData data = new CoreForms.InformationData();
+                data.AddParam(CoreForms.ParamsInfo.PK_MYCAR_ENTRY_ID, PoiModel.Id);
+                CoreForms.ResponseResult responseResult = await CoreForms.FrontController.Instance.Execute<CoreForms.ResponseResult>(CoreForms.CommandType.COMMANDREQUEST.CR_SET_DELETE_POI_ADDRESS, data);
+                if (responseResult.success == false)
+                    PerformErrorRequestResult(responseResult);
                 await m_ContentPage.Navigation.PopModalAsync();
             }
             else

@@ -80,7 +80,7 @@ namespace Norratia.Forms
             NavigationPage.SetHasNavigationBar(m_ContentPage, false);
 
             // Tapping a waste type opens its details page. The subscription is made on every
-            // construction and is never removed here.
+            // construction and removed when the page is closed.
             MessagingCenter.Subscribe<GarbageTypeInfoTemplate, int>(this, ParamsInfo.PK_MESSAGE_BARCODE_DETAILS_GARBAGE_TYPE_CLICK, (sender, iGarbageTypeId) =>
             {
                 m_ContentPage.Navigation.PushAsync(new GarbageTypeDetailsContentPage(m_MainFormsPageHelper, iGarbageTypeId, false));
@@ -167,6 +167,7 @@ namespace Norratia.Forms
             if ((iResponseResult as ResponseResult).errCode == "1")
             {
                 await m_ContentPage.DisplayAlert(string.Empty, Strings.BarCodeProductNotFoundMessage, Strings.CloseButton);
+                MessagingCenter.Unsubscribe<GarbageTypeInfoTemplate, int>(this, ParamsInfo.PK_MESSAGE_BARCODE_DETAILS_GARBAGE_TYPE_CLICK);
                 m_MainFormsPageHelper.ClosePage(null);
             }
             else 
@@ -177,11 +178,13 @@ namespace Norratia.Forms
 
         private async void BackButtonHandleAction(object obj)
         {
+            MessagingCenter.Unsubscribe<GarbageTypeInfoTemplate, int>(this, ParamsInfo.PK_MESSAGE_BARCODE_DETAILS_GARBAGE_TYPE_CLICK);
             await m_ContentPage.Navigation.PopAsync();
         }
 
         private void BackButtonModalHandleAction(object obj)
         {
+            MessagingCenter.Unsubscribe<GarbageTypeInfoTemplate, int>(this, ParamsInfo.PK_MESSAGE_BARCODE_DETAILS_GARBAGE_TYPE_CLICK);
             m_MainFormsPageHelper.ClosePage(null);
         }
 

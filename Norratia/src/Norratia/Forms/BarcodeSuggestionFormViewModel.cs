@@ -68,7 +68,7 @@ namespace Norratia.Forms {
                 try {
                     t_File = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions {
                         Directory = "Riciclario",
-                        Name = DateTime.Now.ToString() + ".jpg",
+                        Name = DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg",
                         PhotoSize = PhotoSize.Small,
                     });
                 } catch (MediaPermissionException) {

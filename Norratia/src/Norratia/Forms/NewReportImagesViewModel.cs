@@ -444,7 +444,7 @@ namespace Norratia.Forms
 					var mediaOptions = new StoreCameraMediaOptions
 					{
 						Directory = "Riciclario",
-						Name = $"{DateTime.Now.ToString()}.jpg",
+						Name = $"{DateTime.Now.ToString("yyyyMMdd_HHmmss")}.jpg",
 						PhotoSize = PhotoSize.Small
 					};
 
